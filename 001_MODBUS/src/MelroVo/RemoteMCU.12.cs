@@ -561,10 +561,10 @@ namespace MelroVo
             private const int Expand_Register49_start_address = 0x700;
             private const int Expand_Register55_start_address = 0x760;
             private const int Expand_Register61_start_address = 0x07c0;
-            private const int Expand_Register1_NAME_address = 0x17D0;
+            private const int Expand_Register1_NAME_address = 0x17C0;
             private const int Expand_Register5_NAME_address = 0x1810;
             private const int Expand_Register9_NAME_address = 0x1860;
-            private const int Expand_Register13_NAME_address = 0x18A0;
+            private const int Expand_Register13_NAME_address = 0x18B0;
             /// <summary>
             /// The setter replaces the whole array. Any array given here must hold at least 16
             /// entries, because the read and write code index slots 0 to 15.

@@ -1,6 +1,4 @@
 using System;
-using MidetorALDELIX.MyDataConvert;
-using MelroVo.MyComponent;
 
 namespace MelroVo
 {

@@ -649,6 +649,7 @@ namespace MelroVo
                     objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strMsg);
 
                     strMsg = "";
+                    alarmlen = 0;
 
                     if (!string.IsNullOrEmpty(_AinLow[kk]))
                     {
@@ -673,6 +674,7 @@ namespace MelroVo
                     objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strMsg);
 
                     strMsg = "";
+                    alarmlen = 0;
 
                     if (!string.IsNullOrEmpty(_AinHigh[kk]))
                     {

@@ -77,8 +77,7 @@ namespace MelroVo
                 Byte[] tem1 = System.BitConverter.GetBytes(_Port_1);
                 sHex += tem1[0].ToString("X2"); //==== TCP1_IP1.2
                 sHex += tem1[1].ToString("X2"); //==== TCP1_IP1.2
-                // Mode, protocol and enable for link 1 are packed into three bytes. The same
-                // buffer is reused for link 2 below, so link 2 carries link 1's three bytes.
+                // Mode, protocol and enable for link 1 are packed into three bytes.
                 _ByteProtocol[0] = _Mode1;
                 _ByteProtocol[1] = _Protocol1;
                 _ByteProtocol[2] = _Enable1;
@@ -104,6 +103,9 @@ namespace MelroVo
                 sHex += tem2[0].ToString("X2"); //==== TCP2_IP2.2
                 sHex += tem2[1].ToString("X2"); //==== TCP2_IP2.2
 
+                _ByteProtocol[0] = _Mode2;
+                _ByteProtocol[1] = _Protocol2;
+                _ByteProtocol[2] = _Enable2;
                 sHex += LoadByte2String(_ByteProtocol, 3);
                 // The lower-case "x2" still gives two hex digits, so the byte count stays the same
                 // as with "X2".

@@ -65,7 +65,9 @@ namespace MelroVo
             this._MASTER2 = new RegMASTER2(addr, objMB);
             this._MASTER3 = new RegMASTER3(addr, objMB);
             this._SlaveReg = new Slave(addr, objMB);
+            this._MeterInfor = new RegMeterInfor(addr, objMB);
             this._Ethernet_COF = new RegEthernet_COF(addr, objMB);
+            this._ControlCard = new RegControlCard(addr, objMB);
         }
 
         public static string CommName;
@@ -100,6 +102,12 @@ namespace MelroVo
         private RegMASTER3 _MASTER3;
         private Slave _SlaveReg;
         private RegEthernet_COF _Ethernet_COF;
+        private RegControlCard _ControlCard;
+
+        public RemoteMCU.RegControlCard ControlCard
+        {
+            get { return _ControlCard; }
+        }
 
         public RemoteMCU.RegUserInfo UserInfo
         {
