@@ -871,6 +871,12 @@ namespace MelroVo
                             }
                             _TEL_Number[5 + i] = strName;
                         }
+                        for (int i = 0; i < 10; i++)
+                        {
+                            // The values set here are replaced by the dedicated settings read that
+                            // follows.
+                            _TEL_Number_Settings[i] = Convert.ToUInt16(Modbus.GetRegValue(buf, TEL_Number_Setting + i, 1), 16);
+                        }
 
                     }
                     catch
@@ -882,7 +888,8 @@ namespace MelroVo
                     return PortSR;
                 //讀取TEL_Number_Settings
                 buf = "";
-                // This 10-register read at 0x50 supplies the TEL_Number_Settings values.
+                // This 10-register read at 0x50 supplies the final TEL_Number_Settings values.
+                // Because it runs last, it wins over anything assigned earlier in this method.
                 PortSR = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, TEL_Number_Setting, 10, out buf);
                 if (PortSR == MODBUSRESULT.OK)
                 {
@@ -954,6 +961,10 @@ namespace MelroVo
                                 strName += Convert.ToUInt16(Modbus.GetRegValue(buf, i * 21 + j, 1), 16).ToString("X4");
                             }
                             _TEL_Number_UIMT16[5 + i] = strName;
+                        }
+                        for (int i = 0; i < 10; i++)
+                        {
+                            _TEL_Number_Settings[i] = Convert.ToUInt16(Modbus.GetRegValue(buf, TEL_Number_Setting + i, 1), 16);
                         }
 
                     }
