@@ -4,8 +4,9 @@ virtual serial line. It keeps holding registers, input registers, coils and a fl
 and answers functions 1, 3, 4, 16 and 0x21 (flash write), plus the indirect flash window at
 0x1200/0x1204: an 8-byte header written at 0x1200 (command, 4-byte address, 2-byte length);
 0x8300 copies `length` flash bytes into the registers from 0x1204, 0x8200 writes the bytes that
-follow the header into flash. What the firmware does by itself is answered plainly: a self-test
-item (0x0219-0x0221) set to 1 reads back 2 (passed); firmware start (50000 = 1) sets 50001 to 1.
+follow the header into flash. What the firmware does by itself is answered plainly: the cellular
+module reports itself started (0x022B = 1), a self-test item (0x0219-0x0221) set to 1 reads back 2
+(passed); firmware start (50000 = 1) sets 50001 to 1.
 
 Usage: device.py PORT [--values FILE] [--address N]
 FILE lines: `input|coil|holding ADDRESS VALUE [VALUE ...]` (numbers in decimal or 0x hex); it is
@@ -23,7 +24,7 @@ def crc16(data):
 class Device:
     def __init__(self, values=None, address=1):
         self.address = address
-        self.holding, self.inputs, self.coils = {}, {}, {}
+        self.holding, self.inputs, self.coils = {0x022B: 0x0001}, {}, {}   # 0x022B: the cellular module has started
         self.flash = bytearray(0x100000)
         self.values, self.stamp = values, None
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO.Ports;
-using Modbus.Device;
 using System.IO.MemoryMappedFiles;
 using System.Runtime.InteropServices.ComTypes;
 
@@ -174,6 +173,58 @@ namespace MelroVo
             // Form1_Load is called directly from the constructor, so it runs exactly once per
             // instance, and always before the form can be shown.
             Form1_Load();
+        }
+
+        /// <summary>
+        /// Fills the combo boxes the designer leaves empty (each item is the value the code sends
+        /// or reads for it), puts the four designer rows of each page at the head of that page's
+        /// row lists (ADD_Element adds the rows after them), and draws the preview.
+        /// </summary>
+        private void Form1_Load()
+        {
+            // 发送 SelectedIndex+48 的数字字符，或 SelectedIndex 本身
+            foreach (ComboBox cb in new ComboBox[] { comboBox_gLedSignColor, comboBox_gChangeColor, comboBox_gChangeScanMode,
+                comboBox_gChangeScanHeight, comboBox_gChangeDataDirection, comboBox_gBright, comboBox_gLanguageType,
+                comboBox_A_ProgramInMode, comboBox_A_Programspeed })
+            {
+                for (int i = 0; i < 10; i++) cb.Items.Add(i.ToString());
+            }
+            // 发送 SelectedIndex+1
+            for (int i = 1; i <= 10; i++) comboBox_gBrightMode.Items.Add(i.ToString());
+
+            string[] Rows = new string[] { "Row 1", "Row 2", "Row 3", "Row 4" };
+            // 时间格式: 预览用 Text, 发送 /TC+SelectedIndex
+            string[] Times = new string[] { "HH:mm:ss", "HH:mm", "yyyy-MM-dd", "yyyy-MM-dd HH:mm:ss" };
+            // 数据点地址: 同 ADD_Element
+            List<string> allindex = new List<string> { "AIN0", "AIN1", "AIN2", "AIN3", "AIN4", "AIN5", "Temperature", "Humidity" };
+            for (int i = 0; i < 127; i++) allindex.Add((0X4E20 + i).ToString());
+            for (int i = 128; i < 254; i += 2) allindex.Add((0X4E20 + i).ToString());
+            for (int i = 256; i < 508; i += 4) allindex.Add((0X4E20 + i).ToString());
+
+            List<CheckBox>[] Elements = { checkBox_Element1, checkBox_Element2, checkBox_Element3, checkBox_Element4, checkBox_Element5, checkBox_Element6, checkBox_Element7, checkBox_Element8 };
+            List<TextBox>[] Contents = { textBox_Content1, textBox_Content2, textBox_Content3, textBox_Content4, textBox_Content5, textBox_Content6, textBox_Content7, textBox_Content8 };
+            List<TextBox>[] Units = { textBox_Unit1, textBox_Unit2, textBox_Unit3, textBox_Unit4, textBox_Unit5, textBox_Unit6, textBox_Unit7, textBox_Unit8 };
+            List<ComboBox>[] Addresses = { comboBox_ElementAddress1, comboBox_ElementAddress2, comboBox_ElementAddress3, comboBox_ElementAddress4, comboBox_ElementAddress5, comboBox_ElementAddress6, comboBox_ElementAddress7, comboBox_ElementAddress8 };
+            List<ComboBox>[] Displays = { comboBox_Display1, comboBox_Display2, comboBox_Display3, comboBox_Display4, comboBox_Display5, comboBox_Display6, comboBox_Display7, comboBox_Display8 };
+            for (int n = 1; n <= 8; n++)
+            {
+                ((ComboBox)Controls.Find("comboBox_time" + n, true)[0]).Items.AddRange(Times);
+                ((ComboBox)Controls.Find("comboBox_DisplayAddress" + n, true)[0]).Items.AddRange(Rows);
+                for (int m = 0; m < 4; m++)
+                {
+                    string row = n + "_" + m;
+                    ComboBox effect = (ComboBox)Controls.Find("comboBox_Title" + row, true)[0];
+                    for (int i = 1; i <= 10; i++) effect.Items.Add(i.ToString());
+                    Elements[n - 1].Add((CheckBox)Controls.Find("checkBox_element" + row, true)[0]);
+                    Contents[n - 1].Add((TextBox)Controls.Find("textBox_content" + row, true)[0]);
+                    Units[n - 1].Add((TextBox)Controls.Find("textBox_Unit" + row, true)[0]);
+                    Addresses[n - 1].Add((ComboBox)Controls.Find("comboBox_ElementAddress" + row, true)[0]);
+                    Addresses[n - 1][m].Items.AddRange(allindex.ToArray());
+                    Displays[n - 1].Add((ComboBox)Controls.Find("comboBox_DisplayAddress" + row, true)[0]);
+                    Displays[n - 1][m].Items.AddRange(Rows);
+                }
+            }
+            LED_Display();
         }
     }
 }

@@ -35,7 +35,7 @@ namespace MelroVo
                 #endregion
                 // Preset so that _ret reads as a communication error if Read throws before
                 // assigning it.
-                _ret = MODBUSRESULT.ERROR_COMMUNICATION;
+                _ret = MODBUSRESULT.UnknownError;
                 _ret = _objMCU.ControlCard.Read();
                 if (_ret == MODBUSRESULT.OK)
                 {
@@ -86,7 +86,7 @@ namespace MelroVo
                     // skips the write entirely and shows the format warning instead.
                     putdata();
                     //寫入參數設定
-                    _ret = MODBUSRESULT.ERROR_COMMUNICATION;
+                    _ret = MODBUSRESULT.UnknownError;
                     _ret = objMCU.ControlCard.Write();
                     if (ret == MODBUSRESULT.OK)
                     {

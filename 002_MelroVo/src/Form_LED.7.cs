@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Net.Sockets;
 using System.Xml.Serialization;
-using Modbus.Data;
-using Modbus.Device;
 using System.Timers;
 
 namespace MelroVo

@@ -169,15 +169,13 @@ namespace MelroVo
                             // past the list throws ArgumentOutOfRangeException.
                             comboBox_ElementAddress1[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element1[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content1[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            // This branch drops two trailing characters from the unit instead of
-                            // one, so "kW??" becomes "kW". A unit field shorter than two
-                            // characters throws.
-                            textBox_Unit1[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            // As in the /A branch, the last character of the unit is dropped.
+                            textBox_Unit1[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display1[i].SelectedIndex = 0;
                             // The five characters after the first two of temp[1] are compared with
                             // each entry's ToString(). temp[1] needs at least seven characters or
@@ -241,12 +239,12 @@ namespace MelroVo
                             comboBox_Display1[i].SelectedIndex = 1;
                             comboBox_ElementAddress1[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element1[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content1[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit1[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit1[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display1[i].SelectedIndex = 1;
                             for (int kk = 0; kk < comboBox_ElementAddress1[i].Items.Count; kk++)
                             {
@@ -302,12 +300,12 @@ namespace MelroVo
                             comboBox_Display1[i].SelectedIndex = 2;
                             comboBox_ElementAddress1[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element1[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content1[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit1[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit1[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display1[i].SelectedIndex = 2;
                             for (int kk = 0; kk < comboBox_ElementAddress1[i].Items.Count; kk++)
                             {
@@ -363,12 +361,12 @@ namespace MelroVo
                             comboBox_Display1[i].SelectedIndex = 3;
                             comboBox_ElementAddress1[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element1[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content1[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit1[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit1[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display1[i].SelectedIndex = 3;
                             for (int kk = 0; kk < comboBox_ElementAddress1[i].Items.Count; kk++)
                             {
@@ -426,12 +424,12 @@ namespace MelroVo
                             comboBox_Display2[i].SelectedIndex = 0;
                             comboBox_ElementAddress2[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element2[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content2[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit2[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit2[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display2[i].SelectedIndex = 0;
                             for (int kk = 0; kk < comboBox_ElementAddress2[i].Items.Count; kk++)
                             {
@@ -460,7 +458,7 @@ namespace MelroVo
                     {
                         checkBox_Time2.Checked = true;
                         for (int k = 0; k < str.Length; k++)
-                        { if (str.Substring(k, 1) == "/") { textBox_Title2_0.Text = str.Substring(0, k); comboBox_time2.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress2.SelectedIndex = 1; } }
+                        { if (str.Substring(k, 1) == "/") { textBox_Title2_1.Text = str.Substring(0, k); comboBox_time2.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress2.SelectedIndex = 1; } }
                     }
 
                     string[] strr = str.Split('B');
@@ -484,12 +482,12 @@ namespace MelroVo
                             comboBox_Display2[i].SelectedIndex = 1;
                             comboBox_ElementAddress2[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element2[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content2[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit2[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit2[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display2[i].SelectedIndex = 1;
                             for (int kk = 0; kk < comboBox_ElementAddress2[i].Items.Count; kk++)
                             {
@@ -518,7 +516,7 @@ namespace MelroVo
                     {
                         checkBox_Time2.Checked = true;
                         for (int k = 0; k < str.Length; k++)
-                        { if (str.Substring(k, 1) == "/") { textBox_Title2_0.Text = str.Substring(0, k); comboBox_time2.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress2.SelectedIndex = 2; } }
+                        { if (str.Substring(k, 1) == "/") { textBox_Title2_2.Text = str.Substring(0, k); comboBox_time2.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress2.SelectedIndex = 2; } }
                     }
 
                     string[] strr = str.Split('B');
@@ -542,12 +540,12 @@ namespace MelroVo
                             comboBox_Display2[i].SelectedIndex = 2;
                             comboBox_ElementAddress2[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element2[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content2[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit2[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit2[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display2[i].SelectedIndex = 2;
                             for (int kk = 0; kk < comboBox_ElementAddress2[i].Items.Count; kk++)
                             {
@@ -576,7 +574,7 @@ namespace MelroVo
                     {
                         checkBox_Time2.Checked = true;
                         for (int k = 0; k < str.Length; k++)
-                        { if (str.Substring(k, 1) == "/") { textBox_Title2_0.Text = str.Substring(0, k); comboBox_time2.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress2.SelectedIndex = 3; } }
+                        { if (str.Substring(k, 1) == "/") { textBox_Title2_3.Text = str.Substring(0, k); comboBox_time2.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress2.SelectedIndex = 3; } }
                     }
 
                     string[] strr = str.Split('B');
@@ -600,12 +598,12 @@ namespace MelroVo
                             comboBox_Display2[i].SelectedIndex = 3;
                             comboBox_ElementAddress2[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element2[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content2[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit2[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit2[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display2[i].SelectedIndex = 3;
                             for (int kk = 0; kk < comboBox_ElementAddress2[i].Items.Count; kk++)
                             {
@@ -664,12 +662,12 @@ namespace MelroVo
                             comboBox_Display3[i].SelectedIndex = 0;
                             comboBox_ElementAddress3[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element3[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content3[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit3[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit3[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display3[i].SelectedIndex = 0;
                             for (int kk = 0; kk < comboBox_ElementAddress3[i].Items.Count; kk++)
                             {
@@ -698,7 +696,7 @@ namespace MelroVo
                     {
                         checkBox_Time3.Checked = true;
                         for (int k = 0; k < str.Length; k++)
-                        { if (str.Substring(k, 1) == "/") { textBox_Title3_0.Text = str.Substring(0, k); comboBox_time3.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress3.SelectedIndex = 1; } }
+                        { if (str.Substring(k, 1) == "/") { textBox_Title3_1.Text = str.Substring(0, k); comboBox_time3.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress3.SelectedIndex = 1; } }
                     }
 
                     string[] strr = str.Split('B');
@@ -722,12 +720,12 @@ namespace MelroVo
                             comboBox_Display3[i].SelectedIndex = 1;
                             comboBox_ElementAddress3[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element3[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content3[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit3[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit3[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display3[i].SelectedIndex = 1;
                             for (int kk = 0; kk < comboBox_ElementAddress3[i].Items.Count; kk++)
                             {
@@ -756,7 +754,7 @@ namespace MelroVo
                     {
                         checkBox_Time3.Checked = true;
                         for (int k = 0; k < str.Length; k++)
-                        { if (str.Substring(k, 1) == "/") { textBox_Title3_0.Text = str.Substring(0, k); comboBox_time3.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress3.SelectedIndex = 2; } }
+                        { if (str.Substring(k, 1) == "/") { textBox_Title3_2.Text = str.Substring(0, k); comboBox_time3.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress3.SelectedIndex = 2; } }
                     }
 
                     string[] strr = str.Split('B');
@@ -780,12 +778,12 @@ namespace MelroVo
                             comboBox_Display3[i].SelectedIndex = 2;
                             comboBox_ElementAddress3[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element3[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content3[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit3[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit3[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display3[i].SelectedIndex = 2;
                             for (int kk = 0; kk < comboBox_ElementAddress3[i].Items.Count; kk++)
                             {
@@ -814,7 +812,7 @@ namespace MelroVo
                     {
                         checkBox_Time3.Checked = true;
                         for (int k = 0; k < str.Length; k++)
-                        { if (str.Substring(k, 1) == "/") { textBox_Title3_0.Text = str.Substring(0, k); comboBox_time3.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress3.SelectedIndex = 3; } }
+                        { if (str.Substring(k, 1) == "/") { textBox_Title3_3.Text = str.Substring(0, k); comboBox_time3.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress3.SelectedIndex = 3; } }
                     }
 
                     string[] strr = str.Split('B');
@@ -838,12 +836,12 @@ namespace MelroVo
                             comboBox_Display3[i].SelectedIndex = 3;
                             comboBox_ElementAddress3[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element3[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content3[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit3[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit3[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display3[i].SelectedIndex = 3;
                             for (int kk = 0; kk < comboBox_ElementAddress3[i].Items.Count; kk++)
                             {
@@ -902,12 +900,12 @@ namespace MelroVo
                             comboBox_Display4[i].SelectedIndex = 0;
                             comboBox_ElementAddress4[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element4[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content4[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit4[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit4[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display4[i].SelectedIndex = 0;
                             for (int kk = 0; kk < comboBox_ElementAddress4[i].Items.Count; kk++)
                             {
@@ -936,7 +934,7 @@ namespace MelroVo
                     {
                         checkBox_Time4.Checked = true;
                         for (int k = 0; k < str.Length; k++)
-                        { if (str.Substring(k, 1) == "/") { textBox_Title4_0.Text = str.Substring(0, k); comboBox_time4.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress4.SelectedIndex = 1; } }
+                        { if (str.Substring(k, 1) == "/") { textBox_Title4_1.Text = str.Substring(0, k); comboBox_time4.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress4.SelectedIndex = 1; } }
                     }
 
                     string[] strr = str.Split('B');
@@ -960,12 +958,12 @@ namespace MelroVo
                             comboBox_Display4[i].SelectedIndex = 1;
                             comboBox_ElementAddress4[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element4[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content4[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit4[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit4[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display4[i].SelectedIndex = 1;
                             for (int kk = 0; kk < comboBox_ElementAddress4[i].Items.Count; kk++)
                             {
@@ -994,7 +992,7 @@ namespace MelroVo
                     {
                         checkBox_Time4.Checked = true;
                         for (int k = 0; k < str.Length; k++)
-                        { if (str.Substring(k, 1) == "/") { textBox_Title4_0.Text = str.Substring(0, k); comboBox_time4.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress4.SelectedIndex = 2; } }
+                        { if (str.Substring(k, 1) == "/") { textBox_Title4_2.Text = str.Substring(0, k); comboBox_time4.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress4.SelectedIndex = 2; } }
                     }
 
                     string[] strr = str.Split('B');
@@ -1022,12 +1020,12 @@ namespace MelroVo
                             comboBox_Display4[i].SelectedIndex = 2;
                             comboBox_ElementAddress4[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element4[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content4[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit4[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit4[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display4[i].SelectedIndex = 2;
                             for (int kk = 0; kk < comboBox_ElementAddress4[i].Items.Count; kk++)
                             {
@@ -1059,7 +1057,7 @@ namespace MelroVo
                     {
                         checkBox_Time4.Checked = true;
                         for (int k = 0; k < str.Length; k++)
-                        { if (str.Substring(k, 1) == "/") { textBox_Title4_0.Text = str.Substring(0, k); comboBox_time4.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress4.SelectedIndex = 3; } }
+                        { if (str.Substring(k, 1) == "/") { textBox_Title4_3.Text = str.Substring(0, k); comboBox_time4.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress4.SelectedIndex = 3; } }
                     }
 
                     string[] strr = str.Split('B');
@@ -1084,12 +1082,12 @@ namespace MelroVo
                             comboBox_Display4[i].SelectedIndex = 3;
                             comboBox_ElementAddress4[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element4[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content4[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit4[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit4[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display4[i].SelectedIndex = 3;
                             for (int kk = 0; kk < comboBox_ElementAddress4[i].Items.Count; kk++)
                             {
@@ -1152,12 +1150,12 @@ namespace MelroVo
                             comboBox_Display5[i].SelectedIndex = 0;
                             comboBox_ElementAddress5[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element5[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content5[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit5[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit5[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display5[i].SelectedIndex = 0;
                             for (int kk = 0; kk < comboBox_ElementAddress5[i].Items.Count; kk++)
                             {
@@ -1188,7 +1186,7 @@ namespace MelroVo
                     {
                         checkBox_Time5.Checked = true;
                         for (int k = 0; k < str.Length; k++)
-                        { if (str.Substring(k, 1) == "/") { textBox_Title5_0.Text = str.Substring(0, k); comboBox_time5.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress5.SelectedIndex = 1; } }
+                        { if (str.Substring(k, 1) == "/") { textBox_Title5_1.Text = str.Substring(0, k); comboBox_time5.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress5.SelectedIndex = 1; } }
                     }
 
                     string[] strr = str.Split('B');
@@ -1212,12 +1210,12 @@ namespace MelroVo
                             comboBox_Display5[i].SelectedIndex = 1;
                             comboBox_ElementAddress5[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element5[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content5[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit5[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit5[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display5[i].SelectedIndex = 1;
                             for (int kk = 0; kk < comboBox_ElementAddress5[i].Items.Count; kk++)
                             {
@@ -1247,7 +1245,7 @@ namespace MelroVo
                     {
                         checkBox_Time5.Checked = true;
                         for (int k = 0; k < str.Length; k++)
-                        { if (str.Substring(k, 1) == "/") { textBox_Title5_0.Text = str.Substring(0, k); comboBox_time5.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress5.SelectedIndex = 2; } }
+                        { if (str.Substring(k, 1) == "/") { textBox_Title5_2.Text = str.Substring(0, k); comboBox_time5.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress5.SelectedIndex = 2; } }
                     }
 
                     string[] strr = str.Split('B');
@@ -1271,12 +1269,12 @@ namespace MelroVo
                             comboBox_Display5[i].SelectedIndex = 2;
                             comboBox_ElementAddress5[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element5[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content5[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit5[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit5[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display5[i].SelectedIndex = 2;
                             for (int kk = 0; kk < comboBox_ElementAddress5[i].Items.Count; kk++)
                             {
@@ -1306,7 +1304,7 @@ namespace MelroVo
                     {
                         checkBox_Time5.Checked = true;
                         for (int k = 0; k < str.Length; k++)
-                        { if (str.Substring(k, 1) == "/") { textBox_Title5_0.Text = str.Substring(0, k); comboBox_time5.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress5.SelectedIndex = 3; } }
+                        { if (str.Substring(k, 1) == "/") { textBox_Title5_3.Text = str.Substring(0, k); comboBox_time5.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress5.SelectedIndex = 3; } }
                     }
 
                     string[] strr = str.Split('B');
@@ -1330,12 +1328,12 @@ namespace MelroVo
                             comboBox_Display5[i].SelectedIndex = 3;
                             comboBox_ElementAddress5[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element5[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content5[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit5[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit5[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display5[i].SelectedIndex = 3;
                             for (int kk = 0; kk < comboBox_ElementAddress5[i].Items.Count; kk++)
                             {
@@ -1395,12 +1393,12 @@ namespace MelroVo
                             comboBox_Display6[i].SelectedIndex = 0;
                             comboBox_ElementAddress6[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element6[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content6[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit6[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit6[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display6[i].SelectedIndex = 0;
                             for (int kk = 0; kk < comboBox_ElementAddress6[i].Items.Count; kk++)
                             {
@@ -1430,7 +1428,7 @@ namespace MelroVo
                     {
                         checkBox_Time6.Checked = true;
                         for (int k = 0; k < str.Length; k++)
-                        { if (str.Substring(k, 1) == "/") { textBox_Title6_0.Text = str.Substring(0, k); comboBox_time6.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress6.SelectedIndex = 1; } }
+                        { if (str.Substring(k, 1) == "/") { textBox_Title6_1.Text = str.Substring(0, k); comboBox_time6.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress6.SelectedIndex = 1; } }
                     }
 
                     string[] strr = str.Split('B');
@@ -1454,12 +1452,12 @@ namespace MelroVo
                             comboBox_Display6[i].SelectedIndex = 1;
                             comboBox_ElementAddress6[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element6[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content6[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit6[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit6[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display6[i].SelectedIndex = 1;
                             for (int kk = 0; kk < comboBox_ElementAddress6[i].Items.Count; kk++)
                             {
@@ -1489,7 +1487,7 @@ namespace MelroVo
                     {
                         checkBox_Time6.Checked = true;
                         for (int k = 0; k < str.Length; k++)
-                        { if (str.Substring(k, 1) == "/") { textBox_Title6_0.Text = str.Substring(0, k); comboBox_time6.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress6.SelectedIndex = 2; } }
+                        { if (str.Substring(k, 1) == "/") { textBox_Title6_2.Text = str.Substring(0, k); comboBox_time6.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress6.SelectedIndex = 2; } }
                     }
 
                     string[] strr = str.Split('B');
@@ -1513,12 +1511,12 @@ namespace MelroVo
                             comboBox_Display6[i].SelectedIndex = 2;
                             comboBox_ElementAddress6[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element6[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content6[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit6[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit6[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display6[i].SelectedIndex = 2;
                             for (int kk = 0; kk < comboBox_ElementAddress6[i].Items.Count; kk++)
                             {
@@ -1548,7 +1546,7 @@ namespace MelroVo
                     {
                         checkBox_Time6.Checked = true;
                         for (int k = 0; k < str.Length; k++)
-                        { if (str.Substring(k, 1) == "/") { textBox_Title6_0.Text = str.Substring(0, k); comboBox_time6.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress6.SelectedIndex = 3; } }
+                        { if (str.Substring(k, 1) == "/") { textBox_Title6_3.Text = str.Substring(0, k); comboBox_time6.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress6.SelectedIndex = 3; } }
                     }
 
                     string[] strr = str.Split('B');
@@ -1572,12 +1570,12 @@ namespace MelroVo
                             comboBox_Display6[i].SelectedIndex = 3;
                             comboBox_ElementAddress6[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element6[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content6[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit6[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit6[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display6[i].SelectedIndex = 3;
                             for (int kk = 0; kk < comboBox_ElementAddress6[i].Items.Count; kk++)
                             {
@@ -1637,12 +1635,12 @@ namespace MelroVo
                             comboBox_Display7[i].SelectedIndex = 0;
                             comboBox_ElementAddress7[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element7[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content7[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit7[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit7[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display7[i].SelectedIndex = 0;
                             for (int kk = 0; kk < comboBox_ElementAddress7[i].Items.Count; kk++)
                             {
@@ -1672,7 +1670,7 @@ namespace MelroVo
                     {
                         checkBox_Time7.Checked = true;
                         for (int k = 0; k < str.Length; k++)
-                        { if (str.Substring(k, 1) == "/") { textBox_Title7_0.Text = str.Substring(0, k); comboBox_time7.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress7.SelectedIndex = 1; } }
+                        { if (str.Substring(k, 1) == "/") { textBox_Title7_1.Text = str.Substring(0, k); comboBox_time7.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress7.SelectedIndex = 1; } }
                     }
 
                     string[] strr = str.Split('B');
@@ -1696,12 +1694,12 @@ namespace MelroVo
                             comboBox_Display7[i].SelectedIndex = 1;
                             comboBox_ElementAddress7[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element7[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content7[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit7[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit7[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display7[i].SelectedIndex = 1;
                             for (int kk = 0; kk < comboBox_ElementAddress7[i].Items.Count; kk++)
                             {
@@ -1731,7 +1729,7 @@ namespace MelroVo
                     {
                         checkBox_Time7.Checked = true;
                         for (int k = 0; k < str.Length; k++)
-                        { if (str.Substring(k, 1) == "/") { textBox_Title7_0.Text = str.Substring(0, k); comboBox_time7.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress7.SelectedIndex = 2; } }
+                        { if (str.Substring(k, 1) == "/") { textBox_Title7_2.Text = str.Substring(0, k); comboBox_time7.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress7.SelectedIndex = 2; } }
                     }
 
                     string[] strr = str.Split('B');
@@ -1755,12 +1753,12 @@ namespace MelroVo
                             comboBox_Display7[i].SelectedIndex = 2;
                             comboBox_ElementAddress7[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element7[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content7[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit7[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit7[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display7[i].SelectedIndex = 2;
                             for (int kk = 0; kk < comboBox_ElementAddress7[i].Items.Count; kk++)
                             {
@@ -1790,7 +1788,7 @@ namespace MelroVo
                     {
                         checkBox_Time7.Checked = true;
                         for (int k = 0; k < str.Length; k++)
-                        { if (str.Substring(k, 1) == "/") { textBox_Title7_0.Text = str.Substring(0, k); comboBox_time7.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress7.SelectedIndex = 3; } }
+                        { if (str.Substring(k, 1) == "/") { textBox_Title7_3.Text = str.Substring(0, k); comboBox_time7.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress7.SelectedIndex = 3; } }
                     }
 
                     string[] strr = str.Split('B');
@@ -1814,12 +1812,12 @@ namespace MelroVo
                             comboBox_Display7[i].SelectedIndex = 3;
                             comboBox_ElementAddress7[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element7[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content7[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit7[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit7[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display7[i].SelectedIndex = 3;
                             for (int kk = 0; kk < comboBox_ElementAddress7[i].Items.Count; kk++)
                             {
@@ -1879,12 +1877,12 @@ namespace MelroVo
                             comboBox_Display8[i].SelectedIndex = 0;
                             comboBox_ElementAddress8[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element8[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content8[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit8[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit8[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display8[i].SelectedIndex = 0;
                             for (int kk = 0; kk < comboBox_ElementAddress8[i].Items.Count; kk++)
                             {
@@ -1914,7 +1912,7 @@ namespace MelroVo
                     {
                         checkBox_Time8.Checked = true;
                         for (int k = 0; k < str.Length; k++)
-                        { if (str.Substring(k, 1) == "/") { textBox_Title8_0.Text = str.Substring(0, k); comboBox_time8.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress8.SelectedIndex = 1; } }
+                        { if (str.Substring(k, 1) == "/") { textBox_Title8_1.Text = str.Substring(0, k); comboBox_time8.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress8.SelectedIndex = 1; } }
                     }
 
                     string[] strr = str.Split('B');
@@ -1938,12 +1936,12 @@ namespace MelroVo
                             comboBox_Display8[i].SelectedIndex = 1;
                             comboBox_ElementAddress8[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element8[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content8[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit8[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit8[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display8[i].SelectedIndex = 1;
                             for (int kk = 0; kk < comboBox_ElementAddress8[i].Items.Count; kk++)
                             {
@@ -1973,7 +1971,7 @@ namespace MelroVo
                     {
                         checkBox_Time8.Checked = true;
                         for (int k = 0; k < str.Length; k++)
-                        { if (str.Substring(k, 1) == "/") { textBox_Title8_0.Text = str.Substring(0, k); comboBox_time8.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress8.SelectedIndex = 2; } }
+                        { if (str.Substring(k, 1) == "/") { textBox_Title8_2.Text = str.Substring(0, k); comboBox_time8.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress8.SelectedIndex = 2; } }
                     }
 
                     string[] strr = str.Split('B');
@@ -1997,12 +1995,12 @@ namespace MelroVo
                             comboBox_Display8[i].SelectedIndex = 2;
                             comboBox_ElementAddress8[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element8[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content8[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit8[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit8[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display8[i].SelectedIndex = 2;
                             for (int kk = 0; kk < comboBox_ElementAddress8[i].Items.Count; kk++)
                             {
@@ -2032,7 +2030,7 @@ namespace MelroVo
                     {
                         checkBox_Time8.Checked = true;
                         for (int k = 0; k < str.Length; k++)
-                        { if (str.Substring(k, 1) == "/") { textBox_Title8_0.Text = str.Substring(0, k); comboBox_time8.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress8.SelectedIndex = 3; } }
+                        { if (str.Substring(k, 1) == "/") { textBox_Title8_3.Text = str.Substring(0, k); comboBox_time8.SelectedIndex = int.Parse(str.Substring(k + 3, 1)); comboBox_DisplayAddress8.SelectedIndex = 3; } }
                     }
 
                     string[] strr = str.Split('B');
@@ -2056,12 +2054,12 @@ namespace MelroVo
                             comboBox_Display8[i].SelectedIndex = 3;
                             comboBox_ElementAddress8[i].SelectedIndex = int.Parse(temp[1].Substring(2, 1));
                         }
-                        else if (Regex.Matches(_objMCU.ControlCard.A_Program_Text[k], "/R").Count == 1)
+                        else if (Regex.Matches(strr[k], "/R").Count == 1)
                         {
                             checkBox_Element8[i].Checked = true;
                             string[] temp = strr[k].Split(' ');
                             textBox_Content8[i].Text = temp[0].Substring(0, temp[0].Length - 1);
-                            textBox_Unit8[i].Text = temp[2].Substring(0, temp[2].Length - 2);
+                            textBox_Unit8[i].Text = temp[2].Substring(0, temp[2].Length - 1);
                             comboBox_Display8[i].SelectedIndex = 3;
                             for (int kk = 0; kk < comboBox_ElementAddress8[i].Items.Count; kk++)
                             {

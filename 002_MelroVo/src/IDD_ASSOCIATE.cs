@@ -729,7 +729,7 @@ namespace MelroVo
             {             
                 // _ret is set to an error value before the call, so if Read throws, ret still
                 // reports failure to anyone who checks it.
-                _ret = MODBUSRESULT.RES_ERROR;
+                _ret = MODBUSRESULT.UnknownError;
                 _ret = _objMCU.ASSOCIATE.Read();
                 // A result of 0 counts as success, and only then is the device data turned into
                 // rows.
@@ -770,7 +770,7 @@ namespace MelroVo
                 if (MessageBox.Show(this, "Save ?\n", "Notice", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
                 {
                     putdata();
-                    _ret = MODBUSRESULT.RES_ERROR;
+                    _ret = MODBUSRESULT.UnknownError;
                     // ret and _ret refer to the same field, so the check below sees the result of
                     // this Write.
                     _ret = objMCU.ASSOCIATE.Write();

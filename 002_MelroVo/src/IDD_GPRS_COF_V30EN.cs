@@ -4,7 +4,7 @@ using System.IO;
 using System.Windows.Forms;
 using MODBUS;
 using System.Threading.Tasks;
-using WfpRTU.Properties;
+using MelroVo.Properties;
 
 namespace MelroVo
 {
@@ -144,7 +144,7 @@ namespace MelroVo
             get { return _objMCU; }
             set { _objMCU = value; }
         }
-        private MODBUSRESULT _ret = MODBUSRESULT.ERR_SUCCESS;
+        private MODBUSRESULT _ret = MODBUSRESULT.OK;
         public MODBUSRESULT ret
         {
             get { return _ret; }
@@ -160,7 +160,7 @@ namespace MelroVo
             FrequencyBox1.Text = (_objMCU.SEC_TIMER.Second_Timer_TEL_Second[0]).ToString();
             // Setting the index raises comboBox3_SelectedIndexChanged, which chooses the visible
             // panels. A CommDate above 6 is out of range and throws into ReadData's catch.
-            comboBox3.SelectedIndex = _objMCU.GPRS_COF_V30.CommDate;
+            comboBox3.SelectedIndex = _objMCU.GPRS_COF.CommDate;
             if(comboBox3.SelectedIndex == 5 )
             {
                 groupBox_hw.Visible = true;
@@ -171,28 +171,28 @@ namespace MelroVo
 
             }
             //数据发送区
-            comboBox4.SelectedIndex = _objMCU.GPRS_COF_V30.Protocol;
-            comboBox13.SelectedIndex = _objMCU.GPRS_COF_V30.ConnWays;
+            comboBox4.SelectedIndex = _objMCU.GPRS_COF.Protocol;
+            comboBox13.SelectedIndex = _objMCU.GPRS_COF.ConnWays;
 
             // The device counts resends from 1 and the combo from 0, e.g. index 2 means ResendTime
             // 3. ResendTime 0 gives -1, which clears the selection; values above 9 are past the
             // nine items and throw, which ReadData catches.
-            comboBox11.SelectedIndex = _objMCU.GPRS_COF_V30.ResendTime - 1;
+            comboBox11.SelectedIndex = _objMCU.GPRS_COF.ResendTime - 1;
             // Only 0 and 1 are shown as they are; 2 and above show as index 0.
-            if(_objMCU.GPRS_COF_V30.RegeditMode < 2) 
+            if(_objMCU.GPRS_COF.RegeditMode < 2) 
             {
-                comboBox12.SelectedIndex = _objMCU.GPRS_COF_V30.RegeditMode;
+                comboBox12.SelectedIndex = _objMCU.GPRS_COF.RegeditMode;
             }
             else 
             {
                 comboBox12.SelectedIndex = 0;
             }
-            textBox17.Text = _objMCU.GPRS_COF_V30.ReconnTime.ToString();
-            textBox23.Text = _objMCU.GPRS_COF_V30.HeartTime.ToString();
-            if(_objMCU.GPRS_COF_V30.CommDate == 5)
+            textBox17.Text = _objMCU.GPRS_COF.ReconnTime.ToString();
+            textBox23.Text = _objMCU.GPRS_COF.HeartTime.ToString();
+            if(_objMCU.GPRS_COF.CommDate == 5)
             {
                 int find = 0;
-                string url = _objMCU.GPRS_COF_V30.GprsIp1;
+                string url = _objMCU.GPRS_COF.GprsIp1;
                 // The hw table is searched by host value, not by display name, so a stored address
                 // is found again under either language. If the device holds a host that is not in
                 // the table, the first region is shown, and writing back would store that region
@@ -217,21 +217,21 @@ namespace MelroVo
                 textBox15.Text = "";
                 textBox16.Text = "";
             }
-            else if (_objMCU.GPRS_COF_V30.CommDate == 6)
+            else if (_objMCU.GPRS_COF.CommDate == 6)
             {
                 int find = 0;
                 string host = "";
                 // String.Replace throws ArgumentException when the search string is empty, so with
                 // no product key the stored host is compared as it is.
-                if(_objMCU.GPRS_COF_V30.Ali_ProductKey == "") 
+                if(_objMCU.GPRS_COF.Ali_ProductKey == "") 
                 {
-                    host = _objMCU.GPRS_COF_V30.GprsIp1;
+                    host = _objMCU.GPRS_COF.GprsIp1;
                 }
                 else 
                 {
                     // Removing the product key leaves the dot-prefixed suffix, which is the form
                     // kept in ali_server, so the region can be found again.
-                    host = _objMCU.GPRS_COF_V30.GprsIp1.Replace (_objMCU.GPRS_COF_V30.Ali_ProductKey, "");
+                    host = _objMCU.GPRS_COF.GprsIp1.Replace (_objMCU.GPRS_COF.Ali_ProductKey, "");
                 }
                 foreach (var item in ali_server)
                 {
@@ -253,34 +253,34 @@ namespace MelroVo
             }
             else
             {
-                textBox13.Text = _objMCU.GPRS_COF_V30.GprsIp1.ToString();
-                textBox14.Text = _objMCU.GPRS_COF_V30.GprsPort1.ToString();
-                textBox15.Text = _objMCU.GPRS_COF_V30.GprsIp2.ToString();
-                textBox16.Text = _objMCU.GPRS_COF_V30.GprsPort2.ToString();
+                textBox13.Text = _objMCU.GPRS_COF.GprsIp1.ToString();
+                textBox14.Text = _objMCU.GPRS_COF.GprsPort1.ToString();
+                textBox15.Text = _objMCU.GPRS_COF.GprsIp2.ToString();
+                textBox16.Text = _objMCU.GPRS_COF.GprsPort2.ToString();
             }
-            textBox10.Text = _objMCU.GPRS_COF_V30.GprsApn.ToString();
-            textBox11.Text = _objMCU.GPRS_COF_V30.GprsUser.ToString();
-            textBox12.Text = _objMCU.GPRS_COF_V30.GprsPwd.ToString();
-            textBox24.Text = _objMCU.GPRS_COF_V30.MqttClientId.ToString();
+            textBox10.Text = _objMCU.GPRS_COF.GprsApn1.ToString();
+            textBox11.Text = _objMCU.GPRS_COF.GprsUser1.ToString();
+            textBox12.Text = _objMCU.GPRS_COF.GprsPwd1.ToString();
+            textBox24.Text = _objMCU.GPRS_COF.MqttClientId.ToString();
 
-            textBox25.Text = _objMCU.GPRS_COF_V30.MqttUsename.ToString();
-            textBox26.Text = _objMCU.GPRS_COF_V30.MqttPassword.ToString();
-            textBox27.Text = _objMCU.GPRS_COF_V30.Publish.ToString();
-            textBox28.Text = _objMCU.GPRS_COF_V30.MqttInfo.ToString();
+            textBox25.Text = _objMCU.GPRS_COF.MqttUsename.ToString();
+            textBox26.Text = _objMCU.GPRS_COF.MqttPassword.ToString();
+            textBox27.Text = _objMCU.GPRS_COF.Publish.ToString();
+            textBox28.Text = _objMCU.GPRS_COF.MqttInfo.ToString();
             //心跳设置
-            if (_objMCU.GPRS_COF_V30.GprsPackReg.type > 1) { comboBox5.SelectedIndex = 0; textBox18.Text = ""; }
-            else { comboBox5.SelectedIndex = _objMCU.GPRS_COF_V30.GprsPackReg.type; textBox18.Text = _objMCU.GPRS_COF_V30.GprsPackReg.content.ToString(); }
-            if (_objMCU.GPRS_COF_V30.GprsPackRegResp.type > 1) { comboBox6.SelectedIndex = 0; textBox19.Text = ""; }
-            else { comboBox6.SelectedIndex = _objMCU.GPRS_COF_V30.GprsPackRegResp.type; textBox19.Text = _objMCU.GPRS_COF_V30.GprsPackRegResp.content.ToString(); }
-            if (_objMCU.GPRS_COF_V30.GprsPackDisConn.type > 1) { comboBox7.SelectedIndex = 0; textBox20.Text = ""; }
-            else { comboBox7.SelectedIndex = _objMCU.GPRS_COF_V30.GprsPackDisConn.type; textBox20.Text = _objMCU.GPRS_COF_V30.GprsPackDisConn.content.ToString(); }
-            if (_objMCU.GPRS_COF_V30.GprsPackHeart.type > 1) { comboBox8.SelectedIndex = 0; textBox21.Text = ""; }
-            else { comboBox8.SelectedIndex = _objMCU.GPRS_COF_V30.GprsPackHeart.type; textBox21.Text = _objMCU.GPRS_COF_V30.GprsPackHeart.content.ToString(); }
-            if (_objMCU.GPRS_COF_V30.GprsPackHeartResp.type > 1) { comboBox9.SelectedIndex = 0; textBox22.Text = ""; }
-            else { comboBox9.SelectedIndex = _objMCU.GPRS_COF_V30.GprsPackHeartResp.type; textBox22.Text = _objMCU.GPRS_COF_V30.GprsPackHeartResp.content.ToString(); }
+            if (_objMCU.GPRS_COF.GprsPackReg.type > 1) { comboBox5.SelectedIndex = 0; textBox18.Text = ""; }
+            else { comboBox5.SelectedIndex = _objMCU.GPRS_COF.GprsPackReg.type; textBox18.Text = _objMCU.GPRS_COF.GprsPackReg.content.ToString(); }
+            if (_objMCU.GPRS_COF.GprsPackRegResp.type > 1) { comboBox6.SelectedIndex = 0; textBox19.Text = ""; }
+            else { comboBox6.SelectedIndex = _objMCU.GPRS_COF.GprsPackRegResp.type; textBox19.Text = _objMCU.GPRS_COF.GprsPackRegResp.content.ToString(); }
+            if (_objMCU.GPRS_COF.GprsPackDisConn.type > 1) { comboBox7.SelectedIndex = 0; textBox20.Text = ""; }
+            else { comboBox7.SelectedIndex = _objMCU.GPRS_COF.GprsPackDisConn.type; textBox20.Text = _objMCU.GPRS_COF.GprsPackDisConn.content.ToString(); }
+            if (_objMCU.GPRS_COF.GprsPackHeart.type > 1) { comboBox8.SelectedIndex = 0; textBox21.Text = ""; }
+            else { comboBox8.SelectedIndex = _objMCU.GPRS_COF.GprsPackHeart.type; textBox21.Text = _objMCU.GPRS_COF.GprsPackHeart.content.ToString(); }
+            if (_objMCU.GPRS_COF.GprsPackHeartResp.type > 1) { comboBox9.SelectedIndex = 0; textBox22.Text = ""; }
+            else { comboBox9.SelectedIndex = _objMCU.GPRS_COF.GprsPackHeartResp.type; textBox22.Text = _objMCU.GPRS_COF.GprsPackHeartResp.content.ToString(); }
 
             // Only 1 ticks the box; any other stored value reads as off.
-            if (_objMCU.GPRS_COF_V30.Retransmit == 1) { checkBox_Retransmit.Checked = true; }
+            if (_objMCU.GPRS_COF.Retransmit == 1) { checkBox_Retransmit.Checked = true; }
             else { checkBox_Retransmit.Checked = false; }
         }
 
@@ -297,128 +297,128 @@ namespace MelroVo
             // to the device.
             _objMCU.SEC_TIMER.Second_Timer_TEL_Second[0] = Convert.ToUInt16 (FrequencyBox1.Text);
 
-            _objMCU.GPRS_COF_V30.CommDate = (byte)comboBox3.SelectedIndex;
+            _objMCU.GPRS_COF.CommDate = (byte)comboBox3.SelectedIndex;
             //数据发送区
-            _objMCU.GPRS_COF_V30.Protocol = (byte)comboBox4.SelectedIndex;
-            _objMCU.GPRS_COF_V30.ConnWays = (byte)comboBox13.SelectedIndex;
+            _objMCU.GPRS_COF.Protocol = (byte)comboBox4.SelectedIndex;
+            _objMCU.GPRS_COF.ConnWays = (byte)comboBox13.SelectedIndex;
             // Stored one above the index, the inverse of the mapping in loaddata.
-            _objMCU.GPRS_COF_V30.ResendTime = (byte)(comboBox11.SelectedIndex + 1);
-            _objMCU.GPRS_COF_V30.RegeditMode = (byte)comboBox12.SelectedIndex;
-            if (_objMCU.GPRS_COF_V30.RegeditMode > 2) _objMCU.GPRS_COF_V30.RegeditMode = 0;
-            _objMCU.GPRS_COF_V30.reserve = 0;
-            _objMCU.GPRS_COF_V30.ReconnTime = Convert.ToUInt16(textBox17.Text);
-            _objMCU.GPRS_COF_V30.HeartTime = Convert.ToUInt16(textBox23.Text);
+            _objMCU.GPRS_COF.ResendTime = (byte)(comboBox11.SelectedIndex + 1);
+            _objMCU.GPRS_COF.RegeditMode = (byte)comboBox12.SelectedIndex;
+            if (_objMCU.GPRS_COF.RegeditMode > 2) _objMCU.GPRS_COF.RegeditMode = 0;
+            _objMCU.GPRS_COF.reserve = 0;
+            _objMCU.GPRS_COF.ReconnTime = Convert.ToUInt16(textBox17.Text);
+            _objMCU.GPRS_COF.HeartTime = Convert.ToUInt16(textBox23.Text);
 
-            _objMCU.GPRS_COF_V30.GprsIp1 = textBox13.Text;
+            _objMCU.GPRS_COF.GprsIp1 = textBox13.Text;
             
-            if ( _objMCU.GPRS_COF_V30.CommDate == 5 )
+            if ( _objMCU.GPRS_COF.CommDate == 5 )
             {
                 if(comboBox_hw.SelectedIndex < 0 )  comboBox_hw.SelectedIndex = 0;
                 // The lookup uses the combo's text, so the text must equal a key exactly. Any
                 // other text throws KeyNotFoundException, and WriteData then shows its data-format
                 // message without writing anything.
-                _objMCU.GPRS_COF_V30.GprsIp1 = hw_server[comboBox_hw.Text];
+                _objMCU.GPRS_COF.GprsIp1 = hw_server[comboBox_hw.Text];
                 // Mode 1 uses 8883, the usual MQTT port over TLS; any other mode uses 1883, the
                 // plain MQTT port.
-                if (_objMCU.GPRS_COF_V30.Hw_connect_mode == 1)
+                if (_objMCU.GPRS_COF.Hw_connect_mode == 1)
                 {
-                    _objMCU.GPRS_COF_V30.GprsPort1 = (UInt16)8883;
+                    _objMCU.GPRS_COF.GprsPort1 = (UInt16)8883;
                 }
                 else
                 {
-                    _objMCU.GPRS_COF_V30.GprsPort1 = (UInt16)1883;
+                    _objMCU.GPRS_COF.GprsPort1 = (UInt16)1883;
                 }
                 // The hw path clears the second server. The ali branch below leaves GprsIp2 and
                 // GprsPort2 as they were.
-                _objMCU.GPRS_COF_V30.GprsIp2 = "";
-                _objMCU.GPRS_COF_V30.GprsPort2 = (UInt16)0;
+                _objMCU.GPRS_COF.GprsIp2 = "";
+                _objMCU.GPRS_COF.GprsPort2 = (UInt16)0;
             }
-            else if (_objMCU.GPRS_COF_V30.CommDate == 6 )
+            else if (_objMCU.GPRS_COF.CommDate == 6 )
             {
                 if (comboBox_ali.SelectedIndex < 0) comboBox_ali.SelectedIndex = 0;
                 // The ali host is the product key followed by a region suffix that starts with a
                 // dot, e.g. "abc" + ".iot-as-mqtt.cn-shanghai.aliyuncs.com" gives
                 // "abc.iot-as-mqtt.cn-shanghai.aliyuncs.com". With an empty key the bare suffix is
                 // stored.
-                _objMCU.GPRS_COF_V30.GprsIp1 = ProductKey_ali.Text + ali_server[comboBox_ali.Text];
-                _objMCU.GPRS_COF_V30.GprsPort1 = (UInt16)1883;
+                _objMCU.GPRS_COF.GprsIp1 = ProductKey_ali.Text + ali_server[comboBox_ali.Text];
+                _objMCU.GPRS_COF.GprsPort1 = (UInt16)1883;
             }
             else
             {
-                _objMCU.GPRS_COF_V30.GprsIp1 = textBox13.Text;
+                _objMCU.GPRS_COF.GprsIp1 = textBox13.Text;
                 // An empty port box is stored as 0 instead of throwing.
-                if (textBox14.Text.Length == 0) { _objMCU.GPRS_COF_V30.GprsPort1 = 0; }
-                else { _objMCU.GPRS_COF_V30.GprsPort1 = Convert.ToUInt16(textBox14.Text); }
-                _objMCU.GPRS_COF_V30.GprsIp2 = textBox15.Text;
-                if (textBox16.Text.Length == 0) { _objMCU.GPRS_COF_V30.GprsPort2 = 0; }
-                else { _objMCU.GPRS_COF_V30.GprsPort2 = Convert.ToUInt16(textBox16.Text); }
+                if (textBox14.Text.Length == 0) { _objMCU.GPRS_COF.GprsPort1 = 0; }
+                else { _objMCU.GPRS_COF.GprsPort1 = Convert.ToUInt16(textBox14.Text); }
+                _objMCU.GPRS_COF.GprsIp2 = textBox15.Text;
+                if (textBox16.Text.Length == 0) { _objMCU.GPRS_COF.GprsPort2 = 0; }
+                else { _objMCU.GPRS_COF.GprsPort2 = Convert.ToUInt16(textBox16.Text); }
             }
-            _objMCU.GPRS_COF_V30.GprsApn = textBox10.Text;
-            _objMCU.GPRS_COF_V30.GprsUser = textBox11.Text;
-            _objMCU.GPRS_COF_V30.GprsPwd = textBox12.Text;
+            _objMCU.GPRS_COF.GprsApn1 = textBox10.Text;
+            _objMCU.GPRS_COF.GprsUser1 = textBox11.Text;
+            _objMCU.GPRS_COF.GprsPwd1 = textBox12.Text;
 
-            _objMCU.GPRS_COF_V30.MqttClientId = textBox24.Text;
-            _objMCU.GPRS_COF_V30.MqttUsename = textBox25.Text;
-            _objMCU.GPRS_COF_V30.MqttPassword = textBox26.Text;
-            _objMCU.GPRS_COF_V30.Publish = textBox27.Text;
-            _objMCU.GPRS_COF_V30.MqttInfo = textBox28.Text;
+            _objMCU.GPRS_COF.MqttClientId = textBox24.Text;
+            _objMCU.GPRS_COF.MqttUsename = textBox25.Text;
+            _objMCU.GPRS_COF.MqttPassword = textBox26.Text;
+            _objMCU.GPRS_COF.Publish = textBox27.Text;
+            _objMCU.GPRS_COF.MqttInfo = textBox28.Text;
             //心跳发送
-            _objMCU.GPRS_COF_V30.GprsPackReg.type = (byte)comboBox5.SelectedIndex;
+            _objMCU.GPRS_COF.GprsPackReg.type = (byte)comboBox5.SelectedIndex;
             // len starts as the typed length. In hex mode (index 1) an odd length gets a trailing
             // "0" and len grows by one, e.g. "ABC" is stored as "ABC0" with len 4. The byte cast
             // keeps only the low 8 bits, so 256 characters would store len 0.
-            _objMCU.GPRS_COF_V30.GprsPackReg.len = (byte)textBox18.Text.Length;
-            if (_objMCU.GPRS_COF_V30.GprsPackReg.type == 1) {
-                if (textBox18.Text.Length % 2 == 1) { _objMCU.GPRS_COF_V30.GprsPackReg.len += 1; _objMCU.GPRS_COF_V30.GprsPackReg.content = textBox18.Text + "0"; }
-                else { _objMCU.GPRS_COF_V30.GprsPackReg.content = textBox18.Text; }
+            _objMCU.GPRS_COF.GprsPackReg.len = (byte)textBox18.Text.Length;
+            if (_objMCU.GPRS_COF.GprsPackReg.type == 1) {
+                if (textBox18.Text.Length % 2 == 1) { _objMCU.GPRS_COF.GprsPackReg.len += 1; _objMCU.GPRS_COF.GprsPackReg.content = textBox18.Text + "0"; }
+                else { _objMCU.GPRS_COF.GprsPackReg.content = textBox18.Text; }
             }
-            else { _objMCU.GPRS_COF_V30.GprsPackReg.content = textBox18.Text; }
+            else { _objMCU.GPRS_COF.GprsPackReg.content = textBox18.Text; }
 
-            _objMCU.GPRS_COF_V30.GprsPackRegResp.type = (byte)comboBox6.SelectedIndex;
-            _objMCU.GPRS_COF_V30.GprsPackRegResp.len = (byte)textBox19.Text.Length;
-            if (_objMCU.GPRS_COF_V30.GprsPackRegResp.type == 1) {
-                if (textBox19.Text.Length % 2 == 1) { _objMCU.GPRS_COF_V30.GprsPackRegResp.len += 1; _objMCU.GPRS_COF_V30.GprsPackRegResp.content = textBox19.Text + "0"; }
-                else { _objMCU.GPRS_COF_V30.GprsPackRegResp.content = textBox19.Text; }
-
-            }
-            else { _objMCU.GPRS_COF_V30.GprsPackRegResp.content = textBox19.Text; }
-
-            _objMCU.GPRS_COF_V30.GprsPackDisConn.type = (byte)comboBox7.SelectedIndex;
-            _objMCU.GPRS_COF_V30.GprsPackDisConn.len = (byte)textBox20.Text.Length;
-            if (_objMCU.GPRS_COF_V30.GprsPackDisConn.type == 1) {
-                if (textBox20.Text.Length % 2 == 1) { _objMCU.GPRS_COF_V30.GprsPackDisConn.len += 1; _objMCU.GPRS_COF_V30.GprsPackDisConn.content = textBox20.Text + "0"; }
-                else { _objMCU.GPRS_COF_V30.GprsPackDisConn.content = textBox20.Text; }
+            _objMCU.GPRS_COF.GprsPackRegResp.type = (byte)comboBox6.SelectedIndex;
+            _objMCU.GPRS_COF.GprsPackRegResp.len = (byte)textBox19.Text.Length;
+            if (_objMCU.GPRS_COF.GprsPackRegResp.type == 1) {
+                if (textBox19.Text.Length % 2 == 1) { _objMCU.GPRS_COF.GprsPackRegResp.len += 1; _objMCU.GPRS_COF.GprsPackRegResp.content = textBox19.Text + "0"; }
+                else { _objMCU.GPRS_COF.GprsPackRegResp.content = textBox19.Text; }
 
             }
-            else { _objMCU.GPRS_COF_V30.GprsPackDisConn.content = textBox20.Text; }
+            else { _objMCU.GPRS_COF.GprsPackRegResp.content = textBox19.Text; }
 
-            _objMCU.GPRS_COF_V30.GprsPackHeart.type = (byte)comboBox8.SelectedIndex;
-            _objMCU.GPRS_COF_V30.GprsPackHeart.len = (byte)textBox21.Text.Length;
-            if (_objMCU.GPRS_COF_V30.GprsPackHeart.type == 1) {
-                if (textBox21.Text.Length % 2 == 1) { _objMCU.GPRS_COF_V30.GprsPackHeart.len += 1; _objMCU.GPRS_COF_V30.GprsPackHeart.content = textBox21.Text + "0"; }
-                else { _objMCU.GPRS_COF_V30.GprsPackHeart.content = textBox21.Text; }
-
-            }
-            else { _objMCU.GPRS_COF_V30.GprsPackHeart.content = textBox21.Text; }
-
-            _objMCU.GPRS_COF_V30.GprsPackHeartResp.type = (byte)comboBox9.SelectedIndex;
-            _objMCU.GPRS_COF_V30.GprsPackHeartResp.len = (byte)textBox22.Text.Length;
-            if (_objMCU.GPRS_COF_V30.GprsPackHeartResp.type == 1) {
-                if (textBox22.Text.Length % 2 == 1) { _objMCU.GPRS_COF_V30.GprsPackHeartResp.len += 1; _objMCU.GPRS_COF_V30.GprsPackHeartResp.content = textBox22.Text + "0"; }
-                else { _objMCU.GPRS_COF_V30.GprsPackHeartResp.content = textBox22.Text; }
+            _objMCU.GPRS_COF.GprsPackDisConn.type = (byte)comboBox7.SelectedIndex;
+            _objMCU.GPRS_COF.GprsPackDisConn.len = (byte)textBox20.Text.Length;
+            if (_objMCU.GPRS_COF.GprsPackDisConn.type == 1) {
+                if (textBox20.Text.Length % 2 == 1) { _objMCU.GPRS_COF.GprsPackDisConn.len += 1; _objMCU.GPRS_COF.GprsPackDisConn.content = textBox20.Text + "0"; }
+                else { _objMCU.GPRS_COF.GprsPackDisConn.content = textBox20.Text; }
 
             }
-            else { _objMCU.GPRS_COF_V30.GprsPackHeartResp.content = textBox22.Text; }
+            else { _objMCU.GPRS_COF.GprsPackDisConn.content = textBox20.Text; }
+
+            _objMCU.GPRS_COF.GprsPackHeart.type = (byte)comboBox8.SelectedIndex;
+            _objMCU.GPRS_COF.GprsPackHeart.len = (byte)textBox21.Text.Length;
+            if (_objMCU.GPRS_COF.GprsPackHeart.type == 1) {
+                if (textBox21.Text.Length % 2 == 1) { _objMCU.GPRS_COF.GprsPackHeart.len += 1; _objMCU.GPRS_COF.GprsPackHeart.content = textBox21.Text + "0"; }
+                else { _objMCU.GPRS_COF.GprsPackHeart.content = textBox21.Text; }
+
+            }
+            else { _objMCU.GPRS_COF.GprsPackHeart.content = textBox21.Text; }
+
+            _objMCU.GPRS_COF.GprsPackHeartResp.type = (byte)comboBox9.SelectedIndex;
+            _objMCU.GPRS_COF.GprsPackHeartResp.len = (byte)textBox22.Text.Length;
+            if (_objMCU.GPRS_COF.GprsPackHeartResp.type == 1) {
+                if (textBox22.Text.Length % 2 == 1) { _objMCU.GPRS_COF.GprsPackHeartResp.len += 1; _objMCU.GPRS_COF.GprsPackHeartResp.content = textBox22.Text + "0"; }
+                else { _objMCU.GPRS_COF.GprsPackHeartResp.content = textBox22.Text; }
+
+            }
+            else { _objMCU.GPRS_COF.GprsPackHeartResp.content = textBox22.Text; }
 
             
-            if (checkBox_Retransmit.Checked) { _objMCU.GPRS_COF_V30.Retransmit = 1; }
-            else { _objMCU.GPRS_COF_V30.Retransmit = 0; }
+            if (checkBox_Retransmit.Checked) { _objMCU.GPRS_COF.Retransmit = 1; }
+            else { _objMCU.GPRS_COF.Retransmit = 0; }
 
             // Stores the combo's text rather than its index.
-            _objMCU.GPRS_COF_V30.Ali_Connect_Mode = comboBox15.Text;
-            _objMCU.GPRS_COF_V30.Ali_ProductKey = ProductKey_ali.Text;
-            _objMCU.GPRS_COF_V30.Ali_DeviceName = DeviceName_ali.Text;
-            _objMCU.GPRS_COF_V30.Ali_DeviceKey = DeviceKey_ali.Text;
+            _objMCU.GPRS_COF.Ali_Connect_Mode = comboBox15.Text;
+            _objMCU.GPRS_COF.Ali_ProductKey = ProductKey_ali.Text;
+            _objMCU.GPRS_COF.Ali_DeviceName = DeviceName_ali.Text;
+            _objMCU.GPRS_COF.Ali_DeviceKey = DeviceKey_ali.Text;
             
         }
 
@@ -446,20 +446,20 @@ namespace MelroVo
         {
             // Modes above 1 show as 0. Setting the index also runs connect_mode_set through
             // SelectedIndexChanged.
-            if(_objMCU.GPRS_COF_V30.Hw_connect_mode > 1) 
+            if(_objMCU.GPRS_COF.Hw_connect_mode > 1) 
             {
                 combo_mode.SelectedIndex = 0;
             }
             else 
             {
-                combo_mode.SelectedIndex = _objMCU.GPRS_COF_V30.Hw_connect_mode;
+                combo_mode.SelectedIndex = _objMCU.GPRS_COF.Hw_connect_mode;
             }            
-            device_id.Text = _objMCU.GPRS_COF_V30.Hw_device_id;
-            device_pwd.Text = _objMCU.GPRS_COF_V30.Hw_device_pwd;
-            service_id.Text = _objMCU.GPRS_COF_V30.Hw_service_id;
+            device_id.Text = _objMCU.GPRS_COF.Hw_device_id;
+            device_pwd.Text = _objMCU.GPRS_COF.Hw_device_pwd;
+            service_id.Text = _objMCU.GPRS_COF.Hw_service_id;
             textBox32.Text = _objMCU.SEC_TIMER.Second_Timer_TEL_Second[0].ToString();
-            Privatekey.Text = _objMCU.GPRS_COF_V30.Hw_Private_key_pwd;
-            if(_objMCU.GPRS_COF_V30.Hw_device_cert_update == 1) 
+            Privatekey.Text = _objMCU.GPRS_COF.Hw_Private_key_pwd;
+            if(_objMCU.GPRS_COF.Hw_device_cert_update == 1) 
             {
                checkBox5.Checked = true;
             }
@@ -467,7 +467,7 @@ namespace MelroVo
             {
                 checkBox5.Checked = false;
             }
-            if (_objMCU.GPRS_COF_V30.Hw_device_cert_key_update == 1)
+            if (_objMCU.GPRS_COF.Hw_device_cert_key_update == 1)
             {
                 checkBox4.Checked = true;
             }
@@ -478,9 +478,9 @@ namespace MelroVo
 
             // Filled after loaddata has already used the model's product key to find the ali
             // region.
-            ProductKey_ali.Text = _objMCU.GPRS_COF_V30.Ali_ProductKey;
-            DeviceName_ali.Text = _objMCU.GPRS_COF_V30.Ali_DeviceName;           
-            DeviceKey_ali.Text = _objMCU.GPRS_COF_V30.Ali_DeviceKey;
+            ProductKey_ali.Text = _objMCU.GPRS_COF.Ali_ProductKey;
+            DeviceName_ali.Text = _objMCU.GPRS_COF.Ali_DeviceName;           
+            DeviceKey_ali.Text = _objMCU.GPRS_COF.Ali_DeviceKey;
             FrequencyBox_ali.Text = _objMCU.SEC_TIMER.Second_Timer_TEL_Second[0].ToString();
         }
         /// <summary>
@@ -491,26 +491,26 @@ namespace MelroVo
         {
             _objMCU.SEC_TIMER.Second_Timer_TEL_WEEK[0] |= 0x0100;
             _objMCU.SEC_TIMER.Second_Timer_TEL_Second[0] = Convert.ToUInt16(textBox32.Text);           
-            _objMCU.GPRS_COF_V30.Hw_connect_mode = (byte)combo_mode.SelectedIndex;
-            _objMCU.GPRS_COF_V30.Hw_device_id = device_id.Text;
-            _objMCU.GPRS_COF_V30.Hw_device_pwd = device_pwd.Text;
-            _objMCU.GPRS_COF_V30.Hw_service_id = service_id.Text;
-            _objMCU.GPRS_COF_V30.Hw_Private_key_pwd = Privatekey.Text;
+            _objMCU.GPRS_COF.Hw_connect_mode = (byte)combo_mode.SelectedIndex;
+            _objMCU.GPRS_COF.Hw_device_id = device_id.Text;
+            _objMCU.GPRS_COF.Hw_device_pwd = device_pwd.Text;
+            _objMCU.GPRS_COF.Hw_service_id = service_id.Text;
+            _objMCU.GPRS_COF.Hw_Private_key_pwd = Privatekey.Text;
             if(checkBox5.Checked) 
             {
-                _objMCU.GPRS_COF_V30.Hw_device_cert_update = 1;
+                _objMCU.GPRS_COF.Hw_device_cert_update = 1;
             }
             else 
             {
-                _objMCU.GPRS_COF_V30.Hw_device_cert_update = 0;
+                _objMCU.GPRS_COF.Hw_device_cert_update = 0;
             }
             if (checkBox4.Checked)
             {
-                _objMCU.GPRS_COF_V30.Hw_device_cert_key_update = 1;
+                _objMCU.GPRS_COF.Hw_device_cert_key_update = 1;
             }
             else
             {
-                _objMCU.GPRS_COF_V30.Hw_device_cert_key_update = 0;
+                _objMCU.GPRS_COF.Hw_device_cert_key_update = 0;
             }
         }
 
@@ -527,10 +527,10 @@ namespace MelroVo
                 fsm.Msg = fsD.s("ds_GPRSInformationreading");
                 fsm.Show(this);
                 fsm.TopMost = true;
-                _ret = _objMCU.GPRS_COF_V30.Read();
-                _ret = _objMCU.GPRS_COF_V30.ReadCert();
-                _ret = _objMCU.SEC_TIMER.Read();
-                if (_ret == MODBUSRESULT.ERR_SUCCESS)
+                _ret = _objMCU.GPRS_COF.Read();
+                if (_ret == MODBUSRESULT.OK) _ret = _objMCU.GPRS_COF.ReadCert();
+                if (_ret == MODBUSRESULT.OK) _ret = _objMCU.SEC_TIMER.Read();
+                if (_ret == MODBUSRESULT.OK)
                 {
                     loaddata();
                     loaddatacert();
@@ -562,16 +562,16 @@ namespace MelroVo
                     // FrequencyBox1 is the one kept.
                     putdatacert();
                     putdata();
-                    _ret = objMCU.GPRS_COF_V30.Write();
-                    _ret = objMCU.GPRS_COF_V30.WriteCert();
-                    _ret = objMCU.SEC_TIMER.Write();
+                    _ret = objMCU.GPRS_COF.Write();
+                    if (_ret == MODBUSRESULT.OK) _ret = objMCU.GPRS_COF.WriteCert();
+                    if (_ret == MODBUSRESULT.OK) _ret = objMCU.SEC_TIMER.Write();
                     
                     // Write_Save runs only after the writes succeed, so a failed write does not
                     // get saved.
-                    if (ret == MODBUSRESULT.ERR_SUCCESS)
+                    if (ret == MODBUSRESULT.OK)
                      {
                          ret = objMCU.DEVICE_COF.Write_Save();
-                         if (ret == MODBUSRESULT.ERR_SUCCESS)
+                         if (ret == MODBUSRESULT.OK)
                              bo = true;
                          else
                              bo = false;
@@ -1109,12 +1109,12 @@ namespace MelroVo
                 // The file path and bytes go into the model as soon as a file is picked, before
                 // any Write. The update flag is ticked so the new certificate is sent with the
                 // next write.
-                objMCU.GPRS_COF_V30.Hw_device_cert_dir = fileNameShortcut;
+                objMCU.GPRS_COF.Hw_device_cert_dir = fileNameShortcut;
                 byte[] bt;
                 FileStream fs = new FileStream(fileNameShortcut, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 bt = new byte[fs.Length];
                 fs.Read(bt, 0, (int)fs.Length);
-                objMCU.GPRS_COF_V30.Hw_device_cert = bt;
+                objMCU.GPRS_COF.Hw_device_cert = bt;
                 checkBox5.Checked = true;
             }
         }
@@ -1132,12 +1132,12 @@ namespace MelroVo
             {
                 string fileNameShortcut = openFileDialog3.FileName;
                 textBox33.Text = fileNameShortcut;
-                objMCU.GPRS_COF_V30.Hw_device_cert_key_dir = fileNameShortcut;
+                objMCU.GPRS_COF.Hw_device_cert_key_dir = fileNameShortcut;
                 byte[] bt;
                 FileStream fs = new FileStream(fileNameShortcut, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 bt = new byte[fs.Length];
                 fs.Read(bt, 0, (int)fs.Length);
-                objMCU.GPRS_COF_V30.Hw_device_cert_key = bt;
+                objMCU.GPRS_COF.Hw_device_cert_key = bt;
                 checkBox4.Checked = true;
             }
         }
@@ -1150,9 +1150,9 @@ namespace MelroVo
                 if (MessageBox.Show(this, "Are you sure to clear?", fsD.s("ds_hint"), MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
                 {
                     // ClearCert is sent to the device on its own, with no Write_Save afterwards.
-                    _ret = objMCU.GPRS_COF_V30.ClearCert();
+                    _ret = objMCU.GPRS_COF.ClearCert();
 
-                    if (ret == MODBUSRESULT.ERR_SUCCESS)
+                    if (ret == MODBUSRESULT.OK)
                         bo = true;
 
                     frmShowMsg fm = new frmShowMsg();
@@ -1172,8 +1172,8 @@ namespace MelroVo
             // asks for confirmation, so cancelling still leaves them in that state.
             textBox34.Text = "";
             textBox33.Text = "";
-            _objMCU.GPRS_COF_V30.Hw_device_cert = null;
-            _objMCU.GPRS_COF_V30.Hw_device_cert_key = null;
+            _objMCU.GPRS_COF.Hw_device_cert = null;
+            _objMCU.GPRS_COF.Hw_device_cert_key = null;
             checkBox5.Checked = true;
             checkBox4.Checked = true;
             ClearCert();

@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Drawing;
 using System.Windows.Forms;
-using Modbus;
 using System.Resources;
 
 namespace MelroVo
@@ -44,7 +43,7 @@ namespace MelroVo
         private const int A_GSM_INIT = 0X022b;
         
         
-        Modbus.Modbus mcu;
+        Modbus mcu;
         private const int WaitTime = 500;
         private const int RetryCnt = 2;
         private int skip;
@@ -61,14 +60,14 @@ namespace MelroVo
         {
             int rowindex = dataGridView1.Rows.Add();
             dataGridView1.Rows[rowindex].Cells[0].Value = start;
-            MODBUSRESULT result = mcu.WriteMultiRegister("01", (byte)Modbus.ModbusFunctionCode.WriteMultipleRegisters, 
+            MODBUSRESULT result = mcu.WriteMultiRegister("01", 16, 
                 addr, "0001");
-            if (result != MODBUSRESULT.SUCCESS)
+            if (result != MODBUSRESULT.OK)
             {
                 // no response, must be old version, no test
-                dataGridView1.Rows[rowindex].Cells[0].Value = Fault.s("ds_self_test_comm_fail");
+                dataGridView1.Rows[rowindex].Cells[0].Value = fsD.s("ds_self_test_comm_fail");
                 dataGridView1.Rows[rowindex].Cells[0].Style.ForeColor = Color.Red;
-                MessageBox.Show(this, Fault.s("ds_self_test_comm_fail"), Fault.s("ds_hint"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(this, fsD.s("ds_self_test_comm_fail"), fsD.s("ds_hint"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return rowindex;
             }
             int ret = 0;
@@ -88,13 +87,13 @@ namespace MelroVo
                 }
                 Thread.Sleep(WaitTime);
                 string rxdata;
-                result = mcu.ReadMultiRegister("01", (byte)Modbus.ModbusFunctionCode.ReadDiscreteInputRegisters,
+                result = mcu.ReadMultiRegister("01", 4,
                         addr, 1, out rxdata);
-                if (result == MODBUSRESULT.SUCCESS)
+                if (result == MODBUSRESULT.OK)
                 {
                     byte[] resp = new byte[2];
-                    resp[0] = Convert.ToByte(Modbus.Modbus.GetByteValue(rxdata, 0, 1), 16);
-                    resp[1] = Convert.ToByte(Modbus.Modbus.GetByteValue(rxdata, 1, 1), 16);
+                    resp[0] = Convert.ToByte(Modbus.GetByteValue(rxdata, 0, 1), 16);
+                    resp[1] = Convert.ToByte(Modbus.GetByteValue(rxdata, 1, 1), 16);
                     if (resp[0] == 0 && (resp[1] == 2))
                     {
                         ret = 1; break;
@@ -110,20 +109,20 @@ namespace MelroVo
             dataGridView1.Rows[rowindex].Cells[0].Value = success;
             if (ret == 0)
             {
-                dataGridView1.Rows[rowindex].Cells[1].Value = Fault.s("ds_self_test_fail");
+                dataGridView1.Rows[rowindex].Cells[1].Value = fsD.s("ds_self_test_fail");
                 dataGridView1.Rows[rowindex].Cells[1].Style.ForeColor = Color.Red;
                 dataGridView1.Rows[rowindex].Cells[0].Style.ForeColor = Color.Red;
                 
             }
             else if (ret == 1)
             {
-                dataGridView1.Rows[rowindex].Cells[1].Value = Fault.s("ds_self_test_success");
+                dataGridView1.Rows[rowindex].Cells[1].Value = fsD.s("ds_self_test_success");
                 dataGridView1.Rows[rowindex].Cells[1].Style.ForeColor = Color.Green;
                 dataGridView1.Rows[rowindex].Cells[0].Style.ForeColor = Color.Green;
             }
             else if (ret == 2)
             {
-                dataGridView1.Rows[rowindex].Cells[1].Value = Fault.s("ds_self_test_skip");
+                dataGridView1.Rows[rowindex].Cells[1].Value = fsD.s("ds_self_test_skip");
             }
             Application.DoEvents();
             return rowindex;
@@ -133,14 +132,14 @@ namespace MelroVo
         {
             int rowindex = dataGridView1.Rows.Add();
             dataGridView1.Rows[rowindex].Cells[0].Value = start;
-            MODBUSRESULT result = mcu.WriteMultiRegister("01", (byte)Modbus.ModbusFunctionCode.WriteMultipleRegisters,
+            MODBUSRESULT result = mcu.WriteMultiRegister("01", 16,
                 addr, "0001");
-            if (result != MODBUSRESULT.SUCCESS)
+            if (result != MODBUSRESULT.OK)
             {
                 // no response, must be old version, no test
-                dataGridView1.Rows[rowindex].Cells[0].Value = Fault.s("ds_self_test_comm_fail");
+                dataGridView1.Rows[rowindex].Cells[0].Value = fsD.s("ds_self_test_comm_fail");
                 dataGridView1.Rows[rowindex].Cells[0].Style.ForeColor = Color.Red;
-                MessageBox.Show(this, Fault.s("ds_self_test_comm_fail"), Fault.s("ds_hint"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(this, fsD.s("ds_self_test_comm_fail"), fsD.s("ds_hint"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return rowindex;
             }
             int ret = 0;
@@ -152,7 +151,6 @@ namespace MelroVo
                 {
                     dataGridView1.Rows[rowindex].Cells[1].Value = (count - i / 2).ToString();
                     Application.DoEvents();
-                    count--;
                 }
 
                 if (skip == 1)
@@ -161,13 +159,13 @@ namespace MelroVo
                 }
                 Thread.Sleep(WaitTime);
                 string rxdata;
-                result = mcu.ReadMultiRegister("01", (byte)Modbus.ModbusFunctionCode.ReadDiscreteInputRegisters,
+                result = mcu.ReadMultiRegister("01", 4,
                         addr, 1, out rxdata);
-                if (result == MODBUSRESULT.SUCCESS)
+                if (result == MODBUSRESULT.OK)
                 {
                     byte[] resp = new byte[2];
-                    resp[0] = Convert.ToByte(Modbus.Modbus.GetByteValue(rxdata, 0, 1), 16);
-                    resp[1] = Convert.ToByte(Modbus.Modbus.GetByteValue(rxdata, 1, 1), 16);
+                    resp[0] = Convert.ToByte(Modbus.GetByteValue(rxdata, 0, 1), 16);
+                    resp[1] = Convert.ToByte(Modbus.GetByteValue(rxdata, 1, 1), 16);
                     if (resp[0] == 0 && (resp[1] == 2))
                     {
                         ret = 1; break;
@@ -183,19 +181,19 @@ namespace MelroVo
             dataGridView1.Rows[rowindex].Cells[0].Value = success;
             if (ret == 0)
             {
-                dataGridView1.Rows[rowindex].Cells[1].Value = Fault.s("ds_self_test_no_sim");
+                dataGridView1.Rows[rowindex].Cells[1].Value = fsD.s("ds_self_test_no_sim");
                 dataGridView1.Rows[rowindex].Cells[1].Style.ForeColor = Color.Red;
                 dataGridView1.Rows[rowindex].Cells[0].Style.ForeColor = Color.Red;
             }
             else if (ret == 1)
             {
-                dataGridView1.Rows[rowindex].Cells[1].Value = Fault.s("ds_self_test_sim");
+                dataGridView1.Rows[rowindex].Cells[1].Value = fsD.s("ds_self_test_sim");
                 dataGridView1.Rows[rowindex].Cells[1].Style.ForeColor = Color.Green;
                 dataGridView1.Rows[rowindex].Cells[0].Style.ForeColor = Color.Green;
             }
             else if (ret == 2)
             {
-                dataGridView1.Rows[rowindex].Cells[1].Value = Fault.s("ds_self_test_skip");
+                dataGridView1.Rows[rowindex].Cells[1].Value = fsD.s("ds_self_test_skip");
             }
             Application.DoEvents();
             return rowindex;
@@ -205,14 +203,14 @@ namespace MelroVo
         {
             int rowindex = dataGridView1.Rows.Add();
             dataGridView1.Rows[rowindex].Cells[0].Value = start;
-            MODBUSRESULT result = mcu.WriteMultiRegister("01", (byte)Modbus.ModbusFunctionCode.WriteMultipleRegisters,
+            MODBUSRESULT result = mcu.WriteMultiRegister("01", 16,
                 addr, "0001");
-            if (result != MODBUSRESULT.SUCCESS)
+            if (result != MODBUSRESULT.OK)
             {
                 // no response, must be old version, no test
-                dataGridView1.Rows[rowindex].Cells[0].Value = Fault.s("ds_self_test_comm_fail");
+                dataGridView1.Rows[rowindex].Cells[0].Value = fsD.s("ds_self_test_comm_fail");
                 dataGridView1.Rows[rowindex].Cells[0].Style.ForeColor = Color.Red;
-                MessageBox.Show(this, Fault.s("ds_self_test_comm_fail"), Fault.s("ds_hint"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(this, fsD.s("ds_self_test_comm_fail"), fsD.s("ds_hint"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return rowindex;
             }
             int ret = 0;
@@ -224,7 +222,6 @@ namespace MelroVo
                 {
                     dataGridView1.Rows[rowindex].Cells[1].Value = (count - i / 2).ToString();
                     Application.DoEvents();
-                    count--;
                 }
 
                 if (skip == 1)
@@ -233,13 +230,13 @@ namespace MelroVo
                 }
                 Thread.Sleep(WaitTime);
                 string rxdata;
-                result = mcu.ReadMultiRegister("01", (byte)Modbus.ModbusFunctionCode.ReadDiscreteInputRegisters,
+                result = mcu.ReadMultiRegister("01", 4,
                         addr, 1, out rxdata);
-                if (result == MODBUSRESULT.SUCCESS)
+                if (result == MODBUSRESULT.OK)
                 {
                     byte[] resp = new byte[2];
-                    resp[0] = Convert.ToByte(Modbus.Modbus.GetByteValue(rxdata, 0, 1), 16);
-                    resp[1] = Convert.ToByte(Modbus.Modbus.GetByteValue(rxdata, 1, 1), 16);
+                    resp[0] = Convert.ToByte(Modbus.GetByteValue(rxdata, 0, 1), 16);
+                    resp[1] = Convert.ToByte(Modbus.GetByteValue(rxdata, 1, 1), 16);
                     if (resp[0] == 0 && (resp[1] == 2))
                     {
                         ret = 1; break;
@@ -252,31 +249,31 @@ namespace MelroVo
             }
             if (module == 1)
             {
-                dataGridView1.Rows[rowindex].Cells[0].Value = success + Fault.s("ds_self_test_cat1");
+                dataGridView1.Rows[rowindex].Cells[0].Value = success + fsD.s("ds_self_test_cat1");
             }
             else if (module == 2)
             {
-                dataGridView1.Rows[rowindex].Cells[0].Value = success + Fault.s("ds_self_test_2g");
+                dataGridView1.Rows[rowindex].Cells[0].Value = success + fsD.s("ds_self_test_2g");
             }
             else if (module == 3)
             {
-                dataGridView1.Rows[rowindex].Cells[0].Value = success + Fault.s("ds_self_test_3g");
+                dataGridView1.Rows[rowindex].Cells[0].Value = success + fsD.s("ds_self_test_3g");
             }
             else if (module == 4)
             {
-                dataGridView1.Rows[rowindex].Cells[0].Value = success + Fault.s("ds_self_test_4g");
+                dataGridView1.Rows[rowindex].Cells[0].Value = success + fsD.s("ds_self_test_4g");
             }
             else if (module == 5)
             {
-                dataGridView1.Rows[rowindex].Cells[0].Value = success + Fault.s("ds_self_test_cat1_2");
+                dataGridView1.Rows[rowindex].Cells[0].Value = success + fsD.s("ds_self_test_cat1_2");
             }
             else
             {
-                dataGridView1.Rows[rowindex].Cells[0].Value = success + Fault.s("ds_self_test_no_module");
+                dataGridView1.Rows[rowindex].Cells[0].Value = success + fsD.s("ds_self_test_no_module");
             }
             if (ret == 0)
             {
-                dataGridView1.Rows[rowindex].Cells[1].Value = Fault.s("ds_self_test_unreg"); ;
+                dataGridView1.Rows[rowindex].Cells[1].Value = fsD.s("ds_self_test_unreg"); ;
                 dataGridView1.Rows[rowindex].Cells[1].Style.ForeColor = Color.Red;
                 dataGridView1.Rows[rowindex].Cells[0].Style.ForeColor = Color.Red;
             }
@@ -284,21 +281,21 @@ namespace MelroVo
             {
                 string strSignal;
                 byte[] resp1 = new byte[2];
-                result = mcu.ReadMultiRegister("01", (byte)Modbus.ModbusFunctionCode.ReadDiscreteInputRegisters,
+                result = mcu.ReadMultiRegister("01", 4,
                    A_Device_signal , 1, out strSignal);
-                if (result == MODBUSRESULT.SUCCESS)
+                if (result == MODBUSRESULT.OK)
                 {
-                    resp1[1] = Convert.ToByte(Modbus.Modbus.GetByteValue(strSignal, 1, 1), 16);
+                    resp1[1] = Convert.ToByte(Modbus.GetByteValue(strSignal, 1, 1), 16);
                     dataGridView1.Rows[rowindex].Cells[0].Value = dataGridView1.Rows[rowindex].Cells[0].Value
-                       + Fault.s("ds_self_test_signal") + resp1[1].ToString();
+                       + fsD.s("ds_self_test_signal") + resp1[1].ToString();
                 }
-                dataGridView1.Rows[rowindex].Cells[1].Value = Fault.s("ds_self_test_regist"); ;
+                dataGridView1.Rows[rowindex].Cells[1].Value = fsD.s("ds_self_test_regist"); ;
                 dataGridView1.Rows[rowindex].Cells[1].Style.ForeColor = Color.Green;
                 dataGridView1.Rows[rowindex].Cells[0].Style.ForeColor = Color.Green;
             }
             else if (ret == 2)
             {
-                dataGridView1.Rows[rowindex].Cells[1].Value = Fault.s("ds_self_test_skip");
+                dataGridView1.Rows[rowindex].Cells[1].Value = fsD.s("ds_self_test_skip");
             }
             Application.DoEvents();
             return rowindex;
@@ -309,12 +306,12 @@ namespace MelroVo
             string rxdata;
             int ret = 0;
             byte[] resp = new byte[2];
-            MODBUSRESULT result = mcu.ReadMultiRegister("01", (byte)Modbus.ModbusFunctionCode.ReadDiscreteInputRegisters,
+            MODBUSRESULT result = mcu.ReadMultiRegister("01", 4,
                         (ushort)addr, 1, out rxdata);
-            if (result == MODBUSRESULT.SUCCESS)
+            if (result == MODBUSRESULT.OK)
             {
-                resp[0] = Convert.ToByte(Modbus.Modbus.GetByteValue(rxdata, 0, 1), 16);
-                resp[1] = Convert.ToByte(Modbus.Modbus.GetByteValue(rxdata, 1, 1), 16);
+                resp[0] = Convert.ToByte(Modbus.GetByteValue(rxdata, 0, 1), 16);
+                resp[1] = Convert.ToByte(Modbus.GetByteValue(rxdata, 1, 1), 16);
                 module = resp[0];
                 if (resp[1] == 0)
                 {
@@ -325,7 +322,7 @@ namespace MelroVo
                     ret = 1;
                 }
             }
-            else if (result == MODBUSRESULT.COM_FAIL)
+            else if (result == MODBUSRESULT.UnknownError)
             {
                 ret = 0xff;
             }
@@ -345,66 +342,66 @@ namespace MelroVo
                 dataGridView1.Rows.Clear();
                 int rowindex = dataGridView1.Rows.Add();
                 dataGridView1.ClearSelection();
-                dataGridView1.Rows[rowindex].Cells[0].Value = Fault.s("ds_self_testing");
+                dataGridView1.Rows[rowindex].Cells[0].Value = fsD.s("ds_self_testing");
                 Application.DoEvents();
                 ChkResult = Self_Test_chk(A_GSM_INIT);
                 if (ChkResult == 0)
                 {
-                    dataGridView1.Rows[rowindex].Cells[0].Value = Fault.s("ds_self_test_no_init_ok");
+                    dataGridView1.Rows[rowindex].Cells[0].Value = fsD.s("ds_self_test_no_init_ok");
                     dataGridView1.Rows[rowindex].Cells[0].Style.ForeColor = Color.Red;
-                    MessageBox.Show(this, Fault.s("ds_self_test_no_init_ok"), Fault.s("ds_hint"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(this, fsD.s("ds_self_test_no_init_ok"), fsD.s("ds_hint"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
                 else if (ChkResult == 0xff)
                 {
-                    dataGridView1.Rows[rowindex].Cells[0].Value = Fault.s("ds_self_test_com_open_fail");
+                    dataGridView1.Rows[rowindex].Cells[0].Value = fsD.s("ds_self_test_com_open_fail");
                     dataGridView1.Rows[rowindex].Cells[0].Style.ForeColor = Color.Red;
-                    MessageBox.Show(this, Fault.s("ds_self_test_com_open_fail"), Fault.s("ds_hint"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(this, fsD.s("ds_self_test_com_open_fail"), fsD.s("ds_hint"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
 
 
-                ret = mcu.WriteMultiRegister("01", (byte)Modbus.ModbusFunctionCode.WriteMultipleRegisters,
+                ret = mcu.WriteMultiRegister("01", 16,
                         A_SELFTEST, "0001");
-                if (ret != MODBUSRESULT.SUCCESS)
+                if (ret != MODBUSRESULT.OK)
                 {
-                    dataGridView1.Rows[rowindex].Cells[0].Value = Fault.s("ds_self_test_unable");
+                    dataGridView1.Rows[rowindex].Cells[0].Value = fsD.s("ds_self_test_unable");
                     dataGridView1.Rows[rowindex].Cells[0].Style.ForeColor = Color.Red;
-                    MessageBox.Show(this,Fault.s("ds_self_test_unable"), Fault.s("ds_hint"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show(this,fsD.s("ds_self_test_unable"), fsD.s("ds_hint"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
                 }
                 //flash test
-                Self_Test_Item(A_ST_FLASH, Fault.s("ds_self_test_memory_chking"), Fault.s("ds_self_test_memory_chk_ok"));
-                Self_Test_Item(A_ST_RTC, Fault.s("ds_self_test_clock_chking"), Fault.s("ds_self_test_clock_chk_ok"));
-                Self_Test_Item(A_ST_MODULE, Fault.s("ds_self_test_gsm_comm_chking"), Fault.s(" "));
-                Self_Test_Item_SIM(A_ST_SIM, Fault.s("ds_self_test_sim_chking"), Fault.s("ds_self_test_sim_chk_ok"));
-                Self_Test_Item_Reg(A_ST_REG, Fault.s("ds_self_test_gsm_reg_chking"), Fault.s(" "));
-                Self_Test_Item(A_ST_GPRS, Fault.s("ds_self_test_gsm_net_chking"), Fault.s(" "));
-                Self_Test_Item(A_ST_KEY, Fault.s("ds_self_test_key_chking"), Fault.s("ds_self_test_key_chk_ok"));
+                Self_Test_Item(A_ST_FLASH, fsD.s("ds_self_test_memory_chking"), fsD.s("ds_self_test_memory_chk_ok"));
+                Self_Test_Item(A_ST_RTC, fsD.s("ds_self_test_clock_chking"), fsD.s("ds_self_test_clock_chk_ok"));
+                Self_Test_Item(A_ST_MODULE, fsD.s("ds_self_test_gsm_comm_chking"), fsD.s(" "));
+                Self_Test_Item_SIM(A_ST_SIM, fsD.s("ds_self_test_sim_chking"), fsD.s("ds_self_test_sim_chk_ok"));
+                Self_Test_Item_Reg(A_ST_REG, fsD.s("ds_self_test_gsm_reg_chking"), fsD.s(" "));
+                Self_Test_Item(A_ST_GPRS, fsD.s("ds_self_test_gsm_net_chking"), fsD.s(" "));
+                Self_Test_Item(A_ST_KEY, fsD.s("ds_self_test_key_chking"), fsD.s("ds_self_test_key_chk_ok"));
                 if (frmLogin.name == "BL100")
                 {
-                    Self_Test_Item(A_ST_485_1, Fault.s("ds_self_test_com_chking"), Fault.s("ds_self_test_com_chk_ok"));
+                    Self_Test_Item(A_ST_485_1, fsD.s("ds_self_test_com_chking"), fsD.s("ds_self_test_com_chk_ok"));
                 }
                 else if (frmLogin.name == "BL100Pro")
                 {
-                    Self_Test_Item(A_ST_485_1, Fault.s("ds_self_test_com1_chking"), Fault.s("ds_self_test_com1_chk_ok"));
-                    Self_Test_Item(A_ST_485_2, Fault.s("ds_self_test_com2_chking"), Fault.s("ds_self_test_com2_chk_ok"));
+                    Self_Test_Item(A_ST_485_1, fsD.s("ds_self_test_com1_chking"), fsD.s("ds_self_test_com1_chk_ok"));
+                    Self_Test_Item(A_ST_485_2, fsD.s("ds_self_test_com2_chking"), fsD.s("ds_self_test_com2_chk_ok"));
                 }
                 string wdata = "";
                 for (int i = 0; i < 10; i++)
                 {
                     wdata += "0000";
                 }
-                mcu.WriteMultiRegister("01", (byte)Modbus.ModbusFunctionCode.WriteMultipleRegisters,
+                mcu.WriteMultiRegister("01", 16,
                     A_SELFTEST, wdata);
                 rowindex = dataGridView1.Rows.Add();
-                dataGridView1.Rows[rowindex].Cells[0].Value = Fault.s("ds_self_test_ok");
+                dataGridView1.Rows[rowindex].Cells[0].Value = fsD.s("ds_self_test_ok");
                 Application.DoEvents();
-                MessageBox.Show(this, Fault.s("ds_self_test_ok"), Fault.s("ds_hint"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(this, fsD.s("ds_self_test_ok"), fsD.s("ds_hint"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             catch
             {
-                MessageBox.Show(this, Fault.s("ds_Dataformaterror"), Fault.s("ds_hint"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(this, fsD.s("ds_Dataformaterror"), fsD.s("ds_hint"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -418,7 +415,7 @@ namespace MelroVo
 
         private void IDD_SELFTEST_Load(object sender, EventArgs e)
         {
-            mcu = new Modbus.Modbus(RemoteMCU.CommName, 19200, System.IO.Ports.Parity.None, 3000);
+            mcu = new Modbus(RemoteMCU.CommName, 19200, System.IO.Ports.Parity.None, 3000);
         }
     }
 }

@@ -185,7 +185,7 @@ namespace MelroVo
         {
             try
             {
-                if (MessageBox.Show(this, Fault.s("ds_update_Upgrade"), Fault.s("ds_hint"), System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Warning) == DialogResult.OK)
+                if (MessageBox.Show(this, fsD.s("ds_update_Upgrade"), fsD.s("ds_hint"), System.Windows.Forms.MessageBoxButtons.OKCancel, System.Windows.Forms.MessageBoxIcon.Warning) == DialogResult.OK)
                 {
                     int count;
                     byte[] dwQuizeSol = new byte[0];
@@ -196,7 +196,7 @@ namespace MelroVo
 
                     if (textBox1.Text == "")
                     {
-                        MessageBox.Show(this, Fault.s("ds_update_nofile"), Fault.s("ds_hint"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                        MessageBox.Show(this, fsD.s("ds_update_nofile"), fsD.s("ds_hint"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                         label21.Text = "";
                         label21.Refresh();
                         this.progressBar1.Value = 1;
@@ -216,10 +216,10 @@ namespace MelroVo
                     this.progressBar1.Step = 1;
 
                     Modbus ModbusObj = new Modbus(RemoteMCU.CommName, 19200, System.IO.Ports.Parity.None, 3000);
-                    this.label21.Text = Fault.s("ds_update_download");
+                    this.label21.Text = fsD.s("ds_update_download");
                     this.label21.Refresh();
                     string strbuf = "";
-                    MODBUSRESULT ret = MODBUSRESULT.MODBUS_ERROR_CC;
+                    MODBUSRESULT ret = MODBUSRESULT.UnknownError;
                     for (int i = 0; i < count; )
                     {
                         int len = count - i;
@@ -238,8 +238,8 @@ namespace MelroVo
                         }
                         if (retryCount >= 3)
                         {
-                            MessageBox.Show(this, Fault.s("ds_update_fail"), Fault.s("ds_hint"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
-                            this.label21.Text = Fault.s("ds_Update_DownloadFail"); ;
+                            MessageBox.Show(this, fsD.s("ds_update_fail"), fsD.s("ds_hint"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                            this.label21.Text = fsD.s("ds_update_download_fail"); ;
                             this.label21.Refresh();
                             this.progressBar1.Value = 1;
                             return;
@@ -249,7 +249,7 @@ namespace MelroVo
                         this.progressBar1.PerformStep();
                     }
 
-                    this.label21.Text = Fault.s("ds_Update_Upgrading"); ;
+                    this.label21.Text = fsD.s("ds_Update_Upgrading"); ;
                     this.label21.Refresh();
 
                     byte[] cmd = new byte[7];
@@ -273,9 +273,9 @@ namespace MelroVo
                     ret = ModbusObj.WriteFlash("01", 0x21, 0x43000, strbuf);
                     if (ret != 0x00)
                     {
-                        MessageBox.Show(this, Fault.s("ds_update_fail"), Fault.s("ds_hint"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                        MessageBox.Show(this, fsD.s("ds_update_fail"), fsD.s("ds_hint"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                         this.progressBar1.Value = 1;
-                        this.label21.Text = Fault.s("ds_update_download_fail");
+                        this.label21.Text = fsD.s("ds_update_download_fail");
                         this.label21.Refresh();
                         return;
                     }
@@ -285,9 +285,9 @@ namespace MelroVo
                     ret = ModbusObj.WriteMultiRegister("01", 16, 50000, "0001");
                     if (ret != 0x00)
                     {
-                        MessageBox.Show(this, Fault.s("ds_update_fail"), Fault.s("ds_hint"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                        MessageBox.Show(this, fsD.s("ds_update_fail"), fsD.s("ds_hint"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                         this.progressBar1.Value = 1;
-                        this.label21.Text = Fault.s("ds_update_no_response");
+                        this.label21.Text = fsD.s("ds_update_no_response");
                         this.label21.Refresh();
                         return;
                     }
@@ -309,24 +309,24 @@ namespace MelroVo
                     }
                     if (count < 16)
                     {
-                        this.label21.Text = Fault.s("ds_update_succeeded");
+                        this.label21.Text = fsD.s("ds_update_succeeded");
                         this.label21.Refresh();
                         this.progressBar1.Value = this.progressBar1.Maximum - 1;
                         this.progressBar1.PerformStep();
-                        System.Windows.Forms.MessageBox.Show(this, Fault.s("ds_update_succeeded"), Fault.s("ds_hint"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                        System.Windows.Forms.MessageBox.Show(this, fsD.s("ds_update_succeeded"), fsD.s("ds_hint"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                     }
                     else
                     {
-                        System.Windows.Forms.MessageBox.Show(this, Fault.s("ds_update_fail"), Fault.s("ds_hint"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                        System.Windows.Forms.MessageBox.Show(this, fsD.s("ds_update_fail"), fsD.s("ds_hint"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                         this.progressBar1.Value = 1;
-                        this.label21.Text = Fault.s("ds_update_timeout");
+                        this.label21.Text = fsD.s("ds_update_timeout");
                         this.label21.Refresh();
                     }
                 }
             }
             catch
             {
-                MessageBox.Show(this, Fault.s("ds_update_fail"), Fault.s("ds_hint"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                MessageBox.Show(this, fsD.s("ds_update_fail"), fsD.s("ds_hint"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
             }
         }
 

@@ -13,7 +13,7 @@ namespace MelroVo
 
         private void IDD_UPDATE_Load(object sender, EventArgs e)
         {
-            this.OpenFileDialog1.Filter = Fault.s("ds_update_bin");
+            this.OpenFileDialog1.Filter = fsD.s("ds_update_bin");
         }
         private void Read_Click(object sender, EventArgs e)
         {
@@ -56,7 +56,7 @@ namespace MelroVo
             }
             else
             {
-                MessageBox.Show(this, Fault.s("ds_update_nofile"), Fault.s("ds_hint"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
+                MessageBox.Show(this, fsD.s("ds_update_nofile"), fsD.s("ds_hint"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
             }
         }
     }

@@ -101,7 +101,7 @@ namespace MelroVo
             }
             else if (form.Name == "IDD_ABOUTBOX")
             {
-                MultiLanguage.LoadLanguage(form, typeof(IDD_ABOUTBOX));
+                MultiLanguage.LoadLanguage(form, form.GetType());
             }
             else if (form.Name == "IDD_AIN_ALARM")
             {
@@ -117,7 +117,7 @@ namespace MelroVo
             }
             else if (form.Name == "IDD_AIN_TRIGGER_V30")
             {
-                MultiLanguage.LoadLanguage(form, typeof(IDD_AIN_TRIGGER_V30));
+                MultiLanguage.LoadLanguage(form, typeof(IDD_AINTRIGGER));
             }
             else if (form.Name == "IDD_ASSOCIATE")
             {
@@ -145,7 +145,7 @@ namespace MelroVo
             }
             else if (form.Name == "IDD_DIN_TRIGGER_V30")
             {
-                MultiLanguage.LoadLanguage(form, typeof(IDD_DIN_TRIGGER_V30));
+                MultiLanguage.LoadLanguage(form, typeof(IDD_DINTRIGGER));
             }
             else if (form.Name == "IDD_DOUT_COF")
             {
@@ -153,7 +153,7 @@ namespace MelroVo
             }
             else if (form.Name == "IDD_GPRS_COF_V30")
             {
-                MultiLanguage.LoadLanguage(form, typeof(IDD_GPRS_COF_V30));
+                MultiLanguage.LoadLanguage(form, typeof(IDD_GPRS_COF_V30EN));
             }
             else if (form.Name == "IDD_NETCONFIG")
             {
@@ -177,7 +177,7 @@ namespace MelroVo
             }
             else if (form.Name == "frmRecords")
             {
-                MultiLanguage.LoadLanguage(form, typeof(frmRecords));
+                MultiLanguage.LoadLanguage(form, typeof(IDD_RECORDS));
             }
         }
     }

@@ -4,10 +4,10 @@ using System.Windows.Forms;
 
 namespace MelroVo
 {
-    public partial class RTU_MASTER0 : Form
+    public partial class RTU_MASTER : Form
     {
         /// <summary>
-        /// Rows align by Y position; control number suffixes don't always match row order.
+        /// Rows align by Y position; the control numbered N sits on row N.
         /// </summary>
         private void InitializeComponent()
         {
@@ -480,21 +480,21 @@ namespace MelroVo
             // RegisterBox11
             // 
             RegisterBox11.AutoSize = true;
-            RegisterBox11.Location = new System.Drawing.Point(30, 425);
+            RegisterBox11.Location = new System.Drawing.Point(30, 388);
             RegisterBox11.Name = "RegisterBox11";
             RegisterBox11.Size = new System.Drawing.Size(41, 21);
             RegisterBox11.TabIndex = 23;
-            RegisterBox11.Text = "12";
+            RegisterBox11.Text = "11";
             RegisterBox11.UseVisualStyleBackColor = true;
             // 
             // RegisterBox12
             // 
             RegisterBox12.AutoSize = true;
-            RegisterBox12.Location = new System.Drawing.Point(30, 388);
+            RegisterBox12.Location = new System.Drawing.Point(30, 425);
             RegisterBox12.Name = "RegisterBox12";
             RegisterBox12.Size = new System.Drawing.Size(41, 21);
             RegisterBox12.TabIndex = 24;
-            RegisterBox12.Text = "11";
+            RegisterBox12.Text = "12";
             RegisterBox12.UseVisualStyleBackColor = true;
             // 
             // RegisterBox13

@@ -1,22 +1,19 @@
 using System;
 
 using System.Windows.Forms;
-using JCS;
 using System.IO.Ports;
 
 using System.Net.Sockets;
 
 namespace MelroVo
 {
-    public partial class RTU_MASTER1 : Form
+    public partial class RTU_MASTER : Form
     {
         /// <summary>
         /// Copies the MASTER1 settings of all sixteen expansion channels into the form controls,
         /// one block per field with index 0 shown on control 1 up to index 15 on control 16. Every
         /// block assumes these arrays hold at least sixteen entries; a shorter array throws
-        /// IndexOutOfRangeException partway through and leaves the earlier controls updated. The
-        /// last block runs the other way and writes the function-code combo boxes back into
-        /// MASTER1.Function_code.
+        /// IndexOutOfRangeException partway through and leaves the earlier controls updated.
         /// </summary>
         private void putdata()
         {
@@ -312,11 +309,69 @@ namespace MelroVo
             Control15.Text = (_objMCU.MASTER1.Expand_Register[14]).ToString();
             Control16.Text = (_objMCU.MASTER1.Expand_Register[15]).ToString();
 
-            // Unlike every block above, this one writes into _objMCU rather than reading from it,
-            // so calling putdata also overwrites Function_code with whatever the combo boxes hold
-            // at that moment. The code is SelectedIndex plus one, so the first list entry gives 1
-            // and the second gives 2. A combo box with nothing selected reports -1 and so stores
-            // 0. Convert.ToUInt16 never overflows here because SelectedIndex is at least -1.
+            // The function code is the list position plus one (getdata stores SelectedIndex + 1),
+            // so code 1 shows the first entry and a code of 0 shows nothing selected.
+            comboBox33.SelectedIndex = _objMCU.MASTER1.Function_code[0] - 1;
+            comboBox34.SelectedIndex = _objMCU.MASTER1.Function_code[1] - 1;
+            comboBox35.SelectedIndex = _objMCU.MASTER1.Function_code[2] - 1;
+            comboBox36.SelectedIndex = _objMCU.MASTER1.Function_code[3] - 1;
+            comboBox37.SelectedIndex = _objMCU.MASTER1.Function_code[4] - 1;
+            comboBox38.SelectedIndex = _objMCU.MASTER1.Function_code[5] - 1;
+            comboBox39.SelectedIndex = _objMCU.MASTER1.Function_code[6] - 1;
+            comboBox40.SelectedIndex = _objMCU.MASTER1.Function_code[7] - 1;
+            comboBox41.SelectedIndex = _objMCU.MASTER1.Function_code[8] - 1;
+            comboBox42.SelectedIndex = _objMCU.MASTER1.Function_code[9] - 1;
+            comboBox43.SelectedIndex = _objMCU.MASTER1.Function_code[10] - 1;
+            comboBox44.SelectedIndex = _objMCU.MASTER1.Function_code[11] - 1;
+            comboBox45.SelectedIndex = _objMCU.MASTER1.Function_code[12] - 1;
+            comboBox46.SelectedIndex = _objMCU.MASTER1.Function_code[13] - 1;
+            comboBox47.SelectedIndex = _objMCU.MASTER1.Function_code[14] - 1;
+            comboBox48.SelectedIndex = _objMCU.MASTER1.Function_code[15] - 1;
+
+
+        }
+
+        /// <summary>
+        /// Takes the controls back into MASTER1, the reverse of putdata: the four boxes of a
+        /// channel set the four nibbles of its status word, and each limit is split into its
+        /// upper (H) and lower (L) 16 bits. A text that is not a number throws; Write_Click reports it.
+        /// </summary>
+        private void getdata()
+        {
+            CheckBox[] register = { RegisterBox1, RegisterBox2, RegisterBox3, RegisterBox4, RegisterBox5, RegisterBox6, RegisterBox7, RegisterBox8, RegisterBox9, RegisterBox10, RegisterBox11, RegisterBox12, RegisterBox13, RegisterBox14, RegisterBox15, RegisterBox16 };
+            CheckBox[] reset = { ResetAlarm1, ResetAlarm2, ResetAlarm3, ResetAlarm4, ResetAlarm5, ResetAlarm6, ResetAlarm7, ResetAlarm8, ResetAlarm9, ResetAlarm10, ResetAlarm11, ResetAlarm12, ResetAlarm13, ResetAlarm14, ResetAlarm15, ResetAlarm16 };
+            CheckBox[] sound = { Sound1, Sound2, Sound3, Sound4, Sound5, Sound6, Sound7, Sound8, Sound9, Sound10, Sound11, Sound12, Sound13, Sound14, Sound15, Sound16 };
+            CheckBox[] box = { checkBox1, checkBox2, checkBox3, checkBox4, checkBox5, checkBox6, checkBox7, checkBox8, checkBox9, checkBox10, checkBox11, checkBox12, checkBox13, checkBox14, checkBox15, checkBox16 };
+            TextBox[] above = { AboveLimit1, AboveLimit2, AboveLimit3, AboveLimit4, AboveLimit5, AboveLimit6, AboveLimit7, AboveLimit8, AboveLimit9, AboveLimit10, AboveLimit11, AboveLimit12, AboveLimit13, AboveLimit14, AboveLimit15, AboveLimit16 };
+            TextBox[] below = { BelowLimit1, BelowLimit2, BelowLimit3, BelowLimit4, BelowLimit5, BelowLimit6, BelowLimit7, BelowLimit8, BelowLimit9, BelowLimit10, BelowLimit11, BelowLimit12, BelowLimit13, BelowLimit14, BelowLimit15, BelowLimit16 };
+            TextBox[] address = { Address1, Address2, Address3, Address4, Address5, Address6, Address7, Address8, Address9, Address10, Address11, Address12, Address13, Address14, Address15, Address16 };
+            TextBox[] ioaddress = { IOAddress1, IOAddress2, IOAddress3, IOAddress4, IOAddress5, IOAddress6, IOAddress7, IOAddress8, IOAddress9, IOAddress10, IOAddress11, IOAddress12, IOAddress13, IOAddress14, IOAddress15, IOAddress16 };
+            TextBox[] confirm = { ConfirTime1, ConfirTime2, ConfirTime3, ConfirTime4, ConfirTime5, ConfirTime6, ConfirTime7, ConfirTime8, ConfirTime9, ConfirTime10, ConfirTime11, ConfirTime12, ConfirTime13, ConfirTime14, ConfirTime15, ConfirTime16 };
+            TextBox[] channel = { Channel1, Channel2, Channel3, Channel4, Channel5, Channel6, Channel7, Channel8, Channel9, Channel10, Channel11, Channel12, Channel13, Channel14, Channel15, Channel16 };
+            TextBox[] control = { Control1, Control2, Control3, Control4, Control5, Control6, Control7, Control8, Control9, Control10, Control11, Control12, Control13, Control14, Control15, Control16 };
+            ComboBox[] type = { comboBox1, comboBox2, comboBox3, comboBox4, comboBox5, comboBox6, comboBox7, comboBox8, comboBox9, comboBox10, comboBox11, comboBox12, comboBox13, comboBox14, comboBox15, comboBox16 };
+            ComboBox[] level = { comboBox17, comboBox18, comboBox19, comboBox20, comboBox21, comboBox22, comboBox23, comboBox24, comboBox25, comboBox26, comboBox27, comboBox28, comboBox29, comboBox30, comboBox31, comboBox32 };
+            for (int i = 0; i < 16; i++)
+            {
+                _objMCU.MASTER1.Expand_Register_Status[i] = (ushort)((register[i].Checked ? 0x0001 : 0) | (reset[i].Checked ? 0x0010 : 0)
+                    | (sound[i].Checked ? 0x0100 : 0) | (box[i].Checked ? 0x1000 : 0));
+                UInt32 BUFF = Convert.ToUInt32(above[i].Text);
+                _objMCU.MASTER1.Expand_Register_High_limitH[i] = (ushort)(BUFF >> 16);
+                _objMCU.MASTER1.Expand_Register_High_limitL[i] = (ushort)(BUFF & 0xFFFF);
+                BUFF = Convert.ToUInt32(below[i].Text);
+                _objMCU.MASTER1.Expand_Register_Low_limitH[i] = (ushort)(BUFF >> 16);
+                _objMCU.MASTER1.Expand_Register_Low_limitL[i] = (ushort)(BUFF & 0xFFFF);
+                _objMCU.MASTER1.Expand_Register_ID[i] = Convert.ToUInt16(address[i].Text);
+                _objMCU.MASTER1.Expand_Register_IOID[i] = Convert.ToUInt16(ioaddress[i].Text);
+                _objMCU.MASTER1.Expand_Register_TYPE[i] = Convert.ToUInt16(type[i].SelectedIndex);
+                _objMCU.MASTER1.high_low[i] = Convert.ToUInt16(level[i].SelectedIndex);
+                _objMCU.MASTER1.Expand_Register_Confirm_time[i] = Convert.ToUInt16(confirm[i].Text);
+                _objMCU.MASTER1.Expand_Register_NAME[i] = channel[i].Text;
+                _objMCU.MASTER1.Expand_Register[i] = Convert.ToUInt16(control[i].Text);
+            }
+
+            // The code is SelectedIndex plus one, so the first list entry gives 1 and the second
+            // gives 2. A combo box with nothing selected reports -1 and so stores 0.
             _objMCU.MASTER1.Function_code[0] = System.Convert.ToUInt16(comboBox33.SelectedIndex + 1);
             _objMCU.MASTER1.Function_code[1] = System.Convert.ToUInt16(comboBox34.SelectedIndex + 1);
             _objMCU.MASTER1.Function_code[2] = System.Convert.ToUInt16(comboBox35.SelectedIndex + 1);
@@ -333,8 +388,6 @@ namespace MelroVo
             _objMCU.MASTER1.Function_code[13] = System.Convert.ToUInt16(comboBox46.SelectedIndex + 1);
             _objMCU.MASTER1.Function_code[14] = System.Convert.ToUInt16(comboBox47.SelectedIndex + 1);
             _objMCU.MASTER1.Function_code[15] = System.Convert.ToUInt16(comboBox48.SelectedIndex + 1);
-
-
         }
 
 

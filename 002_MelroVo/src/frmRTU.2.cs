@@ -244,7 +244,6 @@ namespace MelroVo
                     Point point4 = new Point((tabRect.X + tabRect.Width) - 3, tabRect.Y + 3);
                     e.Graphics.DrawLine(pen2, point3, point4);
                 }
-                e.Graphics.Dispose();
             }
             catch
             {
@@ -272,8 +271,8 @@ namespace MelroVo
 
         private void thdQueryDataRun()
         {
-            // A pass only records RPT_CMDDENY in ret; it sends nothing.
-            this.ret = MODBUSRESULT.RPT_CMDDENY;
+            // A pass only records a failure (UnknownError) in ret; it sends nothing.
+            this.ret = MODBUSRESULT.UnknownError;
         }
 
         private void loadRtuFrm1(string caption)
@@ -723,7 +722,7 @@ namespace MelroVo
                 TabPage page2 = new TabPage();
                 page2.AutoScroll = true;
                 page2.Text = caption;
-                IDD_GPRS_COF idd_gprs_cof = new IDD_GPRS_COF();
+                IDD_GPRS_COF_V30EN idd_gprs_cof = new IDD_GPRS_COF_V30EN();
                 idd_gprs_cof.FormBorderStyle = FormBorderStyle.None;
                 idd_gprs_cof.TopLevel = false;
                 idd_gprs_cof.Parent = page2;

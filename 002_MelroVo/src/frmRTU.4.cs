@@ -43,11 +43,11 @@ namespace MelroVo
                     this.ApplyCommSet();
                     // Preset to a non-OK value so a stale OK result can never survive into the
                     // check below.
-                    ret = MODBUSRESULT.MBS_RESULT_QUEUE_FULL;
+                    ret = MODBUSRESULT.UnknownError;
                     ret=objMCU.DEVICE_COF.Write_Save();
                     // Any result other than OK counts as failure; the message window is shown in
                     // both cases.
-                    if (ret != MODBUSRESULT.MBS_RESULT_OK)
+                    if (ret != MODBUSRESULT.OK)
                     {
                         isTrue = false;
                     }
@@ -81,10 +81,10 @@ namespace MelroVo
                 if (MessageBox.Show(this, "Caution: Initialize all parameters? Click “yes”, RTU will recovery to default settings\n", "Notice", MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
                 {
                     this.ApplyCommSet();
-                    ret = MODBUSRESULT.MBS_RESULT_QUEUE_FULL;
+                    ret = MODBUSRESULT.UnknownError;
 
                     ret = objMCU.DEVICE_COF.WriteInitialization();
-                    if (ret != MODBUSRESULT.MBS_RESULT_OK)
+                    if (ret != MODBUSRESULT.OK)
                     {
                         isTrue = false;
                     }

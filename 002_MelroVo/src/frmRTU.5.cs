@@ -4,7 +4,6 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using System.IO;
-using STD_WfpRTU;
 using MODBUS;
 
 
@@ -14,6 +13,7 @@ namespace MelroVo
     {
         private void loadToolStripMenuItem_Click_1(object sender, EventArgs e)
         {
+            frmShowMsg dlg = null;
             try
             {
 
@@ -25,8 +25,8 @@ namespace MelroVo
                     objMCU.DEVICE_COF.Write_Save();
                     return;
                 }
-                // The progress dialog is shown modeless and is never closed in this method.
-                frmShowMsg dlg = new frmShowMsg();
+                // The progress dialog is shown modeless and closed when the method ends.
+                dlg = new frmShowMsg();
                 dlg.Msg = "Loading...";
                 dlg.Show(this);
                 dlg.ActionMessage("Loading...");
@@ -83,9 +83,9 @@ namespace MelroVo
                     // Groups are written to the device one at a time in file order. A failed write
                     // returns at once, so earlier groups stay applied, later groups are not sent,
                     // and Write_Save is not called.
-                    ret = MODBUSRESULT.MODBUS_FAIL_LOCK_REG;
+                    ret = MODBUSRESULT.UnknownError;
                     ret = objMCU.DEVICE_COF.Import_Write();
-                    if (ret != MODBUSRESULT.MODBUS_OK)
+                    if (ret != MODBUSRESULT.OK)
                     {
                         MessageBox.Show(this, "Loading failed!\n", "Notice", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
@@ -105,11 +105,11 @@ namespace MelroVo
                         objMCU.TEL_COF.TEL_Number_UIMT16[j] = content[i][j];
                     }
                     // The preset failure code is always overwritten by the call on the next line.
-                    ret = MODBUSRESULT.MODBUS_FAIL_LOCK_REG;
+                    ret = MODBUSRESULT.UnknownError;
                     ret = objMCU.TEL_COF.Import_Write();
-                    ret = MODBUSRESULT.MODBUS_FAIL_LOCK_REG;
+                    ret = MODBUSRESULT.UnknownError;
                     ret = objMCU.TEL_COF.Import_Write();
-                    if (ret != MODBUSRESULT.MODBUS_OK)
+                    if (ret != MODBUSRESULT.OK)
                     {
                         MessageBox.Show(this, "Loading failed!\n", "Notice", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
@@ -159,9 +159,9 @@ namespace MelroVo
                     {
                         objMCU.DOUT_COF.DOUT_Confirm_Alarm_Time[j] = Convert.ToUInt16(content[i][j]);
                     }
-                    ret = MODBUSRESULT.MODBUS_FAIL_LOCK_REG;
+                    ret = MODBUSRESULT.UnknownError;
                     ret = objMCU.DOUT_COF.Import_Write();
-                    if (ret != MODBUSRESULT.MODBUS_OK)
+                    if (ret != MODBUSRESULT.OK)
                     {
                         MessageBox.Show(this, "Loading failed!\n", "Notice", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
@@ -211,9 +211,9 @@ namespace MelroVo
                     {
                         objMCU.CALLCTRL.TEL_SMS_CALL_end_HorB[j] = Convert.ToUInt16(content[i][j]);
                     }
-                    ret = MODBUSRESULT.MODBUS_FAIL_LOCK_REG;
+                    ret = MODBUSRESULT.UnknownError;
                     ret = objMCU.CALLCTRL.Write();
-                    if (ret != MODBUSRESULT.MODBUS_OK)
+                    if (ret != MODBUSRESULT.OK)
                     {
                         MessageBox.Show(this, "Loading failed!\n", "Notice", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
@@ -278,9 +278,9 @@ namespace MelroVo
                     objMCU.DINTRIGGER.DIN4_Debounce = Convert.ToUInt16(content[i][0]);
                     
 
-                    ret = MODBUSRESULT.MODBUS_FAIL_LOCK_REG;
+                    ret = MODBUSRESULT.UnknownError;
                     ret = objMCU.DINTRIGGER.Import_Write();
-                    if (ret != MODBUSRESULT.MODBUS_OK)
+                    if (ret != MODBUSRESULT.OK)
                     {
                         MessageBox.Show(this, "Loading failed!\n", "Notice", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
@@ -298,9 +298,9 @@ namespace MelroVo
                     {
                         objMCU.DIN_ALARM.DINDialing[j] = Convert.ToUInt16(content[i][j]);
                     }
-                    ret = MODBUSRESULT.MODBUS_FAIL_LOCK_REG;
+                    ret = MODBUSRESULT.UnknownError;
                     ret = objMCU.DIN_ALARM.Write();
-                    if (ret != MODBUSRESULT.MODBUS_OK)
+                    if (ret != MODBUSRESULT.OK)
                     {
                         MessageBox.Show(this, "Loading failed!\n", "Notice", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
@@ -368,9 +368,7 @@ namespace MelroVo
                     i++;
                     for (int j = 0; j < 8; j++)
                     {
-                        // Row 57 writes to the same confirm-time array as row 48, so the later row
-                        // is the value that gets sent.
-                        objMCU.AINTRIGGER.AIN_Confirm_Alarm_Time[j] = Convert.ToUInt16(content[i][j]);
+                        objMCU.AINTRIGGER.AIN_Two_intervals_Alarm_Time[j] = Convert.ToUInt16(content[i][j]);
                     }
                     i++;
                     for (int j = 0; j < 8; j++)
@@ -383,9 +381,9 @@ namespace MelroVo
                         objMCU.AINTRIGGER.Trans_Times[j] = Convert.ToUInt16(content[i][j]);
                     }
 
-                    ret = MODBUSRESULT.MODBUS_FAIL_LOCK_REG;
+                    ret = MODBUSRESULT.UnknownError;
                     ret = objMCU.AINTRIGGER.Import_Write();
-                    if (ret != MODBUSRESULT.MODBUS_OK)
+                    if (ret != MODBUSRESULT.OK)
                     {
                         MessageBox.Show(this, "Loading failed!\n", "Notice", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
@@ -403,9 +401,9 @@ namespace MelroVo
                     {
                         objMCU.AIN_ALARM.AINDialing[j] = Convert.ToUInt16(content[i][j]);
                     }
-                    ret = MODBUSRESULT.MODBUS_FAIL_LOCK_REG;
+                    ret = MODBUSRESULT.UnknownError;
                     ret = objMCU.AIN_ALARM.Write();
-                    if (ret != MODBUSRESULT.MODBUS_OK)
+                    if (ret != MODBUSRESULT.OK)
                     {
                         MessageBox.Show(this, "Loading failed!\n", "Notice", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
@@ -434,9 +432,9 @@ namespace MelroVo
                     {
                         objMCU.CLK_TIMER.Clock_Timer_TEL_doing[j] = Convert.ToUInt16(content[i][j]);
                     }
-                    ret = MODBUSRESULT.MODBUS_FAIL_LOCK_REG;
+                    ret = MODBUSRESULT.UnknownError;
                     ret = objMCU.CLK_TIMER.Write();
-                    if (ret != MODBUSRESULT.MODBUS_OK)
+                    if (ret != MODBUSRESULT.OK)
                     {
                         MessageBox.Show(this, "Loading failed!\n", "Notice", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
@@ -465,9 +463,9 @@ namespace MelroVo
                     {
                         objMCU.SEC_TIMER.Second_Timer_TEL_Second[j] = Convert.ToUInt16(content[i][j]);
                     }
-                    ret = MODBUSRESULT.MODBUS_FAIL_LOCK_REG;
+                    ret = MODBUSRESULT.UnknownError;
                     ret = objMCU.SEC_TIMER.Write();
-                    if (ret != MODBUSRESULT.MODBUS_OK)
+                    if (ret != MODBUSRESULT.OK)
                     {
                         MessageBox.Show(this, "Loading failed!\n", "Notice", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
@@ -524,9 +522,9 @@ namespace MelroVo
                     objMCU.COM_COF.RS485_Interval_Time = Convert.ToUInt16(content[i][0]);
                     objMCU.COM_COF.RS485_Over_Time = Convert.ToUInt16(content[i][1]);
                     objMCU.COM_COF.RS485_NoData_Time = Convert.ToUInt16(content[i][2]);
-                    ret = MODBUSRESULT.MODBUS_FAIL_LOCK_REG;
+                    ret = MODBUSRESULT.UnknownError;
                     ret = objMCU.COM_COF.Write();
-                    if (ret != MODBUSRESULT.MODBUS_OK)
+                    if (ret != MODBUSRESULT.OK)
                     {
                         MessageBox.Show(this, "Loading failed!\n", "Notice", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
@@ -552,9 +550,9 @@ namespace MelroVo
                     {
                         objMCU.ASSOCIATE.Event_Action[32 + j] = Convert.ToUInt16(content[i][j]);
                     }
-                    ret = MODBUSRESULT.MODBUS_FAIL_LOCK_REG;
+                    ret = MODBUSRESULT.UnknownError;
                     ret = objMCU.ASSOCIATE.Write();
-                    if (ret != MODBUSRESULT.MODBUS_OK)
+                    if (ret != MODBUSRESULT.OK)
                     {
                         MessageBox.Show(this, "载入失败!\n", "注意", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
@@ -631,9 +629,9 @@ namespace MelroVo
                     objMCU.GPRS_COF.GprsPackHeartResp.len = (byte)Convert.ToUInt16(content[i][0]);
                     objMCU.GPRS_COF.GprsPackHeartResp.type = (byte)Convert.ToUInt16(content[i][1]);
                     objMCU.GPRS_COF.GprsPackHeartResp.content = content[i][2];
-                    ret = MODBUSRESULT.MODBUS_FAIL_LOCK_REG;
+                    ret = MODBUSRESULT.UnknownError;
                     ret = objMCU.GPRS_COF.Write();
-                    if (ret != MODBUSRESULT.MODBUS_OK)
+                    if (ret != MODBUSRESULT.OK)
                     {
                         MessageBox.Show(this, "Loading failed!\n", "Notice", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
@@ -744,9 +742,9 @@ namespace MelroVo
                     objMCU.Ethernet_COF.GprsPackHeartResp.content = content[i][2];
 
                     objMCU.Ethernet_COF.HeartTime = Convert.ToUInt16(content[i][3]);
-                    ret = MODBUSRESULT.MODBUS_FAIL_LOCK_REG;
+                    ret = MODBUSRESULT.UnknownError;
                     ret = objMCU.Ethernet_COF.Write();
-                    if (ret != MODBUSRESULT.MODBUS_OK)
+                    if (ret != MODBUSRESULT.OK)
                     {
                         MessageBox.Show(this, "Loading failed!\n", "Notice", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
@@ -762,11 +760,9 @@ namespace MelroVo
                         // Each cell is a run of 4-hex-digit groups, and each group becomes two
                         // bytes decoded as one UTF-16 little-endian character. For example,
                         // "41004200" gives 41 00 and then 42 00, which decode to "AB". A "0000"
-                        // group is appended as a NUL character before the loop stops. The loop
-                        // bound is the cell length, not the group count, so a cell without "0000"
-                        // runs Substring past its end and throws. A length that is not a multiple
-                        // of 4 throws the same way. Either exception ends in the catch message.
-                        for (int k = 0; k < content[i][j].Length; k++)
+                        // group is appended as a NUL character before the loop stops; otherwise
+                        // the loop ends after the last whole group.
+                        for (int k = 0; k < content[i][j].Length / 4; k++)
                         {
                             // Group k starts at character 4*k. Both byte halves must be valid hex,
                             // or Convert.ToByte throws.
@@ -791,7 +787,7 @@ namespace MelroVo
                     for (int j = 0; j < 8; j++)
                     {
                         Str = "";
-                        for (int k = 0; k < content[i][j].Length; k++)
+                        for (int k = 0; k < content[i][j].Length / 4; k++)
                         {
                             Str2 = content[i][j].Substring(4 * k, 4);
                             //divindedbytes
@@ -813,7 +809,7 @@ namespace MelroVo
                     for (int j = 0; j < 8; j++)
                     {
                         Str = "";
-                        for (int k = 0; k < content[i][j].Length; k++)
+                        for (int k = 0; k < content[i][j].Length / 4; k++)
                         {
                             Str2 = content[i][j].Substring(4 * k, 4);
                             //divindedbytes
@@ -836,7 +832,7 @@ namespace MelroVo
                     // in columns 0 to 7.
                     i++;
                     Str = "";
-                    for (int k = 0; k < content[i][0].Length; k++)
+                    for (int k = 0; k < content[i][0].Length / 4; k++)
                     {
                         Str2 = content[i][0].Substring(4 * k, 4);
                         //divindedbytes
@@ -851,7 +847,7 @@ namespace MelroVo
                     }
                     objMCU.DINTRIGGER.DinInterval1 = Str;
                     Str = "";
-                    for (int k = 0; k < content[i][1].Length; k++)
+                    for (int k = 0; k < content[i][1].Length / 4; k++)
                     {
                         Str2 = content[i][1].Substring(4 * k, 4);
                         //divindedbytes
@@ -867,7 +863,7 @@ namespace MelroVo
                     objMCU.DINTRIGGER.DinTotal1 = Str;
 
                     Str = "";
-                    for (int k = 0; k < content[i][2].Length; k++)
+                    for (int k = 0; k < content[i][2].Length / 4; k++)
                     {
                         Str2 = content[i][2].Substring(4 * k, 4);
                         //divindedbytes
@@ -882,7 +878,7 @@ namespace MelroVo
                     }
                     objMCU.DINTRIGGER.DinInterval2 = Str;
                     Str = "";
-                    for (int k = 0; k < content[i][3].Length; k++)
+                    for (int k = 0; k < content[i][3].Length / 4; k++)
                     {
                         Str2 = content[i][3].Substring(4 * k, 4);
                         //divindedbytes
@@ -898,7 +894,7 @@ namespace MelroVo
                     objMCU.DINTRIGGER.DinTotal2 = Str;
 
                     Str = "";
-                    for (int k = 0; k < content[i][4].Length; k++)
+                    for (int k = 0; k < content[i][4].Length / 4; k++)
                     {
                         Str2 = content[i][4].Substring(4 * k, 4);
                         //divindedbytes
@@ -913,7 +909,7 @@ namespace MelroVo
                     }
                     objMCU.DINTRIGGER.DinInterval3 = Str;
                     Str = "";
-                    for (int k = 0; k < content[i][5].Length; k++)
+                    for (int k = 0; k < content[i][5].Length / 4; k++)
                     {
                         Str2 = content[i][5].Substring(4 * k, 4);
                         //divindedbytes
@@ -929,7 +925,7 @@ namespace MelroVo
                     objMCU.DINTRIGGER.DinTotal3 = Str;
 
                     Str = "";
-                    for (int k = 0; k < content[i][6].Length; k++)
+                    for (int k = 0; k < content[i][6].Length / 4; k++)
                     {
                         Str2 = content[i][6].Substring(4 * k, 4);
                         //divindedbytes
@@ -944,7 +940,7 @@ namespace MelroVo
                     }
                     objMCU.DINTRIGGER.DinInterval4 = Str;
                     Str = "";
-                    for (int k = 0; k < content[i][7].Length; k++)
+                    for (int k = 0; k < content[i][7].Length / 4; k++)
                     {
                         Str2 = content[i][7].Substring(4 * k, 4);
                         //divindedbytes
@@ -959,7 +955,7 @@ namespace MelroVo
                     }
                     objMCU.DINTRIGGER.DinTotal4 = Str;
 
-                    ret = MODBUSRESULT.MODBUS_FAIL_LOCK_REG;
+                    ret = MODBUSRESULT.UnknownError;
                     // This write's result is overwritten by the AIN write below and never compared
                     // with MODBUS_OK.
                     ret = objMCU.DINTRIGGER.Write();
@@ -971,7 +967,7 @@ namespace MelroVo
                     for (int j = 0; j < 8; j++)
                     {
                         Str = "";
-                        for (int k = 0; k < content[i][j].Length; k++)
+                        for (int k = 0; k < content[i][j].Length / 4; k++)
                         {
                             Str2 = content[i][j].Substring(4 * k, 4);
                             //divindedbytes
@@ -991,7 +987,7 @@ namespace MelroVo
                     for (int j = 0; j < 8; j++)
                     {
                         Str = "";
-                        for (int k = 0; k < content[i][j].Length; k++)
+                        for (int k = 0; k < content[i][j].Length / 4; k++)
                         {
                             Str2 = content[i][j].Substring(4 * k, 4);
                             //divindedbytes
@@ -1011,7 +1007,7 @@ namespace MelroVo
                     for (int j = 0; j < 8; j++)
                     {
                         Str = "";
-                        for (int k = 0; k < content[i][j].Length; k++)
+                        for (int k = 0; k < content[i][j].Length / 4; k++)
                         {
                             Str2 = content[i][j].Substring(4 * k, 4);
                             //divindedbytes
@@ -1028,9 +1024,9 @@ namespace MelroVo
                     }
 
 
-                    ret = MODBUSRESULT.MODBUS_FAIL_LOCK_REG;
+                    ret = MODBUSRESULT.UnknownError;
                     ret = objMCU.AINTRIGGER.Write();
-                    if (ret != MODBUSRESULT.MODBUS_OK)
+                    if (ret != MODBUSRESULT.OK)
                     {
                         MessageBox.Show(this, "载入失败!\n", "注意", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
@@ -1099,10 +1095,10 @@ namespace MelroVo
                         }
                         cache.ArrReg[j].enable = (byte)Convert.ToUInt16(content[i + j][12]);
                     }
-                    ret = MODBUSRESULT.MODBUS_FAIL_LOCK_REG;
+                    ret = MODBUSRESULT.UnknownError;
                    
                     ret = objMCU.SlaveReg.Write(frmLogin.name);
-                    if (ret != MODBUSRESULT.MODBUS_OK)
+                    if (ret != MODBUSRESULT.OK)
                     {
                         MessageBox.Show(this, "Loading failed!\n", "Notice", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
@@ -1123,9 +1119,13 @@ namespace MelroVo
             catch
             {
                 // Every exception, including bad numbers or missing cells in the file, reaches
-                // this message, even though it names only the device connection. The dialog opened
-                // above is not closed on this path.
+                // this message, even though it names only the device connection.
                 MessageBox.Show(this, "Failed loading configuration information, please check the device connection is normal!\n", "Notice", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
+            finally
+            {
+                if (dlg != null)
+                    dlg.Close();
             }
         }
     }

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using System.Threading;
 using System.IO;
 using System.Diagnostics;
-using WfpRTU.Properties;
+using MelroVo.Properties;
 
 namespace MelroVo
 {
@@ -63,7 +63,7 @@ namespace MelroVo
         }
 
         /// <summary>
-        /// Which initial page loads depends on frmStart.stype. The tree itself is only filled
+        /// Which initial page loads depends on fsD.stype. The tree itself is only filled
         /// later, in frmRTU_Load, so ExpandAll here runs before any nodes exist.
         /// </summary>
         public frmRTU(string pn, string version, int index)
@@ -73,7 +73,7 @@ namespace MelroVo
             mdVersion = version;
             tssCom.Text = this.mdPortName;//状态栏显示当前串口
             frmRTU.CloudIndex = index;
-            if (frmStart.stype)
+            if (fsD.stype)
             {
                 loadRtuFrm17("");
             }
@@ -89,20 +89,24 @@ namespace MelroVo
         /// <summary>
         /// Reads the device info before choosing a tree layout. objMCU must already be assigned by
         /// this point or the read throws. The result stored in ret is not checked, so Product_Code
-        /// is shown even when the read fails.
+        /// is shown even when the read fails. The offline view (fsD.stype) has no device and no
+        /// model: it reads nothing and builds no tree.
         /// </summary>
         private void frmRTU_Load(object sender, EventArgs e)
         {
-            ret = (MODBUSRESULT)MODBUSRESULT.COMMAND_FAILED;
-            ret = objMCU.UserInfo.Read();
-            tssVersion.Text = "Device type:" + objMCU.UserInfo.Product_Code;
+            if (!fsD.stype)
+            {
+                ret = (MODBUSRESULT)MODBUSRESULT.UnknownError;
+                ret = objMCU.UserInfo.Read();
+                tssVersion.Text = "Device type:" + objMCU.UserInfo.Product_Code;
+            }
             tabControl1.DrawMode = TabDrawMode.OwnerDrawFixed;
             tabControl1.Padding = new Point(12, 4);
-            // These handlers are wired here, and MouseDown is also wired in InitializeComponent,
-            // so tabControl1_MouseDown runs twice per click.
+            // MouseDown is wired in InitializeComponent.
             tabControl1.DrawItem += new DrawItemEventHandler(tabControl1_DrawItem);
-            tabControl1.MouseDown += new MouseEventHandler(tabControl1_MouseDown);
             this.Text = frmLogin.name + " Cellular IoT RTU Configurator V1.4.3";
+            if (fsD.stype)
+                return;
             // The tree layout is chosen only by exact match on frmLogin.name. Any name not listed
             // falls through to the default layout at the end.
             if (frmLogin.name == "S175-RTU" || frmLogin.name == "S173-RTU" || frmLogin.name == "S174-RTU")
@@ -576,8 +580,9 @@ namespace MelroVo
                 shMsg.Close();
             }
             // Exit closes the whole application, not just this form, because other forms may still
-            // keep the message loop alive.
-            System.Windows.Forms.Application.Exit();
+            // keep the message loop alive. Exit closes this form again: that call does not exit again.
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+                System.Windows.Forms.Application.Exit();
         }
         //打开com连接
         private void LoadDev()
@@ -628,6 +633,7 @@ namespace MelroVo
             // imageList1
             // 
             this.imageList1.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList1.ImageStream")));
+            this.imageList1.Images.AddStrip(new System.Drawing.Bitmap(48, 16)); // the three icons' art is missing: blank placeholders
             this.imageList1.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList1.Images.SetKeyName(0, "view.ico");
             this.imageList1.Images.SetKeyName(1, "subview.ico");
@@ -636,6 +642,7 @@ namespace MelroVo
             // imageList2
             // 
             this.imageList2.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("imageList2.ImageStream")));
+            this.imageList2.Images.AddStrip(new System.Drawing.Bitmap(48, 16)); // the three icons' art is missing: blank placeholders
             this.imageList2.TransparentColor = System.Drawing.Color.Transparent;
             this.imageList2.Images.SetKeyName(0, "view.ico");
             this.imageList2.Images.SetKeyName(1, "subview.ico");

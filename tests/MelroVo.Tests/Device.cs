@@ -72,7 +72,7 @@ namespace MelroVo.Tests
 
         static Process Run(string file, string args)
         {
-            return Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false });
+            return Process.Start(new ProcessStartInfo(file, args) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true });
         }
     }
 }

@@ -98,7 +98,9 @@ namespace MelroVo
         }
 
         /// <summary>
-        /// Empties the slave and register tables and the read flags.
+        /// Empties the slave and register tables and the read flags. An empty register entry
+        /// belongs to no device (DevID 0xFF, as erased flash reads), so pages that list the
+        /// entries of one device show only those read or set for it.
         /// </summary>
         public void Clear()
         {
@@ -112,6 +114,7 @@ namespace MelroVo
                 ArrReg[i].HighSms = new byte[40];
                 ArrReg[i].LowSms = new byte[40];
                 ArrReg[i].RecoverSms = new byte[40];
+                ArrReg[i].DevID = 0xFF;
             }
             ReadFlag = new int[320];
             LockFlag = new int[320];

@@ -325,7 +325,7 @@ namespace MelroVo.Slave
                     {
                         // An unnamed channel shows a default name made from its data type plus its
                         // register address; saving writes that generated name into the cache.
-                        cell3.Value = fun.DefaultChannelName(info.DataType) + info.RegAddr.ToString();
+                        cell3.Value = fun.DefaultChannelName(info.DataType, Common.Language) + info.RegAddr.ToString();
                     }
                     else
                     {

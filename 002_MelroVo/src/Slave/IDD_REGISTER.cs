@@ -184,11 +184,11 @@ namespace MelroVo.Slave
             bool flag = false;
             try
             {
-                MODBUSRESULT ret = MODBUSRESULT.ERROR_UNDEFINED;
+                MODBUSRESULT ret = MODBUSRESULT.UnknownError;
                 Modbus obj01 = new Modbus(RemoteMCU.CommName, 19200, System.IO.Ports.Parity.None, 3000);
                 string RetMsg = string.Empty;
-                ret = obj01.ReadMultiCoil("01", 1, 64, 64, ref RetMsg);
-                if (ret == MODBUSRESULT.SUCCESS)
+                ret = obj01.ReadMultiCoil("01", 1, 64, 64, out RetMsg);
+                if (ret == MODBUSRESULT.OK)
                 {
                     Cache objCache = Cache.Instance(frmLogin.name);
                     library objLibrary = library.Instance();
@@ -263,15 +263,15 @@ namespace MelroVo.Slave
             bool flag = false;
             try
             {
-                MODBUSRESULT ret = MODBUSRESULT.ERROR_UNDEFINED;
+                MODBUSRESULT ret = MODBUSRESULT.UnknownError;
                 Modbus obj02 = new Modbus(RemoteMCU.CommName, 19200, System.IO.Ports.Parity.None, 3000);
                 string RetMsg = string.Empty;
-                ret = obj02.ReadMultiRegister("01", 3, 20000, 64, ref RetMsg);
-                if (ret == MODBUSRESULT.SUCCESS)
+                ret = obj02.ReadMultiRegister("01", 3, 20000, 64, out RetMsg);
+                if (ret == MODBUSRESULT.OK)
                 {
                     library objLibrary = library.Instance();
                     Cache objCache = Cache.Instance(frmLogin.name);
-                    int SlvNumber = objCache.ArrSlave[0];//---第1个下位机
+                    SlaveInfo SlvNumber = objCache.ArrSlave[0];//---第1个下位机
                     RetMsg = RetMsg.Substring(6, RetMsg.Length - 6 - 4);
                     string[] value = objLibrary.StringToArrayString(RetMsg, 4);
                     for (int i = 0; i < value.Length; i++)
@@ -298,12 +298,12 @@ namespace MelroVo.Slave
                     }
                     flag = true;
                 }
-                ret = obj02.ReadMultiRegister("01", 3, 20064, 64, ref RetMsg);
-                if (ret == MODBUSRESULT.SUCCESS)
+                ret = obj02.ReadMultiRegister("01", 3, 20064, 64, out RetMsg);
+                if (ret == MODBUSRESULT.OK)
                 {
                     library objLibrary = library.Instance();
                     Cache objCache = Cache.Instance(frmLogin.name);
-                    int SlvNumber = objCache.ArrSlave[0];//---第1个下位机
+                    SlaveInfo SlvNumber = objCache.ArrSlave[0];//---第1个下位机
                     RetMsg = RetMsg.Substring(6, RetMsg.Length - 6 - 4);
                     string[] value = objLibrary.StringToArrayString(RetMsg, 4);
                     for (int i = 64; i <= 64 + value.Length - 1; i++)
@@ -366,15 +366,15 @@ namespace MelroVo.Slave
             bool flag = false;
             try
             {
-                MODBUSRESULT ret = MODBUSRESULT.ERROR_UNDEFINED;
+                MODBUSRESULT ret = MODBUSRESULT.UnknownError;
                 Modbus obj03 = new Modbus(RemoteMCU.CommName, 19200, System.IO.Ports.Parity.None, 3000);
                 string RetMsg = string.Empty;
-                ret = obj03.ReadMultiRegister("01", 3, 20128, 64, ref RetMsg);
-                if (ret == MODBUSRESULT.SUCCESS)
+                ret = obj03.ReadMultiRegister("01", 3, 20128, 64, out RetMsg);
+                if (ret == MODBUSRESULT.OK)
                 {
                     library objLibrary = library.Instance();
                     Cache objCache = Cache.Instance(frmLogin.name);
-                    int SlvNumber = objCache.ArrSlave[0];//---第1个下位机
+                    SlaveInfo SlvNumber = objCache.ArrSlave[0];//---第1个下位机
                     RetMsg = RetMsg.Substring(6, RetMsg.Length - 6 - 4);
                     string[] value = objLibrary.StringToArrayString(RetMsg, 8);
                     for (int i = 0; i < value.Length; i++)
@@ -411,8 +411,8 @@ namespace MelroVo.Slave
                     }
                     flag = true;
                 }
-                ret = obj03.ReadMultiRegister("01", 3, 20192, 64, ref RetMsg);
-                if (ret == MODBUSRESULT.SUCCESS)
+                ret = obj03.ReadMultiRegister("01", 3, 20192, 64, out RetMsg);
+                if (ret == MODBUSRESULT.OK)
                 {
                     library objLibrary = library.Instance();
                     Cache objCache = Cache.Instance(frmLogin.name);
@@ -489,11 +489,11 @@ namespace MelroVo.Slave
             bool flag = false;
             try
             {
-                MODBUSRESULT ret = MODBUSRESULT.ERROR_UNDEFINED;
+                MODBUSRESULT ret = MODBUSRESULT.UnknownError;
                 Modbus obj04 = new Modbus(RemoteMCU.CommName, 19200, System.IO.Ports.Parity.None, 3000);
                 string RetMsg = string.Empty;
-                ret = obj04.ReadMultiRegister("01", 3, 20256, 64, ref RetMsg);
-                if (ret == MODBUSRESULT.SUCCESS)
+                ret = obj04.ReadMultiRegister("01", 3, 20256, 64, out RetMsg);
+                if (ret == MODBUSRESULT.OK)
                 {
                     library objLibrary = library.Instance();
                     Cache objCache = Cache.Instance(frmLogin.name);
@@ -520,8 +520,8 @@ namespace MelroVo.Slave
                     }
                     flag = true;
                 }
-                ret = obj04.ReadMultiRegister("01", 3, 20320, 64, ref RetMsg);
-                if (ret == MODBUSRESULT.SUCCESS)
+                ret = obj04.ReadMultiRegister("01", 3, 20320, 64, out RetMsg);
+                if (ret == MODBUSRESULT.OK)
                 {
                     library objLibrary = library.Instance();
                     Cache objCache = Cache.Instance(frmLogin.name);
@@ -547,8 +547,8 @@ namespace MelroVo.Slave
                     }
                     flag = true;
                 }
-                ret = obj04.ReadMultiRegister("01", 3, 20384, 64, ref RetMsg);
-                if (ret == MODBUSRESULT.SUCCESS)
+                ret = obj04.ReadMultiRegister("01", 3, 20384, 64, out RetMsg);
+                if (ret == MODBUSRESULT.OK)
                 {
                     library objLibrary = library.Instance();
                     Cache objCache = Cache.Instance(frmLogin.name);
@@ -574,8 +574,8 @@ namespace MelroVo.Slave
                     }
                     flag = true;
                 }
-                ret = obj04.ReadMultiRegister("01", 3, 20448, 64, ref RetMsg);
-                if (ret == MODBUSRESULT.SUCCESS)
+                ret = obj04.ReadMultiRegister("01", 3, 20448, 64, out RetMsg);
+                if (ret == MODBUSRESULT.OK)
                 {
                     library objLibrary = library.Instance();
                     Cache objCache = Cache.Instance(frmLogin.name);
@@ -670,11 +670,11 @@ namespace MelroVo.Slave
                 }
 
                 Cache objCache = Cache.Instance(frmLogin.name);//获取缓存区
-                MODBUSRESULT ret = MODBUSRESULT.ERROR_UNDEFINED;
+                MODBUSRESULT ret = MODBUSRESULT.UnknownError;
                 Modbus objWrite = new Modbus(RemoteMCU.CommName, 19200, System.IO.Ports.Parity.None, 3000);
                 string RetMsg = string.Empty;
-                ret = objWrite.ReadMultiCoil("01", 1, 64, 64, ref RetMsg);
-                if (ret == MODBUSRESULT.SUCCESS)
+                ret = objWrite.ReadMultiCoil("01", 1, 64, 64, out RetMsg);
+                if (ret == MODBUSRESULT.OK)
                 {
                     Cache objCache1 = Cache.Instance(frmLogin.name);
                     library objLibrary = library.Instance();
@@ -713,12 +713,12 @@ namespace MelroVo.Slave
                     }
                     flag = true;
                 }
-                ret = objWrite.ReadMultiRegister("01", 3, 20000, 64, ref RetMsg);
-                if (ret == MODBUSRESULT.SUCCESS)
+                ret = objWrite.ReadMultiRegister("01", 3, 20000, 64, out RetMsg);
+                if (ret == MODBUSRESULT.OK)
                 {
                     library objLibrary = library.Instance();
                     Cache objCache2 = Cache.Instance(frmLogin.name);
-                    int SlvNumber = objCache2.ArrSlave[0];//---第1个下位机
+                    SlaveInfo SlvNumber = objCache2.ArrSlave[0];//---第1个下位机
                     RetMsg = RetMsg.Substring(6, RetMsg.Length - 6 - 4);
                     string[] value = objLibrary.StringToArrayString(RetMsg, 4);
                     for (int i = 0; i < value.Length; i++)
@@ -753,12 +753,12 @@ namespace MelroVo.Slave
                     }
                     flag = true;
                 }
-                ret = objWrite.ReadMultiRegister("01", 3, 20064, 64, ref RetMsg);
-                if (ret == MODBUSRESULT.SUCCESS)
+                ret = objWrite.ReadMultiRegister("01", 3, 20064, 64, out RetMsg);
+                if (ret == MODBUSRESULT.OK)
                 {
                     library objLibrary = library.Instance();
                     Cache objCache3 = Cache.Instance(frmLogin.name);
-                    int SlvNumber = objCache3.ArrSlave[0];//---第1个下位机
+                    SlaveInfo SlvNumber = objCache3.ArrSlave[0];//---第1个下位机
                     RetMsg = RetMsg.Substring(6, RetMsg.Length - 6 - 4);
                     string[] value = objLibrary.StringToArrayString(RetMsg, 4);
                     for (int i = 64; i <= 64 + value.Length - 1; i++)
@@ -793,12 +793,12 @@ namespace MelroVo.Slave
                     }
                     flag = true;
                 }
-                ret = objWrite.ReadMultiRegister("01", 3, 20128, 64, ref RetMsg);
-                if (ret == MODBUSRESULT.SUCCESS)
+                ret = objWrite.ReadMultiRegister("01", 3, 20128, 64, out RetMsg);
+                if (ret == MODBUSRESULT.OK)
                 {
                     library objLibrary = library.Instance();
                     Cache objCache4 = Cache.Instance(frmLogin.name);
-                    int SlvNumber = objCache4.ArrSlave[0];//---第1个下位机
+                    SlaveInfo SlvNumber = objCache4.ArrSlave[0];//---第1个下位机
                     RetMsg = RetMsg.Substring(6, RetMsg.Length - 6 - 4);
                     string[] value = objLibrary.StringToArrayString(RetMsg, 8);
                     for (int i = 0; i < value.Length; i++)
@@ -847,8 +847,8 @@ namespace MelroVo.Slave
                     }
                     flag = true;
                 }
-                ret = objWrite.ReadMultiRegister("01", 3, 20192, 64, ref RetMsg);
-                if (ret == MODBUSRESULT.SUCCESS)
+                ret = objWrite.ReadMultiRegister("01", 3, 20192, 64, out RetMsg);
+                if (ret == MODBUSRESULT.OK)
                 {
                     library objLibrary = library.Instance();
                     Cache objCache5 = Cache.Instance(frmLogin.name);
@@ -901,8 +901,8 @@ namespace MelroVo.Slave
                     }
                     flag = true;
                 }
-                ret = objWrite.ReadMultiRegister("01", 3, 20256, 64, ref RetMsg);
-                if (ret == MODBUSRESULT.SUCCESS)
+                ret = objWrite.ReadMultiRegister("01", 3, 20256, 64, out RetMsg);
+                if (ret == MODBUSRESULT.OK)
                 {
                     library objLibrary = library.Instance();
                     Cache objCache6 = Cache.Instance(frmLogin.name);
@@ -933,8 +933,8 @@ namespace MelroVo.Slave
                     }
                     flag = true;
                 }
-                ret = objWrite.ReadMultiRegister("01", 3, 20320, 64, ref RetMsg);
-                if (ret == MODBUSRESULT.SUCCESS)
+                ret = objWrite.ReadMultiRegister("01", 3, 20320, 64, out RetMsg);
+                if (ret == MODBUSRESULT.OK)
                 {
                     library objLibrary = library.Instance();
                     Cache objCache7 = Cache.Instance(frmLogin.name);
@@ -964,8 +964,8 @@ namespace MelroVo.Slave
                     }
                     flag = true;
                 }
-                ret = objWrite.ReadMultiRegister("01", 3, 20384, 64, ref RetMsg);
-                if (ret == MODBUSRESULT.SUCCESS)
+                ret = objWrite.ReadMultiRegister("01", 3, 20384, 64, out RetMsg);
+                if (ret == MODBUSRESULT.OK)
                 {
                     library objLibrary = library.Instance();
                     Cache objCache8 = Cache.Instance(frmLogin.name);
@@ -995,8 +995,8 @@ namespace MelroVo.Slave
                     }
                     flag = true;
                 }
-                ret = objWrite.ReadMultiRegister("01", 3, 20448, 64, ref RetMsg);
-                if (ret == MODBUSRESULT.SUCCESS)
+                ret = objWrite.ReadMultiRegister("01", 3, 20448, 64, out RetMsg);
+                if (ret == MODBUSRESULT.OK)
                 {
                     library objLibrary = library.Instance();
                     Cache objCache9 = Cache.Instance(frmLogin.name);
@@ -1051,11 +1051,11 @@ namespace MelroVo.Slave
         {
             try
             {
-                MODBUSRESULT ret = MODBUSRESULT.ERROR_UNDEFINED;
+                MODBUSRESULT ret = MODBUSRESULT.UnknownError;
                 Modbus objWrite = new Modbus(RemoteMCU.CommName, 19200, System.IO.Ports.Parity.None, 3000);
                 string RetMsg = string.Empty;
-                ret = objWrite.ReadMultiCoil("01", 1, 64, 64, ref RetMsg);
-                if (ret == MODBUSRESULT.SUCCESS)
+                ret = objWrite.ReadMultiCoil("01", 1, 64, 64, out RetMsg);
+                if (ret == MODBUSRESULT.OK)
                 {
                     Cache objCache1 = Cache.Instance(frmLogin.name);
                     library objLibrary = library.Instance();
@@ -1093,12 +1093,12 @@ namespace MelroVo.Slave
                         }
                     }
                 }
-                ret = objWrite.ReadMultiRegister("01", 3, 20000, 64, ref RetMsg);
-                if (ret == MODBUSRESULT.SUCCESS)
+                ret = objWrite.ReadMultiRegister("01", 3, 20000, 64, out RetMsg);
+                if (ret == MODBUSRESULT.OK)
                 {
                     library objLibrary = library.Instance();
                     Cache objCache2 = Cache.Instance(frmLogin.name);
-                    int SlvNumber = objCache2.ArrSlave[0];//---第1个下位机
+                    SlaveInfo SlvNumber = objCache2.ArrSlave[0];//---第1个下位机
                     RetMsg = RetMsg.Substring(6, RetMsg.Length - 6 - 4);
                     string[] value = objLibrary.StringToArrayString(RetMsg, 4);
                     for (int i = 0; i < value.Length; i++)
@@ -1125,12 +1125,12 @@ namespace MelroVo.Slave
                     }
 
                 }
-                ret = objWrite.ReadMultiRegister("01", 3, 20128, 64, ref RetMsg);
-                if (ret == MODBUSRESULT.SUCCESS)
+                ret = objWrite.ReadMultiRegister("01", 3, 20128, 64, out RetMsg);
+                if (ret == MODBUSRESULT.OK)
                 {
                     library objLibrary = library.Instance();
                     Cache objCache3 = Cache.Instance(frmLogin.name);
-                    int SlvNumber = objCache3.ArrSlave[0];//---第1个下位机
+                    SlaveInfo SlvNumber = objCache3.ArrSlave[0];//---第1个下位机
                     RetMsg = RetMsg.Substring(6, RetMsg.Length - 6 - 4);
                     string[] value = objLibrary.StringToArrayString(RetMsg, 8);
                     for (int i = 0; i < value.Length; i++)
@@ -1167,8 +1167,8 @@ namespace MelroVo.Slave
                     }
 
                 }
-                ret = objWrite.ReadMultiRegister("01", 3, 20192, 64, ref RetMsg);
-                if (ret == MODBUSRESULT.SUCCESS)
+                ret = objWrite.ReadMultiRegister("01", 3, 20192, 64, out RetMsg);
+                if (ret == MODBUSRESULT.OK)
                 {
                     library objLibrary = library.Instance();
                     Cache objCache4 = Cache.Instance(frmLogin.name);
@@ -1209,8 +1209,8 @@ namespace MelroVo.Slave
                     }
 
                 }
-                ret = objWrite.ReadMultiRegister("01", 3, 20256, 64, ref RetMsg);
-                if (ret == MODBUSRESULT.SUCCESS)
+                ret = objWrite.ReadMultiRegister("01", 3, 20256, 64, out RetMsg);
+                if (ret == MODBUSRESULT.OK)
                 {
                     library objLibrary = library.Instance();
                     Cache objCache5 = Cache.Instance(frmLogin.name);
@@ -1237,8 +1237,8 @@ namespace MelroVo.Slave
                     }
 
                 }
-                ret = objWrite.ReadMultiRegister("01", 3, 20320, 64, ref RetMsg);
-                if (ret == MODBUSRESULT.SUCCESS)
+                ret = objWrite.ReadMultiRegister("01", 3, 20320, 64, out RetMsg);
+                if (ret == MODBUSRESULT.OK)
                 {
                     library objLibrary = library.Instance();
                     Cache objCache6 = Cache.Instance(frmLogin.name);
@@ -1264,8 +1264,8 @@ namespace MelroVo.Slave
                     }
 
                 }
-                ret = objWrite.ReadMultiRegister("01", 3, 20384, 64, ref RetMsg);
-                if (ret == MODBUSRESULT.SUCCESS)
+                ret = objWrite.ReadMultiRegister("01", 3, 20384, 64, out RetMsg);
+                if (ret == MODBUSRESULT.OK)
                 {
                     library objLibrary = library.Instance();
                     Cache objCache7 = Cache.Instance(frmLogin.name);
@@ -1291,8 +1291,8 @@ namespace MelroVo.Slave
                     }
 
                 }
-                ret = objWrite.ReadMultiRegister("01", 3, 20448, 64, ref RetMsg);
-                if (ret == MODBUSRESULT.SUCCESS)
+                ret = objWrite.ReadMultiRegister("01", 3, 20448, 64, out RetMsg);
+                if (ret == MODBUSRESULT.OK)
                 {
                     library objLibrary = library.Instance();
                     Cache objCache8 = Cache.Instance(frmLogin.name);

@@ -400,7 +400,7 @@ namespace MelroVo.Slave
         private DataGridViewCheckBoxColumn Column15;
         private DataGridViewCheckBoxColumn Column16;
 
-        private RemoteMCU _objMCU;
+        public RemoteMCU _objMCU;
         private MODBUSRESULT _ret;
         private string _Model;
         /// <summary>
@@ -438,6 +438,17 @@ namespace MelroVo.Slave
         public SlaveVoltage()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// After a factory reset: empties the shared slave and register tables and the grid.
+        /// </summary>
+        public void LoadDefaultInit()
+        {
+            Ca = Cache.Instance();
+            Ca.Clear();
+            CurrentValue.Clear();
+            Dg_Voltage.Rows.Clear();
         }
 
         public RemoteMCU objMCU
@@ -531,7 +542,7 @@ namespace MelroVo.Slave
             try
             {
 
-                MODBUSRESULT ret = MODBUSRESULT.RET_SUCCESS;
+                MODBUSRESULT ret = MODBUSRESULT.OK;
                 int i = 0;
                 ret = _objMCU.SlaveReg.ReadSlaveList();//读从机信息
                 ac.Pos = 1;
@@ -639,7 +650,7 @@ namespace MelroVo.Slave
                 MessageBox.Show(this, "数据格式有误，请重新输入!\n", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             #region 获取当前值
-            MODBUSRESULT ret1 = MODBUSRESULT.RET_ERR_ARG;
+            MODBUSRESULT ret1 = MODBUSRESULT.UnknownError;
             // A fresh Modbus connection per read: 19200 baud, no parity, timeout 3000.
             Modbus mm = new Modbus(RemoteMCU.CommName, 19200, System.IO.Ports.Parity.None, 3000);
             //A,B,C相电流到电压
@@ -647,8 +658,8 @@ namespace MelroVo.Slave
             CurrentValue.Clear();
             // Slave "01", function code 3 (read holding registers), 64 registers from 20128. At 8
             // hex characters per value that gives 32 values.
-            ret1 = mm.ReadMultiRegister("01", 3, 20128, 64, ref sRet);
-            if (ret1 == MODBUSRESULT.RET_SUCCESS)
+            ret1 = mm.ReadMultiRegister("01", 3, 20128, 64, out sRet);
+            if (ret1 == MODBUSRESULT.OK)
             {
                 library ll = library.Instance();
                 Cache ca = Cache.Instance();
@@ -714,8 +725,8 @@ namespace MelroVo.Slave
                 }
             }
             //断相到变比
-            ret1 = mm.ReadMultiRegister("01", 3, 20192, 64, ref sRet);
-            if (ret1 == MODBUSRESULT.RET_SUCCESS)
+            ret1 = mm.ReadMultiRegister("01", 3, 20192, 64, out sRet);
+            if (ret1 == MODBUSRESULT.OK)
             {
                 library ll = library.Instance();
                 Cache ca = Cache.Instance();
@@ -774,17 +785,17 @@ namespace MelroVo.Slave
                                         // rows added so far.
                                         if (ca.ArrReg[i].DataType >= 1 && ca.ArrReg[i].DataType <= 4)
                                         {
-                                            tbc1.Value = soft_obj.GetMapAddress(soft_obj.GetRegSeq((int)DevID), index, 1);
+                                            tbc1.Value = soft_obj.GetMapAddress(soft_obj.GetRegSeq(DevID), index, 1);
                                             index++;
                                         }
                                         if (ca.ArrReg[i].DataType >= 5 && ca.ArrReg[i].DataType <= 16)
                                         {
-                                            tbc1.Value = soft_obj.GetMapAddress(soft_obj.GetRegSeq((int)DevID), index, 2);
+                                            tbc1.Value = soft_obj.GetMapAddress(soft_obj.GetRegSeq(DevID), index, 2);
                                             index++;
                                         }
                                         if (ca.ArrReg[i].DataType >= 17 && ca.ArrReg[i].DataType <= 20)
                                         {
-                                            tbc1.Value = soft_obj.GetMapAddress(soft_obj.GetRegSeq((int)DevID), index, 4);
+                                            tbc1.Value = soft_obj.GetMapAddress(soft_obj.GetRegSeq(DevID), index, 4);
                                             index++;
                                         }
                                         dgo.Cells.Add(tbc1);
@@ -1332,7 +1343,7 @@ namespace MelroVo.Slave
                  // _Model. If this read fails, _Model stays null and the three-wire defaults are
                  // used.
                  _ret = _objMCU.MeterInfor.Read();
-                 if (_ret ==MODBUSRESULT.RET_SUCCESS)
+                 if (_ret ==MODBUSRESULT.OK)
                 {
                     _Model=_objMCU.MeterInfor.Model;
                 }
@@ -1350,7 +1361,7 @@ namespace MelroVo.Slave
                 try
                 {
 
-                    MODBUSRESULT ret = MODBUSRESULT.RET_SUCCESS;
+                    MODBUSRESULT ret = MODBUSRESULT.OK;
                     int i = 0;
                     ret = _objMCU.SlaveReg.ReadSlaveList();//读从机信息
                     ac.Pos = 1;
@@ -1444,13 +1455,13 @@ namespace MelroVo.Slave
                     MessageBox.Show(this, "Data format error, please enter again !\n", "Notice", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
                 #region 获取当前值
-                MODBUSRESULT ret1 = MODBUSRESULT.RET_ERR_ARG;
+                MODBUSRESULT ret1 = MODBUSRESULT.UnknownError;
                 Modbus mm = new Modbus(RemoteMCU.CommName, 19200, System.IO.Ports.Parity.None, 3000);
                 //A,B,C相电流到电压
                 string sRet = string.Empty;
                 CurrentValue.Clear();
-                ret1 = mm.ReadMultiRegister("01", 3, 20128, 64, ref sRet);
-                if (ret1 == MODBUSRESULT.RET_SUCCESS)
+                ret1 = mm.ReadMultiRegister("01", 3, 20128, 64, out sRet);
+                if (ret1 == MODBUSRESULT.OK)
                 {
                     library ll = library.Instance();
                     Cache ca = Cache.Instance();
@@ -1502,8 +1513,8 @@ namespace MelroVo.Slave
                     }
                 }
                 //断相到变比
-                ret1 = mm.ReadMultiRegister("01", 3, 20192, 64, ref sRet);
-                if (ret1 == MODBUSRESULT.RET_SUCCESS)
+                ret1 = mm.ReadMultiRegister("01", 3, 20192, 64, out sRet);
+                if (ret1 == MODBUSRESULT.OK)
                 {
                     library ll = library.Instance();
                     Cache ca = Cache.Instance();
@@ -1557,17 +1568,17 @@ namespace MelroVo.Slave
                                             DataGridViewTextBoxCell tbc1 = new DataGridViewTextBoxCell();
                                             if (ca.ArrReg[i].DataType >= 1 && ca.ArrReg[i].DataType <= 4)
                                             {
-                                                tbc1.Value = soft_obj.GetMapAddress(soft_obj.GetRegSeq((int)DevID), index, 1);
+                                                tbc1.Value = soft_obj.GetMapAddress(soft_obj.GetRegSeq(DevID), index, 1);
                                                 index++;
                                             }
                                             if (ca.ArrReg[i].DataType >= 5 && ca.ArrReg[i].DataType <= 16)
                                             {
-                                                tbc1.Value = soft_obj.GetMapAddress(soft_obj.GetRegSeq((int)DevID), index, 2);
+                                                tbc1.Value = soft_obj.GetMapAddress(soft_obj.GetRegSeq(DevID), index, 2);
                                                 index++;
                                             }
                                             if (ca.ArrReg[i].DataType >= 17 && ca.ArrReg[i].DataType <= 20)
                                             {
-                                                tbc1.Value = soft_obj.GetMapAddress(soft_obj.GetRegSeq((int)DevID), index, 4);
+                                                tbc1.Value = soft_obj.GetMapAddress(soft_obj.GetRegSeq(DevID), index, 4);
                                                 index++;
                                             }
                                             // Rows stop at the first register mapped to address
@@ -1884,7 +1895,7 @@ namespace MelroVo.Slave
                 ac.Show(this);     //弹出遮罩
                 try
                 {
-                    MODBUSRESULT ret = MODBUSRESULT.RET_SUCCESS;
+                    MODBUSRESULT ret = MODBUSRESULT.OK;
                     string loadValue = "";
                     string loadValue1 = "";
                     int i = 0;
@@ -1924,7 +1935,7 @@ namespace MelroVo.Slave
                         Thread.Sleep(50);
                     }
                     // Only the result of the last page write is checked here.
-                    if (ret != MODBUSRESULT.RET_SUCCESS)
+                    if (ret != MODBUSRESULT.OK)
                     {
                         ac.Close();
                         frmShowMsg frm = new frmShowMsg();
@@ -2371,14 +2382,14 @@ namespace MelroVo.Slave
                 MessageBox.Show(this, "数据格式有误，请重新输入!\n", "提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             #region 获取当前值
-            MODBUSRESULT ret1 = MODBUSRESULT.RET_ERR_ARG;
+            MODBUSRESULT ret1 = MODBUSRESULT.UnknownError;
             Modbus mm = new Modbus(RemoteMCU.CommName, 19200, System.IO.Ports.Parity.None, 3000);
             //A,B,C相电流到电压
             string sRet = string.Empty;
             // CurrentValue is not cleared first, so new values are appended after any old ones
             // while the rows index from 0.
-            ret1 = mm.ReadMultiRegister("01", 3, 20128, 64, ref sRet);
-            if (ret1 == MODBUSRESULT.RET_SUCCESS)
+            ret1 = mm.ReadMultiRegister("01", 3, 20128, 64, out sRet);
+            if (ret1 == MODBUSRESULT.OK)
             {
                 library ll = library.Instance();
                 Cache ca = Cache.Instance();
@@ -2428,8 +2439,8 @@ namespace MelroVo.Slave
                 }
             }
             //断相到变比
-            ret1 = mm.ReadMultiRegister("01", 3, 20192, 64, ref sRet);
-            if (ret1 == MODBUSRESULT.RET_SUCCESS)
+            ret1 = mm.ReadMultiRegister("01", 3, 20192, 64, out sRet);
+            if (ret1 == MODBUSRESULT.OK)
             {
                 library ll = library.Instance();
                 Cache ca = Cache.Instance();
@@ -2483,17 +2494,17 @@ namespace MelroVo.Slave
                                         DataGridViewTextBoxCell tbc1 = new DataGridViewTextBoxCell();
                                         if (ca.ArrReg[i].DataType >= 1 && ca.ArrReg[i].DataType <= 4)
                                         {
-                                            tbc1.Value = soft_obj.GetMapAddress(soft_obj.GetRegSeq((int)DevID), index, 1);
+                                            tbc1.Value = soft_obj.GetMapAddress(soft_obj.GetRegSeq(DevID), index, 1);
                                             index++;
                                         }
                                         if (ca.ArrReg[i].DataType >= 5 && ca.ArrReg[i].DataType <= 16)
                                         {
-                                            tbc1.Value = soft_obj.GetMapAddress(soft_obj.GetRegSeq((int)DevID), index, 2);
+                                            tbc1.Value = soft_obj.GetMapAddress(soft_obj.GetRegSeq(DevID), index, 2);
                                             index++;
                                         }
                                         if (ca.ArrReg[i].DataType >= 17 && ca.ArrReg[i].DataType <= 20)
                                         {
-                                            tbc1.Value = soft_obj.GetMapAddress(soft_obj.GetRegSeq((int)DevID), index, 4);
+                                            tbc1.Value = soft_obj.GetMapAddress(soft_obj.GetRegSeq(DevID), index, 4);
                                             index++;
                                         }
                                         dgo.Cells.Add(tbc1);
@@ -2804,13 +2815,13 @@ namespace MelroVo.Slave
         /// </summary>
         private void button2_Click(object sender, EventArgs e)
         {
-            MODBUSRESULT ret1 = MODBUSRESULT.RET_ERR_ARG;
+            MODBUSRESULT ret1 = MODBUSRESULT.UnknownError;
             Modbus mm = new Modbus(RemoteMCU.CommName, 19200, System.IO.Ports.Parity.None, 3000);
             //A,B,C相电流到电压
             string sRet = string.Empty;
             CurrentValue.Clear();
-            ret1 = mm.ReadMultiRegister("01", 3, 20128, 64, ref sRet);
-            if (ret1 == MODBUSRESULT.RET_SUCCESS)
+            ret1 = mm.ReadMultiRegister("01", 3, 20128, 64, out sRet);
+            if (ret1 == MODBUSRESULT.OK)
             {
                 library ll = library.Instance();
                 Cache ca = Cache.Instance();
@@ -2866,8 +2877,8 @@ namespace MelroVo.Slave
                 }
             }
             //断相到变比
-            ret1 = mm.ReadMultiRegister("01", 3, 20192, 64, ref sRet);
-            if (ret1 == MODBUSRESULT.RET_SUCCESS)
+            ret1 = mm.ReadMultiRegister("01", 3, 20192, 64, out sRet);
+            if (ret1 == MODBUSRESULT.OK)
             {
                 library ll = library.Instance();
                 Cache ca = Cache.Instance();
@@ -2932,13 +2943,13 @@ namespace MelroVo.Slave
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
-            MODBUSRESULT ret1 = MODBUSRESULT.RET_ERR_ARG;
+            MODBUSRESULT ret1 = MODBUSRESULT.UnknownError;
             Modbus mm = new Modbus(RemoteMCU.CommName, 19200, System.IO.Ports.Parity.None, 3000);
             //A,B,C相电流到电压
             string sRet = string.Empty;
             CurrentValue.Clear();
-            ret1 = mm.ReadMultiRegister("01", 3, 20128, 64, ref sRet);
-            if (ret1 == MODBUSRESULT.RET_SUCCESS)
+            ret1 = mm.ReadMultiRegister("01", 3, 20128, 64, out sRet);
+            if (ret1 == MODBUSRESULT.OK)
             {
                 library ll = library.Instance();
                 Cache ca = Cache.Instance();
@@ -2992,8 +3003,8 @@ namespace MelroVo.Slave
                 }
             }
             //断相到变比
-            ret1 = mm.ReadMultiRegister("01", 3, 20192, 64, ref sRet);
-            if (ret1 == MODBUSRESULT.RET_SUCCESS)
+            ret1 = mm.ReadMultiRegister("01", 3, 20192, 64, out sRet);
+            if (ret1 == MODBUSRESULT.OK)
             {
                 library ll = library.Instance();
                 Cache ca = Cache.Instance();
@@ -3029,7 +3040,7 @@ namespace MelroVo.Slave
         private void btn_ReadV_Click_1(object sender, EventArgs e)
         {
             _ret = _objMCU.MeterInfor.Read();
-            if (_ret == MODBUSRESULT.RET_SUCCESS)
+            if (_ret == MODBUSRESULT.OK)
             {
                 _Model = _objMCU.MeterInfor.Model;
             }
@@ -3047,7 +3058,7 @@ namespace MelroVo.Slave
             try
             {
 
-                MODBUSRESULT ret = MODBUSRESULT.RET_SUCCESS;
+                MODBUSRESULT ret = MODBUSRESULT.OK;
                 int i = 0;
                 ret = _objMCU.SlaveReg.ReadSlaveList();//读从机信息
                 ac.Pos = 1;
@@ -3141,13 +3152,13 @@ namespace MelroVo.Slave
                 MessageBox.Show(this, "Data format error, please enter again !\n", "Notice", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             #region 获取当前值
-            MODBUSRESULT ret1 = MODBUSRESULT.RET_ERR_ARG;
+            MODBUSRESULT ret1 = MODBUSRESULT.UnknownError;
             Modbus mm = new Modbus(RemoteMCU.CommName, 19200, System.IO.Ports.Parity.None, 3000);
             //A,B,C相电流到电压
             string sRet = string.Empty;
             CurrentValue.Clear();
-            ret1 = mm.ReadMultiRegister("01", 3, 20128, 64, ref sRet);
-            if (ret1 == MODBUSRESULT.RET_SUCCESS)
+            ret1 = mm.ReadMultiRegister("01", 3, 20128, 64, out sRet);
+            if (ret1 == MODBUSRESULT.OK)
             {
                 library ll = library.Instance();
                 Cache ca = Cache.Instance();
@@ -3202,8 +3213,8 @@ namespace MelroVo.Slave
                 }
             }
             //断相到变比
-            ret1 = mm.ReadMultiRegister("01", 3, 20192, 64, ref sRet);
-            if (ret1 == MODBUSRESULT.RET_SUCCESS)
+            ret1 = mm.ReadMultiRegister("01", 3, 20192, 64, out sRet);
+            if (ret1 == MODBUSRESULT.OK)
             {
                 library ll = library.Instance();
                 Cache ca = Cache.Instance();
@@ -3256,17 +3267,17 @@ namespace MelroVo.Slave
                                         DataGridViewTextBoxCell tbc1 = new DataGridViewTextBoxCell();
                                         if (ca.ArrReg[i].DataType >= 1 && ca.ArrReg[i].DataType <= 4)
                                         {
-                                            tbc1.Value = soft_obj.GetMapAddress(soft_obj.GetRegSeq((int)DevID), index, 1);
+                                            tbc1.Value = soft_obj.GetMapAddress(soft_obj.GetRegSeq(DevID), index, 1);
                                             index++;
                                         }
                                         if (ca.ArrReg[i].DataType >= 5 && ca.ArrReg[i].DataType <= 16)
                                         {
-                                            tbc1.Value = soft_obj.GetMapAddress(soft_obj.GetRegSeq((int)DevID), index, 2);
+                                            tbc1.Value = soft_obj.GetMapAddress(soft_obj.GetRegSeq(DevID), index, 2);
                                             index++;
                                         }
                                         if (ca.ArrReg[i].DataType >= 17 && ca.ArrReg[i].DataType <= 20)
                                         {
-                                            tbc1.Value = soft_obj.GetMapAddress(soft_obj.GetRegSeq((int)DevID), index, 4);
+                                            tbc1.Value = soft_obj.GetMapAddress(soft_obj.GetRegSeq(DevID), index, 4);
                                             index++;
                                         }
                                         if (tbc1.Value.ToString() == "20192")
@@ -3598,7 +3609,7 @@ namespace MelroVo.Slave
                 ac.Show(this);     //弹出遮罩
                 try
                 {
-                    MODBUSRESULT ret = MODBUSRESULT.RET_SUCCESS;
+                    MODBUSRESULT ret = MODBUSRESULT.OK;
                     string loadValue = "";
                     string loadValue1 = "";
                     int i = 0;
@@ -3625,9 +3636,8 @@ namespace MelroVo.Slave
                     else
                     {
                         loadValue = ""; loadValue1 = "";
-                        // The single-page model uses LoadSlaveListzz here, where the older handler
-                        // uses LoadSlaveList.
-                        loadValue = _objMCU.SlaveReg.LoadSlaveListzz(0);
+                        // The other models write only the first slave-list block (slaves 0 to 15).
+                        loadValue = _objMCU.SlaveReg.LoadSlaveList(0);
                         loadValue1 = _objMCU.SlaveReg.LoadCustom(0x8200, (uint)_objMCU.SlaveReg.A_DevInfo, loadValue.Length / 2);
                         loadValue = loadValue.Insert(0, loadValue1);//从字符串str的0位置开始插入字符串value,并将产生的结果作为一个String对象返回
                         ret = _objMCU.SlaveReg.SendWriteString(loadValue, 0x1200);
@@ -3635,7 +3645,7 @@ namespace MelroVo.Slave
                     }
 
                     // A failed slave-list write stops before any register entry is sent.
-                    if (ret != MODBUSRESULT.RET_SUCCESS)
+                    if (ret != MODBUSRESULT.OK)
                     {
                         ac.Close();
                         frmShowMsg frm = new frmShowMsg();
