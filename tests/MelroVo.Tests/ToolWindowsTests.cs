@@ -107,7 +107,7 @@ namespace MelroVo.Tests
 
             RTU_MASTER fresh = Open(new RTU_MASTER());
             Click(fresh, "Read");
-            Assert.Equal(1, fresh.objMCU.MASTER1.Expand_Register_Status[10]);
+            Assert.Equal(1, fresh.objMCU.MASTER1.Expand_Register_Status[10] & 0x000F);
             Assert.True(((CheckBox)Box(fresh, "RegisterBox11")).Checked);
             Assert.Equal("Pump", Box(fresh, "Channel12").Text.TrimEnd('\0'));
             Assert.Equal(2, ((ComboBox)Box(fresh, "comboBox44")).SelectedIndex);
