@@ -116,7 +116,7 @@ def serve(port, device):
     while True:
         chunk = os.read(fd, 512)
         now = time.monotonic()
-        if now - last > 0.05:
+        if now - last > 0.5:
             buf = b''          # a silent gap ends an unfinished frame
         last = now
         buf += chunk

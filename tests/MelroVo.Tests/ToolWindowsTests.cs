@@ -94,6 +94,11 @@ namespace MelroVo.Tests
         [Fact]
         public void MasterTableEditedAndWrittenReadsBack()
         {
+            // MASTER1's blocks start blank, whatever earlier tests wrote there
+            Modbus mb = new Modbus(Device.Port, 19200, Parity.None, 3000);
+            foreach (int[] block in new[] { new[] { 0x3D0, 0x20 }, new[] { 0x500, 0x120 }, new[] { 0x1540, 0x140 } })
+                for (int i = 0; i < block[1]; i += 0x20)
+                    Assert.Equal(MODBUSRESULT.OK, mb.WriteMultiRegister("01", 16, block[0] + i, new string('0', 0x20 * 4)));
             RTU_MASTER form = Open(new RTU_MASTER());
             Click(form, "Read");
             Assert.Equal(MODBUSRESULT.OK, form.ret);
@@ -107,6 +112,7 @@ namespace MelroVo.Tests
 
             RTU_MASTER fresh = Open(new RTU_MASTER());
             Click(fresh, "Read");
+            Assert.Equal(MODBUSRESULT.OK, fresh.ret);
             Assert.Equal(1, fresh.objMCU.MASTER1.Expand_Register_Status[10] & 0x000F);
             Assert.True(((CheckBox)Box(fresh, "RegisterBox11")).Checked);
             Assert.Equal("Pump", Box(fresh, "Channel12").Text.TrimEnd('\0'));
