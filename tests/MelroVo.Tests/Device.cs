@@ -21,17 +21,10 @@ namespace MelroVo.Tests
 
         static string Start()
         {
-            Directory.CreateDirectory(Dir);
+            Socat(Dir);
             File.WriteAllText(Values, "");
-            Process socat = Run("socat", "pty,raw,echo=0,link=" + Dir + "/A pty,raw,echo=0,link=" + Dir + "/B");
-            for (int i = 0; i < 50 && !File.Exists(Dir + "/B"); i++)
-                Thread.Sleep(100);
             Process device = Run("python3", Path.Combine(Root, "stubs", "device.py") + " " + Dir + "/B --values " + Values);
-            AppDomain.CurrentDomain.ProcessExit += (s, e) =>
-            {
-                try { device.Kill(); } catch { }
-                try { socat.Kill(); } catch { }
-            };
+            AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { device.Kill(); } catch { } };
             return Dir + "/A";
         }
 
@@ -39,13 +32,19 @@ namespace MelroVo.Tests
         public static string Line(out FileStream farEnd)
         {
             string dir = Path.Combine(Dir, Guid.NewGuid().ToString("N"));
+            Socat(dir);
+            farEnd = new FileStream(dir + "/B", FileMode.Open, FileAccess.ReadWrite);
+            return dir + "/A";
+        }
+
+        /// <summary>A virtual serial line with its ends at dir/A and dir/B.</summary>
+        static void Socat(string dir)
+        {
             Directory.CreateDirectory(dir);
             Process socat = Run("socat", "pty,raw,echo=0,link=" + dir + "/A pty,raw,echo=0,link=" + dir + "/B");
             AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { socat.Kill(); } catch { } };
             for (int i = 0; i < 50 && !File.Exists(dir + "/B"); i++)
                 Thread.Sleep(100);
-            farEnd = new FileStream(dir + "/B", FileMode.Open, FileAccess.ReadWrite);
-            return dir + "/A";
         }
 
         public static void SetValues(string lines)
