@@ -177,8 +177,9 @@ namespace MelroVo
 
         /// <summary>
         /// Fills the combo boxes the designer leaves empty (each item is the value the code sends
-        /// or reads for it), puts the four designer rows of each page at the head of that page's
-        /// row lists (ADD_Element adds the rows after them), and draws the preview.
+        /// or reads for it) and selects their first item, puts the four designer rows of each page
+        /// at the head of that page's row lists (ADD_Element adds the rows after them), and draws
+        /// the preview.
         /// </summary>
         private void Form1_Load()
         {
@@ -188,9 +189,11 @@ namespace MelroVo
                 comboBox_A_ProgramInMode, comboBox_A_Programspeed })
             {
                 for (int i = 0; i < 10; i++) cb.Items.Add(i.ToString());
+                cb.SelectedIndex = 0;
             }
             // 发送 SelectedIndex+1
             for (int i = 1; i <= 10; i++) comboBox_gBrightMode.Items.Add(i.ToString());
+            comboBox_gBrightMode.SelectedIndex = 0;
 
             string[] Rows = new string[] { "Row 1", "Row 2", "Row 3", "Row 4" };
             // 时间格式: 预览用 Text, 发送 /TC+SelectedIndex
@@ -208,13 +211,17 @@ namespace MelroVo
             List<ComboBox>[] Displays = { comboBox_Display1, comboBox_Display2, comboBox_Display3, comboBox_Display4, comboBox_Display5, comboBox_Display6, comboBox_Display7, comboBox_Display8 };
             for (int n = 1; n <= 8; n++)
             {
-                ((ComboBox)Controls.Find("comboBox_time" + n, true)[0]).Items.AddRange(Times);
-                ((ComboBox)Controls.Find("comboBox_DisplayAddress" + n, true)[0]).Items.AddRange(Rows);
+                ComboBox time = (ComboBox)Controls.Find("comboBox_time" + n, true)[0];
+                ComboBox line = (ComboBox)Controls.Find("comboBox_DisplayAddress" + n, true)[0];
+                time.Items.AddRange(Times);
+                line.Items.AddRange(Rows);
+                time.SelectedIndex = line.SelectedIndex = 0;
                 for (int m = 0; m < 4; m++)
                 {
                     string row = n + "_" + m;
                     ComboBox effect = (ComboBox)Controls.Find("comboBox_Title" + row, true)[0];
                     for (int i = 1; i <= 10; i++) effect.Items.Add(i.ToString());
+                    effect.SelectedIndex = 0;
                     Elements[n - 1].Add((CheckBox)Controls.Find("checkBox_element" + row, true)[0]);
                     Contents[n - 1].Add((TextBox)Controls.Find("textBox_content" + row, true)[0]);
                     Units[n - 1].Add((TextBox)Controls.Find("textBox_Unit" + row, true)[0]);
@@ -222,6 +229,7 @@ namespace MelroVo
                     Addresses[n - 1][m].Items.AddRange(allindex.ToArray());
                     Displays[n - 1].Add((ComboBox)Controls.Find("comboBox_DisplayAddress" + row, true)[0]);
                     Displays[n - 1][m].Items.AddRange(Rows);
+                    Addresses[n - 1][m].SelectedIndex = Displays[n - 1][m].SelectedIndex = 0;
                 }
             }
             LED_Display();

@@ -178,8 +178,8 @@ namespace MelroVo
             // 3. ResendTime 0 gives -1, which clears the selection; values above 9 are past the
             // nine items and throw, which ReadData catches.
             comboBox11.SelectedIndex = _objMCU.GPRS_COF.ResendTime - 1;
-            // Only 0 and 1 are shown as they are; 2 and above show as index 0.
-            if(_objMCU.GPRS_COF.RegeditMode < 2) 
+            // 0, 1 and 2 are shown as they are; 3 and above show as index 0.
+            if(_objMCU.GPRS_COF.RegeditMode <= 2) 
             {
                 comboBox12.SelectedIndex = _objMCU.GPRS_COF.RegeditMode;
             }

@@ -578,10 +578,10 @@ namespace MelroVo
                 idd_associate_s17x.Parent = page2;
                 this.ApplyCommSet();
                 idd_associate_s17x.objMCU = this.objMCU;
-                idd_associate_s17x.ReadData();
                 idd_associate_s17x.Show();
                 this.tabControl1.TabPages.Add(page2);
                 this.tabControl1.SelectedIndex = this.tabControl1.TabCount - 1;
+                idd_associate_s17x.ReadData();
             }
         }
 
@@ -638,10 +638,10 @@ namespace MelroVo
                 idd_associate.Parent = page2;
                 this.ApplyCommSet();
                 idd_associate.objMCU = this.objMCU;
-                idd_associate.ReadData();
                 idd_associate.Show();
                 this.tabControl1.TabPages.Add(page2);
                 this.tabControl1.SelectedIndex = this.tabControl1.TabCount - 1;
+                idd_associate.ReadData();
             }
         }
 
@@ -728,10 +728,10 @@ namespace MelroVo
                 idd_gprs_cof.Parent = page2;
                 this.ApplyCommSet();
                 idd_gprs_cof.objMCU = this.objMCU;
-                idd_gprs_cof.ReadData();
                 idd_gprs_cof.Show();
                 this.tabControl1.TabPages.Add(page2);
                 this.tabControl1.SelectedIndex = this.tabControl1.TabCount - 1;
+                idd_gprs_cof.ReadData();
             }
         }
 

@@ -224,8 +224,8 @@ namespace MelroVo
 
                     //DIN
                     i++;
-                    // Rows 32 to 43 are the DIN settings. The counter rows use 7, 6, 6 and 6
-                    // columns rather than 8, and three single-value debounce rows follow.
+                    // Rows 32 to 43 are the DIN settings. The counter rows use 8, 6, 6 and 6
+                    // columns, and three single-value debounce rows follow.
                     for (int j = 0; j < 8; j++)
                     {
                         objMCU.DINTRIGGER.DIN_Status[j] = Convert.ToUInt16(content[i][j]);
@@ -241,7 +241,7 @@ namespace MelroVo
                         objMCU.DINTRIGGER.DIN_Confirm_Alarm_Time[j] = Convert.ToUInt16(content[i][j]);
                     }
                     i++;
-                    for (int j = 0; j < 7; j++)
+                    for (int j = 0; j < 8; j++)
                     {
                         objMCU.DINTRIGGER.DIN_Counter1[j] = Convert.ToUInt16(content[i][j]);
                     }
@@ -309,8 +309,7 @@ namespace MelroVo
 
                     //AIN
                     i++;
-                    // Rows 46 to 59 are the AIN settings. The max and min value rows use six
-                    // columns, and the rest use eight.
+                    // Rows 46 to 59 are the AIN settings, eight columns each.
                     for (int j = 0; j < 8; j++)
                     {
                         objMCU.AINTRIGGER.AIN_Status[j] = Convert.ToUInt16(content[i][j]);
@@ -326,22 +325,22 @@ namespace MelroVo
                         objMCU.AINTRIGGER.AIN_Confirm_Alarm_Time[j] = Convert.ToUInt16(content[i][j]);
                     }
                     i++;
-                    for (int j = 0; j < 6; j++)
+                    for (int j = 0; j < 8; j++)
                     {
                         objMCU.AINTRIGGER.MaximumH[j] = Convert.ToUInt16(content[i][j]);
                     }
                     i++;
-                    for (int j = 0; j < 6; j++)
+                    for (int j = 0; j < 8; j++)
                     {
                         objMCU.AINTRIGGER.MaximumL[j] = Convert.ToUInt16(content[i][j]);
                     }
                     i++;
-                    for (int j = 0; j < 6; j++)
+                    for (int j = 0; j < 8; j++)
                     {
                         objMCU.AINTRIGGER.MinValueH[j] = Convert.ToUInt16(content[i][j]);
                     }
                     i++;
-                    for (int j = 0; j < 6; j++)
+                    for (int j = 0; j < 8; j++)
                     {
                         objMCU.AINTRIGGER.MinValueL[j] = Convert.ToUInt16(content[i][j]);
                     }
@@ -690,6 +689,7 @@ namespace MelroVo
                     i++;
                     objMCU.Ethernet_COF.ResendTime = (byte)Convert.ToUInt16(content[i][0]);
                     objMCU.Ethernet_COF.ReconnTime = Convert.ToUInt16(content[i][1]);
+                    objMCU.Ethernet_COF.Retransmit = objMCU.GPRS_COF.Retransmit;
 
 
                     // Ethernet MQTT values sit at row 558, next to the GPRS MQTT row 557. The next

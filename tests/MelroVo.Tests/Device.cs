@@ -24,7 +24,7 @@ namespace MelroVo.Tests
             Socat(Dir);
             File.WriteAllText(Values, "");
             Process device = Run("python3", Path.Combine(Root, "stubs", "device.py") + " " + Dir + "/B --values " + Values);
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { device.Kill(); } catch { } };
+            EndWithRun(device);
             return Dir + "/A";
         }
 
@@ -42,9 +42,17 @@ namespace MelroVo.Tests
         {
             Directory.CreateDirectory(dir);
             Process socat = Run("socat", "pty,raw,echo=0,link=" + dir + "/A pty,raw,echo=0,link=" + dir + "/B");
-            AppDomain.CurrentDomain.ProcessExit += (s, e) => { try { socat.Kill(); } catch { } };
+            EndWithRun(socat);
             for (int i = 0; i < 50 && !File.Exists(dir + "/B"); i++)
                 Thread.Sleep(100);
+        }
+
+        /// <summary>Ends p when the test run ends: xunit runs the tests in an AppDomain of their own, unloaded before the process exits.</summary>
+        static void EndWithRun(Process p)
+        {
+            EventHandler end = (s, e) => { try { p.Kill(); } catch { } };
+            AppDomain.CurrentDomain.ProcessExit += end;
+            AppDomain.CurrentDomain.DomainUnload += end;
         }
 
         public static void SetValues(string lines)

@@ -24,7 +24,7 @@ namespace MelroVo.Tests
         }
 
         /// <summary>Answers the page's message boxes (write confirmation, error) with OK.</summary>
-        static Timer AnswerOk()
+        internal static Timer AnswerOk()
         {
             Timer t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
@@ -46,6 +46,7 @@ namespace MelroVo.Tests
             Box(page, "textBox12").Text = "apnpass";
             Box(page, "textBox13").Text = "10.1.2.3";
             Box(page, "textBox14").Text = "5020";
+            ((ComboBox)Box(page, "comboBox12")).SelectedIndex = 2;
             using (AnswerOk())
                 page.WriteData();
             Assert.Equal(MODBUSRESULT.OK, page.ret);
@@ -56,6 +57,7 @@ namespace MelroVo.Tests
             Assert.Equal("apnpass", Box(fresh, "textBox12").Text);
             Assert.Equal("10.1.2.3", Box(fresh, "textBox13").Text);
             Assert.Equal("5020", Box(fresh, "textBox14").Text);
+            Assert.Equal(2, ((ComboBox)Box(fresh, "comboBox12")).SelectedIndex);
         }
 
         /// <summary>The GPRS group gets no answer while the timer group does: the read is a failure.</summary>

@@ -100,6 +100,22 @@ namespace MelroVo.Tests
         }
 
         [Fact]
+        public void UntouchedSettingsAreSavedAsValuesAFreshFormReads()
+        {
+            Form_LED a = new Form_LED();
+            a.objMCU = Device.NewMCU();
+            Call(a, "putdata");
+            Assert.Equal(MODBUSRESULT.OK, a.objMCU.ControlCard.Write());
+
+            Form_LED b = new Form_LED();
+            b.objMCU = Device.NewMCU();
+            using (GprsPageTests.AnswerOk())
+                b.ReadData();
+            Assert.Equal(0, C<ComboBox>(b, "comboBox_gLedSignColor").SelectedIndex);
+            Assert.Equal(0, C<ComboBox>(b, "comboBox_gBright").SelectedIndex);
+        }
+
+        [Fact]
         public void PreviewRedrawsWhenSizeOrARowChanges()
         {
             Form_LED f = new Form_LED();

@@ -40,6 +40,14 @@ namespace MelroVo.Tests
             return Last<frmRTU>();
         }
 
+        /// <summary>Clicks leaf `leaf` of tree node `group` with the mouse; returns the page in the tab it selects.</summary>
+        static Form Open(frmRTU rtu, string group, int leaf)
+        {
+            TreeNode node = rtu.treeView1.Nodes.Cast<TreeNode>().Single(n => n.Text == group).Nodes[leaf];
+            rtu.GetType().GetMethod("treeView1_AfterSelect", Any).Invoke(rtu, new object[] { null, new TreeViewEventArgs(node, TreeViewAction.ByMouse) });
+            return (Form)((TabControl)Field(rtu, "tabControl1")).SelectedTab.Controls[0];
+        }
+
         /// <summary>
         /// Runs a File menu handler, answering its dialogs as a user would: the file dialog with
         /// path, every message box with OK. Returns the message boxes' texts.
@@ -108,6 +116,34 @@ namespace MelroVo.Tests
         }
 
         [Fact]
+        public void TreePagesReadOnceTheyStandInTheirTab()
+        {
+            frmRTU rtu = Login("S275-RTU");
+            Assert.IsType<IDD_ASSOCIATE>(Open(rtu, "Logic Trigger Setting", 0));
+            // The read notice belongs to the main window only when the page was in its tab as it read.
+            Assert.Same(rtu, Last<frmShowMsg>().Owner);
+            Assert.IsType<IDD_GPRS_COF_V30EN>(Open(rtu, "Cloud Platform Setting", 0));
+            Assert.Same(rtu, Last<frmShowMsg>().Owner);
+        }
+
+        [Fact]
+        public void MappingRegisterOpensFromTheTreeAndReadsTheSlaveValues()
+        {
+            SlaveTests.Meter();
+            Assert.Equal(MODBUSRESULT.OK, Device.NewMCU().SlaveReg.Write("BL100"));
+            Device.SetValues("holding 20128 0 1000 0 2300\n");
+            Cache.Instance().Clear();
+            frmRTU rtu = Login("S275-RTU");
+            Open(rtu, "Slave Setting", 0);
+            MelroVo.Slave.IDD_REGISTER page = (MelroVo.Slave.IDD_REGISTER)Open(rtu, "Slave Setting", 1);
+            Application.DoEvents();
+            page.DiapFlag = 1;
+            Click(page, "button1_Click");
+            Assert.Equal("230", ((ListView)Field(page, "lv32Byte")).Items[1].SubItems[1].Text);
+            Assert.IsType<IDD_ASSOCIATE>(Open(rtu, "Logic Trigger Setting", 0));
+        }
+
+        [Fact]
         public void ImportOfAnExportGivesTheSameSettings()
         {
             frmRTU rtu = Login("S275-RTU");
@@ -117,10 +153,18 @@ namespace MelroVo.Tests
             string full = new string('A', 55) + "door open";
             mcu.DINTRIGGER.DinAlarm[0] = full;
             mcu.DINTRIGGER.DIN_Confirm_Alarm_Time[0] = 7;
+            mcu.DINTRIGGER.DIN_Counter1[7] = 8;
             Assert.Equal(MODBUSRESULT.OK, mcu.DINTRIGGER.Write());
             Assert.Equal(MODBUSRESULT.OK, mcu.AINTRIGGER.Read());
             mcu.AINTRIGGER.AIN_Two_intervals_Alarm_Time[0] = 5;
+            mcu.AINTRIGGER.MaximumH[7] = 1;
+            mcu.AINTRIGGER.MaximumL[7] = 2;
+            mcu.AINTRIGGER.MinValueH[6] = 3;
+            mcu.AINTRIGGER.MinValueL[6] = 4;
             Assert.Equal(MODBUSRESULT.OK, mcu.AINTRIGGER.Write());
+            Assert.Equal(MODBUSRESULT.OK, mcu.GPRS_COF.Read());
+            mcu.GPRS_COF.Retransmit = 1;
+            Assert.Equal(MODBUSRESULT.OK, mcu.GPRS_COF.Write());
             string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             Run(rtu, "exportToolStripMenuItem_Click_1", dir + "/a.csv");
@@ -128,6 +172,7 @@ namespace MelroVo.Tests
             mcu.DINTRIGGER.DinAlarm[0] = "changed";
             mcu.DINTRIGGER.DIN_Confirm_Alarm_Time[0] = 9;
             Assert.Equal(MODBUSRESULT.OK, mcu.DINTRIGGER.Write());
+            rtu = Login("S275-RTU");
             Assert.Contains("Loading configuration success!\n", Run(rtu, "loadToolStripMenuItem_Click_1", dir + "/a.csv"));
 
             Run(rtu, "exportToolStripMenuItem_Click_1", dir + "/b.csv");

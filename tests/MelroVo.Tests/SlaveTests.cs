@@ -16,7 +16,7 @@ namespace MelroVo.Tests
         const MODBUSRESULT OK = MODBUSRESULT.OK;
 
         /// <summary>An electric meter as slave 0: two 32-bit values mapped from 20128 (entries 192, 193).</summary>
-        static Cache Meter()
+        internal static Cache Meter()
         {
             frmLogin.name = "BL100";
             Cache c = Cache.Instance();

@@ -58,6 +58,7 @@ namespace MelroVo
                     ret = objMCU.DEVICE_COF.Write_Save();
                 }
                 grid.SelectedObject = g;
+                grid.Refresh();
             }
             catch
             {

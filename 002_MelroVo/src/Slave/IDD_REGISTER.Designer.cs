@@ -415,7 +415,6 @@ namespace MelroVo.Slave {
       this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 15F);
       this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
       this.AutoScroll = true;
-      this.AutoSize = true;
       this.ClientSize = new System.Drawing.Size(1594, 541);
       this.Controls.Add(this.label2);
       this.Controls.Add(this.checkBox1);
