@@ -268,8 +268,8 @@ namespace MODBUS
             /// <summary>
             /// Writes the same seven areas in the same order as Read, using function code 16 (write
             /// multiple registers). Each value becomes four hex digits, so 300 is sent as "012C".
-            /// The results of the first six writes are not inspected, and a failed write does not
-            /// stop the next one. Only the last name write's result is returned.
+            /// A failed write stops the method and its result is returned at once. Otherwise the
+            /// last name write's result is returned.
             /// </summary>
             public MODBUSRESULT Write()
                 {
@@ -334,7 +334,9 @@ namespace MODBUS
                         }
                     }
                 //写入
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register49_start_address, chain);
+                MODBUSRESULT R = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register49_start_address, chain);
+                if (R != MODBUSRESULT.OK)
+                    return R;
 
                 chain = "";
                 // Groups 6 to 11 go to the second block, in the same 16-register layout.
@@ -385,7 +387,9 @@ namespace MODBUS
                         }
                     }
                 //写入
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register55_start_address, chain);
+                R = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register55_start_address, chain);
+                if (R != MODBUSRESULT.OK)
+                    return R;
 
                 chain = "";
                 // Groups 12 to 15 go to the third block, which is 64 registers.
@@ -436,7 +440,9 @@ namespace MODBUS
                         }
                     }
                 //写入
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register61_start_address, chain);
+                R = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register61_start_address, chain);
+                if (R != MODBUSRESULT.OK)
+                    return R;
 
                 chain = "";
                 // One register per group, in group order, as Read expects.
@@ -446,7 +452,9 @@ namespace MODBUS
                     chain += m_value.ToString("X4");
                     }
                 //上下限值写入
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_high_low_address, chain);
+                R = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_high_low_address, chain);
+                if (R != MODBUSRESULT.OK)
+                    return R;
 
                 chain = "";
                 // Each name takes 40 bytes, which is 20 registers. Four names make the 80
@@ -475,7 +483,9 @@ namespace MODBUS
                         }
                     }
                 //写入
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_NAME_address, chain);
+                R = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_NAME_address, chain);
+                if (R != MODBUSRESULT.OK)
+                    return R;
 
                 chain = "";
                 // Names 4 to 7 go to the second name block.
@@ -499,7 +509,9 @@ namespace MODBUS
                         }
                     }
                 //写入
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register5_NAME_address, chain);
+                R = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register5_NAME_address, chain);
+                if (R != MODBUSRESULT.OK)
+                    return R;
 
                 chain = "";
                 // Names 8 to 11.
@@ -523,7 +535,9 @@ namespace MODBUS
                         }
                     }
                 //写入
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register9_NAME_address, chain);
+                R = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register9_NAME_address, chain);
+                if (R != MODBUSRESULT.OK)
+                    return R;
 
                 chain = "";
                 // Names 12 to 15. This write's result is the method's result.
