@@ -304,9 +304,9 @@ namespace MODBUS
             public MODBUSRESULT Write()
             {
                 // Builds one hex string per section, four hex digits per register, and writes the
-                // sections in the same order Read reads them. Only the result of the last name
-                // write is returned. A section that was already sent stays written even if a later
-                // one fails.
+                // sections in the same order Read reads them. It stops at the first failed write and
+                // returns that result; otherwise the result of the last name write is returned. A
+                // section that was already sent stays written even if a later one fails.
                 string res = "";
                 ushort Reg;
                 for (int i = 0; i < 6; i++)
@@ -390,8 +390,10 @@ namespace MODBUS
                 }
                 // 6 slots × 16 registers × 4 hex digits is 384 digits, or 96 registers, the same
                 // span Read takes.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10,
+                MODBUSRESULT mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10,
                     Expand_Register33_start_address, res);
+                if (mr != MODBUSRESULT.OK)
+                    return mr;
 
 
                 //I/O2
@@ -466,8 +468,10 @@ namespace MODBUS
                         res = res + "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10,
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10,
                     Expand_Register39_start_address, res);
+                if (mr != MODBUSRESULT.OK)
+                    return mr;
 
 
                 //AI
@@ -542,8 +546,10 @@ namespace MODBUS
                         res = res + "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10,
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10,
                     Expand_Register45_start_address, res);
+                if (mr != MODBUSRESULT.OK)
+                    return mr;
 
 
                 res = "";
@@ -553,8 +559,10 @@ namespace MODBUS
                     Reg = Convert.ToUInt16(_high_low[i]);
                     res = res + Reg.ToString("X4");
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10,
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10,
                     Expand_Register1_high_low_address, res);
+                if (mr != MODBUSRESULT.OK)
+                    return mr;
 
 
                 res = "";
@@ -585,8 +593,10 @@ namespace MODBUS
                         res = res + "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10,
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10,
                                     Expand_Register1_NAME_address, res);
+                if (mr != MODBUSRESULT.OK)
+                    return mr;
 
 
                 res = "";
@@ -612,8 +622,10 @@ namespace MODBUS
                         res = res + "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10,
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10,
                     Expand_Register5_NAME_address, res);
+                if (mr != MODBUSRESULT.OK)
+                    return mr;
 
 
                 res = "";
@@ -639,8 +651,10 @@ namespace MODBUS
                         res = res + "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10,
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10,
                     Expand_Register9_NAME_address, res);
+                if (mr != MODBUSRESULT.OK)
+                    return mr;
 
 
                 res = "";
@@ -666,7 +680,7 @@ namespace MODBUS
                         res = res + "00";
                     }
                 }
-                // This is the only write whose result reaches the caller.
+                // The result of this write is returned when all earlier writes succeeded.
                 return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10,
                     Expand_Register13_NAME_address, res);
             }
