@@ -140,9 +140,8 @@ namespace MODBUS
 
 
             /// <summary>
-            /// Sends the settings as four groups of writes. The result of every WriteMultiRegister
-            /// before the last one is ignored, so only the final phone block's outcome reaches the
-            /// caller.
+            /// Sends the settings as four groups of writes. The first WriteMultiRegister that
+            /// fails stops the sequence, and its result is returned to the caller.
             /// </summary>
             public MODBUSRESULT Write()
             {
@@ -175,7 +174,9 @@ namespace MODBUS
                 // A single write starting at DIN1_Status_address carries all the status, time and
                 // counter registers built above. Its length is set by how many X4 groups were
                 // appended.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DIN1_Status_address, aresult);
+                MODBUSRESULT mrst = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DIN1_Status_address, aresult);
+                if (mrst != MODBUSRESULT.OK)
+                    return mrst;
                 
 
                 aresult = "";
@@ -215,7 +216,9 @@ namespace MODBUS
                 }
                 // All four padded names go out in one write of 80 registers starting at
                 // DIN1_NAME_address.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DIN1_NAME_address, aresult);
+                mrst = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DIN1_NAME_address, aresult);
+                if (mrst != MODBUSRESULT.OK)
+                    return mrst;
 
                 aresult = "";
                 // Each phone gets its own two-register write: interval first, then repeat count.
@@ -225,7 +228,9 @@ namespace MODBUS
                 read_temp = Convert.ToUInt16(_Trans_Times[0]);
                 aresult += read_temp.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL1_DIN_Interval_send_time_address, aresult);
+                mrst = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL1_DIN_Interval_send_time_address, aresult);
+                if (mrst != MODBUSRESULT.OK)
+                    return mrst;
 
                 aresult = "";
                 read_temp = Convert.ToUInt16(_TransTime[1]);
@@ -233,7 +238,9 @@ namespace MODBUS
                 read_temp = Convert.ToUInt16(_Trans_Times[1]);
                 aresult += read_temp.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL2_DIN_Interval_send_time_address, aresult);
+                mrst = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL2_DIN_Interval_send_time_address, aresult);
+                if (mrst != MODBUSRESULT.OK)
+                    return mrst;
 
                 aresult = "";
                 read_temp = Convert.ToUInt16(_TransTime[2]);
@@ -241,7 +248,9 @@ namespace MODBUS
                 read_temp = Convert.ToUInt16(_Trans_Times[2]);
                 aresult += read_temp.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL3_DIN_Interval_send_time_address, aresult);
+                mrst = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL3_DIN_Interval_send_time_address, aresult);
+                if (mrst != MODBUSRESULT.OK)
+                    return mrst;
 
                 aresult = "";
                 read_temp = Convert.ToUInt16(_TransTime[3]);
@@ -285,7 +294,9 @@ namespace MODBUS
                     read_temp = Convert.ToUInt16(_DIN_Counter[_count]);
                     aresult += read_temp.ToString("X4");
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DIN1_Status_address, aresult);
+                MODBUSRESULT mrst = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DIN1_Status_address, aresult);
+                if (mrst != MODBUSRESULT.OK)
+                    return mrst;
 
 
                 aresult = "";
@@ -294,7 +305,9 @@ namespace MODBUS
                     // No padding or length check is applied here, unlike in Write.
                     aresult += _DIN_NAME_UIMT16[_count];
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DIN1_NAME_address, aresult);
+                mrst = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DIN1_NAME_address, aresult);
+                if (mrst != MODBUSRESULT.OK)
+                    return mrst;
 
                 aresult = "";
                 read_temp = Convert.ToUInt16(_TransTime[0]);
@@ -302,7 +315,9 @@ namespace MODBUS
                 read_temp = Convert.ToUInt16(_Trans_Times[0]);
                 aresult += read_temp.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL1_DIN_Interval_send_time_address, aresult);
+                mrst = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL1_DIN_Interval_send_time_address, aresult);
+                if (mrst != MODBUSRESULT.OK)
+                    return mrst;
 
                 aresult = "";
                 read_temp = Convert.ToUInt16(_TransTime[1]);
@@ -310,7 +325,9 @@ namespace MODBUS
                 read_temp = Convert.ToUInt16(_Trans_Times[1]);
                 aresult += read_temp.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL2_DIN_Interval_send_time_address, aresult);
+                mrst = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL2_DIN_Interval_send_time_address, aresult);
+                if (mrst != MODBUSRESULT.OK)
+                    return mrst;
 
                 aresult = "";
                 read_temp = Convert.ToUInt16(_TransTime[2]);
@@ -318,7 +335,9 @@ namespace MODBUS
                 read_temp = Convert.ToUInt16(_Trans_Times[2]);
                 aresult += read_temp.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL3_DIN_Interval_send_time_address, aresult);
+                mrst = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL3_DIN_Interval_send_time_address, aresult);
+                if (mrst != MODBUSRESULT.OK)
+                    return mrst;
 
                 aresult = "";
                 read_temp = Convert.ToUInt16(_TransTime[3]);
@@ -432,7 +451,7 @@ namespace MODBUS
             #region 写
             /// <summary>
             /// Writes two registers per phone (SMS, then dialling) at that phone's Union address.
-            /// Only the tenth write's result is returned, and earlier results are not checked.
+            /// The first write that fails stops the sequence, and its result is returned.
             /// </summary>
             public MODBUSRESULT Write()
             {
@@ -446,7 +465,9 @@ namespace MODBUS
                 read_temp = Convert.ToUInt16(_DINDialing[0]);
                 str += read_temp.ToString("X4");
                 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL1_DIN_Union_ALARM_SMS_address, str);
+                MODBUSRESULT mrst = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL1_DIN_Union_ALARM_SMS_address, str);
+                if (mrst != MODBUSRESULT.OK)
+                    return mrst;
 
                 str = "";
                 read_temp = Convert.ToUInt16(_AlarmSMS[1]);
@@ -454,7 +475,9 @@ namespace MODBUS
                 read_temp = Convert.ToUInt16(_DINDialing[1]);
                 str += read_temp.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL2_DIN_Union_ALARM_SMS_address, str);             
+                mrst = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL2_DIN_Union_ALARM_SMS_address, str);
+                if (mrst != MODBUSRESULT.OK)
+                    return mrst;
 
                 str = "";
                 read_temp = Convert.ToUInt16(_AlarmSMS[2]);
@@ -462,7 +485,9 @@ namespace MODBUS
                 read_temp = Convert.ToUInt16(_DINDialing[2]);
                 str += read_temp.ToString("X4");              
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL3_DIN_Union_ALARM_SMS_address, str);
+                mrst = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL3_DIN_Union_ALARM_SMS_address, str);
+                if (mrst != MODBUSRESULT.OK)
+                    return mrst;
 
                 str = "";
                 read_temp = Convert.ToUInt16(_AlarmSMS[3]);
@@ -470,7 +495,9 @@ namespace MODBUS
                 read_temp = Convert.ToUInt16(_DINDialing[3]);
                 str += read_temp.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL4_DIN_Union_ALARM_SMS_address, str);
+                mrst = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL4_DIN_Union_ALARM_SMS_address, str);
+                if (mrst != MODBUSRESULT.OK)
+                    return mrst;
 
                 str = "";
                 read_temp = Convert.ToUInt16(_AlarmSMS[4]);
@@ -478,7 +505,9 @@ namespace MODBUS
                 read_temp = Convert.ToUInt16(_DINDialing[4]);
                 str += read_temp.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL5_DIN_Union_ALARM_SMS_address, str);
+                mrst = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL5_DIN_Union_ALARM_SMS_address, str);
+                if (mrst != MODBUSRESULT.OK)
+                    return mrst;
 
                 str = "";
                 read_temp = Convert.ToUInt16(_AlarmSMS[5]);
@@ -486,7 +515,9 @@ namespace MODBUS
                 read_temp = Convert.ToUInt16(_DINDialing[5]);
                 str += read_temp.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL6_DIN_Union_ALARM_SMS_address, str);
+                mrst = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL6_DIN_Union_ALARM_SMS_address, str);
+                if (mrst != MODBUSRESULT.OK)
+                    return mrst;
 
                 str = "";
                 read_temp = Convert.ToUInt16(_AlarmSMS[6]);
@@ -494,7 +525,9 @@ namespace MODBUS
                 read_temp = Convert.ToUInt16(_DINDialing[6]);
                 str += read_temp.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL7_DIN_Union_ALARM_SMS_address, str);
+                mrst = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL7_DIN_Union_ALARM_SMS_address, str);
+                if (mrst != MODBUSRESULT.OK)
+                    return mrst;
 
                 str = "";
                 read_temp = Convert.ToUInt16(_AlarmSMS[7]);
@@ -502,7 +535,9 @@ namespace MODBUS
                 read_temp = Convert.ToUInt16(_DINDialing[7]);
                 str += read_temp.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL8_DIN_Union_ALARM_SMS_address, str);
+                mrst = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL8_DIN_Union_ALARM_SMS_address, str);
+                if (mrst != MODBUSRESULT.OK)
+                    return mrst;
 
                 str = "";
                 read_temp = Convert.ToUInt16(_AlarmSMS[8]);
@@ -510,7 +545,9 @@ namespace MODBUS
                 read_temp = Convert.ToUInt16(_DINDialing[8]);
                 str += read_temp.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL9_DIN_Union_ALARM_SMS_address, str);
+                mrst = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL9_DIN_Union_ALARM_SMS_address, str);
+                if (mrst != MODBUSRESULT.OK)
+                    return mrst;
 
                 str = "";
                 read_temp = Convert.ToUInt16(_AlarmSMS[9]);
