@@ -162,8 +162,8 @@ namespace MODBUS
             public MODBUSRESULT Write()
             {
                 // Writes status, thresholds, names from _AIN_NAME, then timing, in that order. The
-                // results of the first four writes are not checked; only the timing write's result
-                // is returned.
+                // first write that fails ends the method with its result; otherwise the timing
+                // write's result is returned.
                 string strMsg = "";
                 for (int i = 0; i < 6; i++)
                 {
@@ -172,7 +172,9 @@ namespace MODBUS
                     ushort itemp = Convert.ToUInt16(_AIN_Status[i]);
                     strMsg += itemp.ToString("X4");
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_Status_address, strMsg);
+                MODBUSRESULT ret = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_Status_address, strMsg);
+                if (ret != MODBUSRESULT.OK)
+                    return ret;
                 strMsg = "";
                 //阈值设定
                 for (int i = 0; i < 6; i++)
@@ -203,7 +205,9 @@ namespace MODBUS
                     itemp = Convert.ToUInt16(_Low_limitL[i]);
                     strMsg += itemp.ToString("X4");
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, MaximumH_AIN1_address, strMsg);
+                ret = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, MaximumH_AIN1_address, strMsg);
+                if (ret != MODBUSRESULT.OK)
+                    return ret;
                 strMsg = "";
                 // Each name takes exactly 40 bytes (20 registers), so four names make the 80
                 // registers of the first name block.
@@ -234,7 +238,9 @@ namespace MODBUS
                         strMsg += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_NAME_address, strMsg);
+                ret = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_NAME_address, strMsg);
+                if (ret != MODBUSRESULT.OK)
+                    return ret;
                 strMsg = "";
                 // The two remaining names fill the 40-register block at AIN5_NAME_address, using
                 // the same 40-byte rule.
@@ -258,7 +264,9 @@ namespace MODBUS
                         strMsg += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN5_NAME_address, strMsg);
+                ret = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN5_NAME_address, strMsg);
+                if (ret != MODBUSRESULT.OK)
+                    return ret;
                 strMsg = "";
                 // Same interleaved order as the read: confirm time, interval time, TransTime,
                 // Trans_Times per channel, 24 registers in all.
@@ -276,8 +284,8 @@ namespace MODBUS
                     strMsg += itemp.ToString("X4");
                 }
 
-                // Only this final write's result reaches the caller.
-                MODBUSRESULT ret = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_Confirm_Alarm_Time_address, strMsg);
+                // This final write's result reaches the caller once all earlier writes succeeded.
+                ret = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_Confirm_Alarm_Time_address, strMsg);
                 return ret;
             }
 
@@ -286,14 +294,16 @@ namespace MODBUS
             {
                 // Sends back values as obtained by Export_Read, in the same order as Write. The
                 // difference is that names come from the stored hex strings rather than being
-                // re-encoded from _AIN_NAME. Only the last write's result is returned.
+                // re-encoded from _AIN_NAME. A failed write's result is returned at once, else the last write's.
                 string strMsg = "";
                 for (int i = 0; i < 6; i++)
                 {
                     ushort itemp = Convert.ToUInt16(_AIN_Status[i]);
                     strMsg += itemp.ToString("X4");
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_Status_address, strMsg);
+                MODBUSRESULT ret = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_Status_address, strMsg);
+                if (ret != MODBUSRESULT.OK)
+                    return ret;
                 strMsg = "";
                 //阈值设定
                 for (int i = 0; i < 6; i++)
@@ -315,7 +325,9 @@ namespace MODBUS
                     itemp = Convert.ToUInt16(_Low_limitL[i]);
                     strMsg += itemp.ToString("X4");
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, MaximumH_AIN1_address, strMsg);
+                ret = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, MaximumH_AIN1_address, strMsg);
+                if (ret != MODBUSRESULT.OK)
+                    return ret;
                 strMsg = "";
                 for (int i = 0; i < 4; i++)
                 {
@@ -324,14 +336,18 @@ namespace MODBUS
                     // the concatenation and shortens the payload.
                     strMsg += AIN_NAME_UINT16[i];
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_NAME_address, strMsg);
+                ret = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_NAME_address, strMsg);
+                if (ret != MODBUSRESULT.OK)
+                    return ret;
                 strMsg = "";
                 for (int i = 0; i < 2; i++)
                 {
                     // Entries 4 and 5 form the 40-register second name block.
                     strMsg += AIN_NAME_UINT16[i + 4];
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN5_NAME_address, strMsg);
+                ret = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN5_NAME_address, strMsg);
+                if (ret != MODBUSRESULT.OK)
+                    return ret;
                 strMsg = "";
                 // Timing registers are written last, in the same per-channel order that
                 // Export_Read reads them.
@@ -672,10 +688,11 @@ namespace MODBUS
                     // i; for channel index 2 that is slot 6, at AinAlmContent_address + 6 *
                     // MaxAlmInfo.
                     AlmContent = Modbus.LoadCustom(0x8300, (uint)(AinAlmContent_address + i * 3 * MaxAlmInfo), (int)MaxAlmInfo);
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, AlmContent);
-                    // A 30 ms pause separates the request write from the read of its result. The
-                    // result of the write to 0x1200 itself is not checked, so only the following
-                    // read decides success.
+                    objResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, AlmContent);
+                    if (objResult != MODBUSRESULT.OK)
+                        return objResult;
+                    // A 30 ms pause separates the request write from the read of its result. A
+                    // failed write to 0x1200 ends Read with its result before any read is made.
                     System.Threading.Thread.Sleep(30);
                     // 64 registers are read, giving at most 64 two-byte characters per text.
                     objResult = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 64, out strMsg);
@@ -724,7 +741,9 @@ namespace MODBUS
                     // Same request as above, for the second slot of channel i (the low text):
                     // offset (i * 3 + 1) * MaxAlmInfo.
                     AlmContent = Modbus.LoadCustom(0x8300, (uint)(AinAlmContent_address + (i * 3 + 1) * MaxAlmInfo), (int)MaxAlmInfo);
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, AlmContent);
+                    objResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, AlmContent);
+                    if (objResult != MODBUSRESULT.OK)
+                        return objResult;
                     System.Threading.Thread.Sleep(30);
                     objResult = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 64, out strMsg);
                     if (objResult == MODBUSRESULT.OK)
@@ -760,7 +779,9 @@ namespace MODBUS
                     strMsg = "";
                     // Third slot of channel i (the high text): offset (i * 3 + 2) * MaxAlmInfo.
                     AlmContent = Modbus.LoadCustom(0x8300, (uint)(AinAlmContent_address + (i * 3 + 2) * MaxAlmInfo), (int)MaxAlmInfo);
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, AlmContent);
+                    objResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, AlmContent);
+                    if (objResult != MODBUSRESULT.OK)
+                        return objResult;
                     System.Threading.Thread.Sleep(30);
                     objResult = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 64, out strMsg);
                     if (objResult == MODBUSRESULT.OK)
@@ -801,7 +822,9 @@ namespace MODBUS
                     // For i = 1 this is THAlmContent_address + 3 * MaxAlmInfo, the recovery text
                     // of the sixth channel.
                     AlmContent = Modbus.LoadCustom(0x8300, (uint)(THAlmContent_address + i * 3 * MaxAlmInfo), (int)MaxAlmInfo);
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, AlmContent);
+                    objResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, AlmContent);
+                    if (objResult != MODBUSRESULT.OK)
+                        return objResult;
                     System.Threading.Thread.Sleep(30);
                     objResult = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 64, out strMsg);
                     if (objResult == MODBUSRESULT.OK)
@@ -838,7 +861,9 @@ namespace MODBUS
 
                     strMsg = "";
                     AlmContent = Modbus.LoadCustom(0x8300, (uint)(THAlmContent_address + (i * 3 + 1) * MaxAlmInfo), (int)MaxAlmInfo);
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, AlmContent);
+                    objResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, AlmContent);
+                    if (objResult != MODBUSRESULT.OK)
+                        return objResult;
                     System.Threading.Thread.Sleep(30);
                     objResult = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 64, out strMsg);
                     if (objResult == MODBUSRESULT.OK)
@@ -873,7 +898,9 @@ namespace MODBUS
 
                     strMsg = "";
                     AlmContent = Modbus.LoadCustom(0x8300, (uint)(THAlmContent_address + (i * 3 + 2) * MaxAlmInfo), (int)MaxAlmInfo);
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, AlmContent);
+                    objResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, AlmContent);
+                    if (objResult != MODBUSRESULT.OK)
+                        return objResult;
                     System.Threading.Thread.Sleep(30);
                     objResult = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 64, out strMsg);
                     if (objResult == MODBUSRESULT.OK)
