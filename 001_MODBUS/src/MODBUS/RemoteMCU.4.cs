@@ -242,9 +242,9 @@ namespace MODBUS
                     temp = Convert.ToUInt16(_DOUT_Close_Frequency[i]);
                     regdata += temp.ToString("X4");
                 }
-                // The result of this and the following block writes is discarded; only the last
-                // write's result is returned, so an earlier failure goes unreported.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_Status_address, regdata);
+                // A failed block write returns its code at once and skips the following blocks.
+                rt = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_Status_address, regdata);
+                if (rt != MODBUSRESULT.OK) return rt;
                 regdata = "";
                 /*
                  * 写入DOUT名称
@@ -280,7 +280,8 @@ namespace MODBUS
                         regdata += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_Name_address, regdata);
+                rt = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_Name_address, regdata);
+                if (rt != MODBUSRESULT.OK) return rt;
                 regdata = "";
                 /*
                  * 写入第一路以及第二路闭合显示开关字符 
@@ -309,7 +310,8 @@ namespace MODBUS
                         regdata += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_CLOSE_DIS_address, regdata);
+                rt = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_CLOSE_DIS_address, regdata);
+                if (rt != MODBUSRESULT.OK) return rt;
                 regdata = "";
                 /*
                  * 写入第三路以及第四路闭合显示开关字符 
@@ -333,7 +335,8 @@ namespace MODBUS
                         regdata += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT3_CLOSE_DIS_address, regdata);
+                rt = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT3_CLOSE_DIS_address, regdata);
+                if (rt != MODBUSRESULT.OK) return rt;
                 regdata = "";
                 /*
                  * 写入第一路以及第二路开启显示开关字符 
@@ -357,7 +360,8 @@ namespace MODBUS
                         regdata += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_OPEN_DIS_address, regdata);
+                rt = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_OPEN_DIS_address, regdata);
+                if (rt != MODBUSRESULT.OK) return rt;
                 regdata = "";
                 /*
                  * 写入第三路以及第四路开启显示开关字符 
@@ -381,7 +385,8 @@ namespace MODBUS
                         regdata += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT3_OPEN_DIS_address, regdata);
+                rt = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT3_OPEN_DIS_address, regdata);
+                if (rt != MODBUSRESULT.OK) return rt;
                 // The confirm times are written last and give the method's return value.
                 regdata = "";
                 /*
@@ -633,9 +638,10 @@ namespace MODBUS
                         regdata += "00";
                     }
                 }
-                // The result of this write is discarded; only the settings write result is
-                // returned.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL_Number1_address, regdata);
+                // A failed number write returns its code at once; otherwise the settings write
+                // result is returned.
+                MODBUSRESULT rt = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL_Number1_address, regdata);
+                if (rt != MODBUSRESULT.OK) return rt;
 
                 regdata = "";
                 /*
@@ -659,7 +665,8 @@ namespace MODBUS
                         regdata += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL_Number6_address, regdata);
+                rt = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL_Number6_address, regdata);
+                if (rt != MODBUSRESULT.OK) return rt;
                 regdata = "";
 
                 /*
