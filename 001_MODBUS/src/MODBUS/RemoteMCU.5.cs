@@ -324,9 +324,9 @@ namespace MODBUS
                 strData += data16.ToString("X4");//   %MW50 設備布撤防設定(3aH=0 布防設定)
                 data16 = (ushort)(_Cloth_DISARM_TIME);
                 strData += data16.ToString("X4");//   %MW51布撤防延時設定    _DISARM_TIME
-                // Only the result of the last write is returned. A failure on this write or the
-                // description write is not reported while the host number write succeeds.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), (Int32)16, (int)2, strData);
+                // Each write is checked, and the first failure is returned at once.
+                MODBUSRESULT mrt = objMB.WriteMultiRegister(Addr.ToString("X2"), (Int32)16, (int)2, strData);
+                if (mrt != MODBUSRESULT.OK) return mrt;
                 strData = "";
                 Int32 nlen = 0;
                 if (!string.IsNullOrEmpty(_Equipment_DES))
@@ -349,7 +349,8 @@ namespace MODBUS
                 // The description goes to register 16, which is the value of
                 // Equipment_DES_address, while Read takes it from offset 14 of a block starting at
                 // register 2, so both refer to the same registers.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), (Int32)16, (Int32)16, strData);
+                mrt = objMB.WriteMultiRegister(Addr.ToString("X2"), (Int32)16, (Int32)16, strData);
+                if (mrt != MODBUSRESULT.OK) return mrt;
                 strData = "";
                 nlen = 0;
                 if (!string.IsNullOrEmpty(_HostTEL_Number))
@@ -409,10 +410,12 @@ namespace MODBUS
                 strData += data16.ToString("X4");//   %MW50 設備布撤防設定(3aH=0 布防設定)
                 data16 = (ushort)(_Cloth_DISARM_TIME);
                 strData += data16.ToString("X4");//   %MW51布撤防延時設定    _DISARM_TIME
-                objMB.WriteMultiRegister(Addr.ToString("X2"), (Int32)16, (int)2, strData);
+                MODBUSRESULT mrt = objMB.WriteMultiRegister(Addr.ToString("X2"), (Int32)16, (int)2, strData);
+                if (mrt != MODBUSRESULT.OK) return mrt;
                 // If _Equipment_DES_UINT16 has never been set it is null, because the constructor
                 // does not initialise it.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), (Int32)16, (Int32)16, _Equipment_DES_UINT16);
+                mrt = objMB.WriteMultiRegister(Addr.ToString("X2"), (Int32)16, (Int32)16, _Equipment_DES_UINT16);
+                if (mrt != MODBUSRESULT.OK) return mrt;
                 strData = "";
                 Int32 nlen = 0;
                 if (!string.IsNullOrEmpty(_HostTEL_Number))
@@ -698,11 +701,11 @@ namespace MODBUS
                     data16 = (ushort)(_Second_Timer_TEL_doing[i]);
                     strData += data16.ToString("X4");
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), (Int32)16, (Int32)Second_Timer_TEL1_WEEK_address, strData);
+                MODBUSRESULT mrt = objMB.WriteMultiRegister(Addr.ToString("X2"), (Int32)16, (Int32)Second_Timer_TEL1_WEEK_address, strData);
+                if (mrt != MODBUSRESULT.OK) return mrt;
                 strData = "";
                 // After the schedule block, 1 is written to register 663 to flag the new data.
-                // Only the result of that flag write is returned, and it happens even if the block
-                // write failed.
+                // The flag write happens only if the block write succeeded.
                 strData = ((UInt16)(1)).ToString("X4");
                 return objMB.WriteMultiRegister(Addr.ToString("X2"), (Int32)16, (Int32)Second_Timer_TEL1_WEEK_flay, strData);
             }
