@@ -442,14 +442,15 @@ namespace MODBUS
             }
 
             /// <summary>
-            /// Writes the same blocks that Read() loads, plus APN-set. The results of the first
-            /// four WriteMultiRegister calls are discarded, so only the domain write's result
-            /// reaches the caller, and an earlier failure does not stop the later writes.
+            /// Writes the same blocks that Read() loads, plus APN-set. The first failing
+            /// WriteMultiRegister call returns its result at once, and the later writes are
+            /// not attempted.
             /// </summary>
             public MODBUSRESULT Write()
             {
                 string data; ushort _tempUshort;
                 int i;  int i1;
+                MODBUSRESULT mr;
 
 
    
@@ -503,7 +504,8 @@ namespace MODBUS
 
               
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TCP1_IP1_address, data);
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TCP1_IP1_address, data);
+                if (mr != MODBUSRESULT.OK) return mr;
 
           
 
@@ -573,14 +575,16 @@ namespace MODBUS
                 }
                 // The string written from APN_address always covers exactly 82 registers because
                 // of the padding loops above.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, APN_address, data);
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, APN_address, data);
+                if (mr != MODBUSRESULT.OK) return mr;
 
                 data = "";
                 // 初始化 2字节心跳包
                 _tempUshort = Convert.ToUInt16(_heartbeat);
                 data += _tempUshort.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Heartbeat, data);
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Heartbeat, data);
+                if (mr != MODBUSRESULT.OK) return mr;
 
                 data = "";
                 // 初始化 2字节APN设置使能
@@ -589,7 +593,8 @@ namespace MODBUS
                 // APN-set is written after the heartbeat, whereas Read() loads it before the
                 // heartbeat. The two are separate single registers, so the order between them does
                 // not affect the layout.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, APN_set, data);
+                mr = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, APN_set, data);
+                if (mr != MODBUSRESULT.OK) return mr;
 
 
 
@@ -617,7 +622,7 @@ namespace MODBUS
                     data += "00";
                 }
 
-                // Only this final write's result is returned to the caller.
+                // This final write's result is returned to the caller.
                 return objMB.WriteMultiRegister(Addr.ToString("X2"), 16, DomainName, data);
 
             }
