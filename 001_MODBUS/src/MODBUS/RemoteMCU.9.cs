@@ -649,9 +649,11 @@ namespace MODBUS
                     
                 }
 
-                // 96 words starting at record 1; this result is not inspected before the next
+                // 96 words starting at record 1; a failed result is returned before the next
                 // block is built.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_start_address, wStr);
+                MODBUSRESULT r = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_start_address, wStr);
+                if (r != MODBUSRESULT.OK)
+                    return r;
 
                 wStr = "";
                 // Records 7 to 12, same layout, going to 0x0460.
@@ -702,7 +704,9 @@ namespace MODBUS
                         wStr += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register7_start_address, wStr);
+                r = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register7_start_address, wStr);
+                if (r != MODBUSRESULT.OK)
+                    return r;
 
                 wStr = "";
                 // Records 13 to 16, 64 words, going to 0x04C0.
@@ -755,7 +759,9 @@ namespace MODBUS
                     }
                     
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register13_start_address, wStr);
+                r = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register13_start_address, wStr);
+                if (r != MODBUSRESULT.OK)
+                    return r;
 
 
                 wStr = "";
@@ -766,7 +772,9 @@ namespace MODBUS
                     temp = Convert.ToUInt16(_high_low[i]);
                     wStr += temp.ToString("X4");
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_high_low_address, wStr);
+                r = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_high_low_address, wStr);
+                if (r != MODBUSRESULT.OK)
+                    return r;
 
 
 
@@ -798,7 +806,9 @@ namespace MODBUS
                         wStr += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_NAME_address, wStr);
+                r = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_NAME_address, wStr);
+                if (r != MODBUSRESULT.OK)
+                    return r;
 
 
                 // Names 5 to 8 (array indexes 4 to 7), same 40-byte slots.
@@ -825,7 +835,9 @@ namespace MODBUS
                         wStr += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register5_NAME_address, wStr);
+                r = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register5_NAME_address, wStr);
+                if (r != MODBUSRESULT.OK)
+                    return r;
 
 
                 // Names 9 to 12 (array indexes 8 to 11).
@@ -852,7 +864,9 @@ namespace MODBUS
                         wStr += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register9_NAME_address, wStr);
+                r = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register9_NAME_address, wStr);
+                if (r != MODBUSRESULT.OK)
+                    return r;
 
 
                 // Names 13 to 16 (array indexes 12 to 15).
