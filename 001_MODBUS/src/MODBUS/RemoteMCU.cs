@@ -412,8 +412,8 @@ namespace MODBUS
                 output = "";
                 BytesTotal = 0;
 
-                // BytesTotal here counts characters of the hex string, not bytes. The 256 cap and
-                // the padding loop below both use that character count.
+                // BytesTotal here counts characters of the hex string, not bytes. The 256 cap uses
+                // that character count, and the padding loop below halves it to get bytes.
                 for (int i = 0; i < 4; i++)
                 {
                     s = "";
@@ -428,7 +428,7 @@ namespace MODBUS
                             s = s + _DinRecovery_ushort[i][j];
                         }
                     }
-                    for (int j = BytesTotal; j < MaxAlmInfo; j++)
+                    for (int j = BytesTotal / 2; j < MaxAlmInfo; j++)
                         s += "00";
 
 
@@ -448,7 +448,7 @@ namespace MODBUS
                             s = s + _DinAlarm_ushort[i][j];
                         }
                     }
-                    for (int j = BytesTotal; j < MaxAlmInfo; j++)
+                    for (int j = BytesTotal / 2; j < MaxAlmInfo; j++)
                         s += "00";
 
                     output = Modbus.LoadCustom(0x8200, (uint)(DinAlmContent_address + (i * 3 + 1) * MaxAlmInfo), MaxAlmInfo);
@@ -466,7 +466,7 @@ namespace MODBUS
                             s = s + _DinChange_ushort[i][j];
                         }
                     }
-                    for (int j = BytesTotal; j < MaxAlmInfo; j++)
+                    for (int j = BytesTotal / 2; j < MaxAlmInfo; j++)
                         s += "00";
 
                     output = Modbus.LoadCustom(0x8200, (uint)(DinAlmContent_address + (i * 3 + 2) * MaxAlmInfo), MaxAlmInfo);
@@ -489,7 +489,7 @@ namespace MODBUS
                             s = s + _DinInterval_ushort[i][j];
                         }
                     }
-                    for (int j = BytesTotal; j < MaxAlmInfo; j++)
+                    for (int j = BytesTotal / 2; j < MaxAlmInfo; j++)
                         s += "00";
 
                     output = Modbus.LoadCustom(0x8200, (uint)(243712 + 2 * i * MaxAlmInfo), MaxAlmInfo);
@@ -513,7 +513,7 @@ namespace MODBUS
                             s = s + _DinTotal_ushort[i][j];
                         }
                     }
-                    for (int j = BytesTotal; j < MaxAlmInfo; j++)
+                    for (int j = BytesTotal / 2; j < MaxAlmInfo; j++)
                         s += "00";
 
                     output = Modbus.LoadCustom(0x8200, (uint)(DinTotalAddr_DIN0 + 2 * i * MaxAlmInfo), MaxAlmInfo);
