@@ -20,6 +20,7 @@ namespace MODBUS
                 // The payload is a hex string in which every register takes exactly four hex
                 // digits. For example, 300 becomes "012C".
                 string pwd = "";
+                MODBUSRESULT result;
                 uint w_data;
                 for (int i = 0; i < 6; i++)
                 {
@@ -27,8 +28,9 @@ namespace MODBUS
                     pwd += w_data.ToString("X4");
                 }
                 // Six consecutive registers, one status word per channel, starting at
-                // AIN1_Status_address. The result of this write is not checked.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_Status_address, pwd);
+                // AIN1_Status_address. A failed write ends the method with its result.
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_Status_address, pwd);
+                if (result != MODBUSRESULT.OK) return result;
 
                 pwd = "";
                 // Each channel takes 8 registers in a fixed order: MaximumH, MaximumL, MinValueH,
@@ -55,7 +57,8 @@ namespace MODBUS
                     pwd += w_data.ToString("X4");
                 }
                 // One write of all 48 limit registers, starting at MaximumH_AIN1_address.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, MaximumH_AIN1_address, pwd);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, MaximumH_AIN1_address, pwd);
+                if (result != MODBUSRESULT.OK) return result;
 
                 string pwd_HEX = "";
                 byte[] pwd_Bytes;
@@ -90,7 +93,8 @@ namespace MODBUS
                     // text lands.
                     pwd_HEX = Modbus.LoadCustom(0x8200, (uint)(AinAlmContent_address + i * 3 * MaxAlmInfo), MaxAlmInfo);
                     pwd = pwd.Insert(0, pwd_HEX);
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, pwd);
+                    result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, pwd);
+                    if (result != MODBUSRESULT.OK) return result;
 
                     pwd = "";
                     pwd_Len = 0;
@@ -109,7 +113,8 @@ namespace MODBUS
                     // Low-alarm text for channel i, slot offset i * 3 + 1.
                     pwd_HEX = Modbus.LoadCustom(0x8200, (uint)(AinAlmContent_address + (i * 3 + 1) * MaxAlmInfo), MaxAlmInfo);
                     pwd = pwd.Insert(0, pwd_HEX);
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, pwd);
+                    result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, pwd);
+                    if (result != MODBUSRESULT.OK) return result;
 
                     pwd = "";
                     pwd_Len = 0;
@@ -128,7 +133,8 @@ namespace MODBUS
                     // High-alarm text for channel i, slot offset i * 3 + 2.
                     pwd_HEX = Modbus.LoadCustom(0x8200, (uint)(AinAlmContent_address + (i * 3 + 2) * MaxAlmInfo), MaxAlmInfo);
                     pwd = pwd.Insert(0, pwd_HEX);
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, pwd);
+                    result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, pwd);
+                    if (result != MODBUSRESULT.OK) return result;
                 }
 
                 // Channels 4 and 5 use the same three-slot layout, but in the THAlmContent area.
@@ -152,7 +158,8 @@ namespace MODBUS
                     for (int j = pwd_Len; j < MaxAlmInfo; j++) pwd += "00";
                     pwd_HEX = Modbus.LoadCustom(0x8200, (uint)(THAlmContent_address + i * 3 * MaxAlmInfo), MaxAlmInfo);
                     pwd = pwd.Insert(0, pwd_HEX);
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, pwd);
+                    result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, pwd);
+                    if (result != MODBUSRESULT.OK) return result;
 
                     pwd = "";
                     pwd_Len = 0;
@@ -170,7 +177,8 @@ namespace MODBUS
                     for (int j = pwd_Len; j < MaxAlmInfo; j++) pwd += "00";
                     pwd_HEX = Modbus.LoadCustom(0x8200, (uint)(THAlmContent_address + (i * 3 + 1) * MaxAlmInfo), MaxAlmInfo);
                     pwd = pwd.Insert(0, pwd_HEX);
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, pwd);
+                    result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, pwd);
+                    if (result != MODBUSRESULT.OK) return result;
 
                     pwd = "";
                     pwd_Len = 0;
@@ -188,7 +196,8 @@ namespace MODBUS
                     for (int j = pwd_Len; j < MaxAlmInfo; j++) pwd += "00";
                     pwd_HEX = Modbus.LoadCustom(0x8200, (uint)(THAlmContent_address + (i * 3 + 2) * MaxAlmInfo), MaxAlmInfo);
                     pwd = pwd.Insert(0, pwd_HEX);
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, pwd);
+                    result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, pwd);
+                    if (result != MODBUSRESULT.OK) return result;
                 }
 
                 pwd = "";
@@ -209,7 +218,7 @@ namespace MODBUS
 
                 // Writes the hex payload of the timing block to the trace output.
                 Trace.WriteLine(pwd);
-                // Only the result of this last write is returned to the caller.
+                // The result of this last write is returned to the caller.
                 return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, AIN1_Confirm_Alarm_Time_address, pwd);
             }
 
@@ -257,7 +266,7 @@ namespace MODBUS
                     pwd = "";
                     pwd_Len = 0;
                     // The hex text is copied character by character, and the 256 cap counts
-                    // characters. The zero padding then starts from that character count.
+                    // characters. The zero padding then starts from the byte count, half of that.
                     if (!string.IsNullOrEmpty(_AinRecovery_HEX[i]))
                     {
                         pwd_Len = _AinRecovery_HEX[i].Length;
@@ -268,7 +277,7 @@ namespace MODBUS
                         }
                     }
                     // 补零
-                    for (int j = pwd_Len; j < MaxAlmInfo; j++) pwd += "00";
+                    for (int j = pwd_Len / 2; j < MaxAlmInfo; j++) pwd += "00";
                     // Same slot addressing as in Write: AinAlmContent_address + (i * 3 + k) *
                     // MaxAlmInfo.
                     pwd_HEX = Modbus.LoadCustom(0x8200, (uint)(AinAlmContent_address + i * 3 * MaxAlmInfo), MaxAlmInfo);
@@ -287,7 +296,7 @@ namespace MODBUS
                         }
                     }
                     // 补零
-                    for (int j = pwd_Len; j < MaxAlmInfo; j++) pwd += "00";
+                    for (int j = pwd_Len / 2; j < MaxAlmInfo; j++) pwd += "00";
                     pwd_HEX = Modbus.LoadCustom(0x8200, (uint)(AinAlmContent_address + (i * 3 + 1) * MaxAlmInfo), MaxAlmInfo);
                     pwd = pwd.Insert(0, pwd_HEX);
                     objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, pwd);
@@ -304,7 +313,7 @@ namespace MODBUS
                         }
                     }
                     // 补零
-                    for (int j = pwd_Len; j < MaxAlmInfo; j++) pwd += "00";
+                    for (int j = pwd_Len / 2; j < MaxAlmInfo; j++) pwd += "00";
                     pwd_HEX = Modbus.LoadCustom(0x8200, (uint)(AinAlmContent_address + (i * 3 + 2) * MaxAlmInfo), MaxAlmInfo);
                     pwd = pwd.Insert(0, pwd_HEX);
                     objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, pwd);
@@ -326,7 +335,7 @@ namespace MODBUS
                         }
                     }
                     // 补零
-                    for (int j = pwd_Len; j < MaxAlmInfo; j++) pwd += "00";
+                    for (int j = pwd_Len / 2; j < MaxAlmInfo; j++) pwd += "00";
                     pwd_HEX = Modbus.LoadCustom(0x8200, (uint)(THAlmContent_address + i * 3 * MaxAlmInfo), MaxAlmInfo);
                     pwd = pwd.Insert(0, pwd_HEX);
                     objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, pwd);
@@ -343,7 +352,7 @@ namespace MODBUS
                         }
                     }
                     // 补零
-                    for (int j = pwd_Len; j < MaxAlmInfo; j++) pwd += "00";
+                    for (int j = pwd_Len / 2; j < MaxAlmInfo; j++) pwd += "00";
                     pwd_HEX = Modbus.LoadCustom(0x8200, (uint)(THAlmContent_address + (i * 3 + 1) * MaxAlmInfo), MaxAlmInfo);
                     pwd = pwd.Insert(0, pwd_HEX);
                     objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, pwd);
@@ -360,7 +369,7 @@ namespace MODBUS
                         }
                     }
                     // 补零
-                    for (int j = pwd_Len; j < MaxAlmInfo; j++) pwd += "00";
+                    for (int j = pwd_Len / 2; j < MaxAlmInfo; j++) pwd += "00";
                     pwd_HEX = Modbus.LoadCustom(0x8200, (uint)(THAlmContent_address + (i * 3 + 2) * MaxAlmInfo), MaxAlmInfo);
                     pwd = pwd.Insert(0, pwd_HEX);
                     objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, pwd);
