@@ -352,6 +352,7 @@ namespace MODBUS
             {
                 string tData = "";
                 ushort tmp;
+                MODBUSRESULT wresult;
                 for (int i = 0; i < 6; i++)
                 {
                     // "X4" gives four uppercase hex digits, zero-padded, so each field is exactly
@@ -419,7 +420,8 @@ namespace MODBUS
                 }
                 // 6 slots of 16 registers at 4 hex digits each make 384 hex characters, the same
                 // 96 registers Read fetches from this address.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), (int)Modbus.FunctionCode.WriteMultiRegister, Expand_Register17_start_address, tData);
+                wresult = objMB.WriteMultiRegister(Addr.ToString("X2"), (int)Modbus.FunctionCode.WriteMultiRegister, Expand_Register17_start_address, tData);
+                if (wresult != MODBUSRESULT.OK) return wresult;
 
                 tData = "";
                 // Indexes 6 to 11 go to the second block, matching Read's i + 6 placement.
@@ -471,7 +473,8 @@ namespace MODBUS
                      }
                     
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), (int)Modbus.FunctionCode.WriteMultiRegister, Expand_Register23_start_address, tData);
+                wresult = objMB.WriteMultiRegister(Addr.ToString("X2"), (int)Modbus.FunctionCode.WriteMultiRegister, Expand_Register23_start_address, tData);
+                if (wresult != MODBUSRESULT.OK) return wresult;
 
 
 
@@ -522,7 +525,8 @@ namespace MODBUS
                             tData += "00";
                         }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), (int)Modbus.FunctionCode.WriteMultiRegister, Expand_Register29_start_address, tData);
+                wresult = objMB.WriteMultiRegister(Addr.ToString("X2"), (int)Modbus.FunctionCode.WriteMultiRegister, Expand_Register29_start_address, tData);
+                if (wresult != MODBUSRESULT.OK) return wresult;
 
                 //High /LOW
                 tData = "";
@@ -534,7 +538,8 @@ namespace MODBUS
                     tData += tmp.ToString("X4");                 
 
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), (int)Modbus.FunctionCode.WriteMultiRegister, Expand_Register1_high_low_address, tData);
+                wresult = objMB.WriteMultiRegister(Addr.ToString("X2"), (int)Modbus.FunctionCode.WriteMultiRegister, Expand_Register1_high_low_address, tData);
+                if (wresult != MODBUSRESULT.OK) return wresult;
 
                 //NAME
                 tData = "";
@@ -563,7 +568,8 @@ namespace MODBUS
 
                         }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), (int)Modbus.FunctionCode.WriteMultiRegister, Expand_Register1_NAME_address, tData);
+                wresult = objMB.WriteMultiRegister(Addr.ToString("X2"), (int)Modbus.FunctionCode.WriteMultiRegister, Expand_Register1_NAME_address, tData);
+                if (wresult != MODBUSRESULT.OK) return wresult;
 
                 //NAME REG5
                 tData = "";
@@ -588,7 +594,8 @@ namespace MODBUS
 
                         }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), (int)Modbus.FunctionCode.WriteMultiRegister, Expand_Register5_NAME_address, tData);
+                wresult = objMB.WriteMultiRegister(Addr.ToString("X2"), (int)Modbus.FunctionCode.WriteMultiRegister, Expand_Register5_NAME_address, tData);
+                if (wresult != MODBUSRESULT.OK) return wresult;
 
                 //NAME 9
                 tData = "";
@@ -614,7 +621,8 @@ namespace MODBUS
                         }
                   
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), (int)Modbus.FunctionCode.WriteMultiRegister, Expand_Register9_NAME_address, tData);
+                wresult = objMB.WriteMultiRegister(Addr.ToString("X2"), (int)Modbus.FunctionCode.WriteMultiRegister, Expand_Register9_NAME_address, tData);
+                if (wresult != MODBUSRESULT.OK) return wresult;
 
                 //NAME 13
                 tData = "";
