@@ -501,8 +501,8 @@ namespace MelroVo
             #region 写数据
             /// <summary>
             /// Writes three blocks in order: the 12 settings registers at 0x02, then the
-            /// 60-register description at 0x10, then the 21-register host number at 0x3F2. Only the
-            /// result of the last write is returned.
+            /// 60-register description at 0x10, then the 21-register host number at 0x3F2. A failed
+            /// write returns its result at once; otherwise the host-number result is returned.
             /// </summary>
             public MODBUSRESULT Write()
             {
@@ -556,8 +556,12 @@ namespace MelroVo
                 valueStr = valueStr + tmpData.ToString("X4");
 
                 // Writes 12 registers, 0x02 to 0x0D, which stop short of the description at 0x10.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10,
+                MODBUSRESULT retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10,
                     Basic_Settings_address, valueStr);
+                if (retValue != MODBUSRESULT.OK)
+                {
+                    return retValue;
+                }
 
                 //写设备描述
                 valueStr = "";
@@ -597,8 +601,12 @@ namespace MelroVo
                     }
                 }
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10,
+                retValue = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10,
                     Equipment_DES_address, valueStr);
+                if (retValue != MODBUSRESULT.OK)
+                {
+                    return retValue;
+                }
 
                 //写主机号码
                 valueStr = "";
@@ -690,14 +698,18 @@ namespace MelroVo
                 tmpData = Convert.ToUInt16(_Cloth_DISARM_TIME);
                 valueStr = valueStr + tmpData.ToString("X4");
 
-                // The result of this write and of the description write is not returned. Only the
-                // host-number result is.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10,
+                // A failed settings or description write returns its result at once; otherwise
+                // the host-number result is returned.
+                MODBUSRESULT result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10,
                     Basic_Settings_address, valueStr);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 //写设备描述
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10,
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10,
                     Equipment_DES_address, _Equipment_DES_UINT16);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 //写主机号码
                 valueStr = "";
@@ -1020,10 +1032,14 @@ namespace MelroVo
                     valueStr += tmpValue.ToString("X4");
                 }
 
-                // The timer-data result is not checked. The store command is sent even if this
-                // write fails, and only the store command's result is returned.
+                // If the timer-data write fails, its result is returned and no store command is
+                // sent. Otherwise the store command's result is returned.
                 MODBUSRESULT retValue=objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10,
                     Second_Timer_TEL1_WEEK_address, valueStr);
+                if (retValue != MODBUSRESULT.OK)
+                {
+                    return retValue;
+                }
 
                 //执行存储
                 valueStr = "";
