@@ -413,7 +413,8 @@ namespace MelroVo
                         cmdVal += String.Format("{0:X2}", 0x00);
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_start_address, cmdVal);
+                MODBUSRESULT rst = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_start_address, cmdVal);
+                if (rst != MODBUSRESULT.OK) return rst;
                 cmdVal = "";
 
                 //******写6-11遥控器属性组********
@@ -494,7 +495,8 @@ namespace MelroVo
                     }
 
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register7_start_address, cmdVal);
+                rst = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register7_start_address, cmdVal);
+                if (rst != MODBUSRESULT.OK) return rst;
                 cmdVal = "";
 
                 //******写12-15遥控器属性组********
@@ -575,7 +577,8 @@ namespace MelroVo
                     }
 
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register13_start_address, cmdVal);
+                rst = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register13_start_address, cmdVal);
+                if (rst != MODBUSRESULT.OK) return rst;
                 cmdVal = "";
 
                 //******写16个FLSAH地遥控器高低电平********
@@ -585,7 +588,8 @@ namespace MelroVo
                     cmdVal += unit16TmpVal.ToString("X4");
                 }
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_high_low_address, cmdVal);
+                rst = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_high_low_address, cmdVal);
+                if (rst != MODBUSRESULT.OK) return rst;
                 cmdVal = "";
 
                 //遥控点说明 
@@ -615,7 +619,8 @@ namespace MelroVo
                         cmdVal += String.Format("{0:X2}", 0x00);
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_NAME_address, cmdVal);
+                rst = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_NAME_address, cmdVal);
+                if (rst != MODBUSRESULT.OK) return rst;
                 cmdVal = "";
 
                 //遥控点说明 
@@ -645,7 +650,8 @@ namespace MelroVo
                         cmdVal += String.Format("{0:X2}", 0x00);
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register5_NAME_address, cmdVal);
+                rst = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register5_NAME_address, cmdVal);
+                if (rst != MODBUSRESULT.OK) return rst;
                 cmdVal = "";
 
                 //遥控点说明 
@@ -675,7 +681,8 @@ namespace MelroVo
                         cmdVal += String.Format("{0:X2}", 0x00);
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register9_NAME_address, cmdVal);
+                rst = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register9_NAME_address, cmdVal);
+                if (rst != MODBUSRESULT.OK) return rst;
                 cmdVal = "";
 
                 //遥控点说明 
