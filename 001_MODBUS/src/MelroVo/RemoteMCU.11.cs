@@ -339,9 +339,9 @@ namespace MelroVo
                 }
             }
             /// <summary>
-            /// Writes the same layout that Read uses, in the same block order. Only the result of
-            /// the final name write is returned. Failures of the seven earlier WriteMultiRegister
-            /// calls are not seen, and the method keeps going after them.
+            /// Writes the same layout that Read uses, in the same block order. It returns the result
+            /// of the first WriteMultiRegister call that does not report OK, and later blocks are
+            /// not written. Otherwise the result of the final name write is returned.
             /// </summary>
             public MODBUSRESULT Write()
             {
@@ -407,8 +407,9 @@ namespace MelroVo
                         send += "00";
                     }
                 }
-                // Function 16 writes the first record block. Its returned status is ignored.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register17_start_address, send);
+                // Function 16 writes the first record block. A failed write ends the method.
+                MODBUSRESULT res = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register17_start_address, send);
+                if (res != MODBUSRESULT.OK) return res;
                 send = "";
                 // Slots 6 to 11 go to the second block, using the same per-record layout.
                 for (int i = 6; i < 12; i++)
@@ -461,7 +462,8 @@ namespace MelroVo
                         }
                     
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register23_start_address, send);
+                res = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register23_start_address, send);
+                if (res != MODBUSRESULT.OK) return res;
                 send = "";
                 // Only 4 records are written here (64 words), matching Read's third block.
                 for (int i = 12; i < 16; i++)
@@ -512,7 +514,8 @@ namespace MelroVo
                         }
                     
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register29_start_address, send);
+                res = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register29_start_address, send);
+                if (res != MODBUSRESULT.OK) return res;
                 send = "";
                 // Writes the 16 flags as one word each, in slot order.
                 for (int i = 0; i < 16; i++)
@@ -521,7 +524,8 @@ namespace MelroVo
                     send += num.ToString("X4");
                    
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_high_low_address,send);
+                res = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_high_low_address,send);
+                if (res != MODBUSRESULT.OK) return res;
                 send = "";
                 // Each name is padded to 40 bytes, which is 20 words or 20 characters. Four names
                 // fill the 80-word block at Expand_Register1_NAME_address.
@@ -551,7 +555,8 @@ namespace MelroVo
 
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_NAME_address, send);
+                res = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_NAME_address, send);
+                if (res != MODBUSRESULT.OK) return res;
                 send = "";
                 for (int i = 0; i < 4; i++)
                 {
@@ -577,7 +582,8 @@ namespace MelroVo
 
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register5_NAME_address, send);
+                res = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register5_NAME_address, send);
+                if (res != MODBUSRESULT.OK) return res;
                 send = "";
                 for (int i = 0; i < 4; i++)
                 {
@@ -602,7 +608,8 @@ namespace MelroVo
 
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register9_NAME_address, send);
+                res = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register9_NAME_address, send);
+                if (res != MODBUSRESULT.OK) return res;
                 send = "";
                 for (int i = 0; i < 4; i++)
                 {
@@ -610,8 +617,8 @@ namespace MelroVo
                     byte[] name;
                     int n = 0;
 
-                    // Slots 12 to 15 go to the last name block. This write's status is the only
-                    // one the caller sees.
+                    // Slots 12 to 15 go to the last name block. This write's status is returned
+                    // when all earlier writes succeeded.
                     if ((_Expand_Register_NAME[i + 12] != null) && (!string.IsNullOrEmpty(_Expand_Register_NAME[i + 12])))
                     {
                         name = Encoding.BigEndianUnicode.GetBytes(_Expand_Register_NAME[i + 12]);
