@@ -343,7 +343,9 @@ namespace MelroVo
                 }
                 // Function code 16 is the Modbus write of multiple registers. The block starts at
                 // the same address that Read uses for loops 33 to 38.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register33_start_address, str);
+                MODBUSRESULT res = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register33_start_address, str);
+                if (res != MODBUSRESULT.OK)
+                    return res;
                 str = "";
                 // Loops in slots 6 to 11 go to the second block, in the same 16-register layout.
                 for (int i = 6; i < 12; i++)
@@ -392,7 +394,9 @@ namespace MelroVo
                         str += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register39_start_address, str);
+                res = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register39_start_address, str);
+                if (res != MODBUSRESULT.OK)
+                    return res;
                 str = "";
                 // Only 4 loops are written here, matching the 64-register block that Read takes
                 // for loops 45 to 48.
@@ -442,7 +446,9 @@ namespace MelroVo
                         str += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register45_start_address, str);
+                res = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register45_start_address, str);
+                if (res != MODBUSRESULT.OK)
+                    return res;
                 str = "";
                 // One register per loop for the high/low values, in slot order 0 to 15.
                 for (int i = 0; i < 16; i++)
@@ -450,7 +456,9 @@ namespace MelroVo
                     ushort val = Convert.ToUInt16(_high_low[i]);
                     str += val.ToString("X4");
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_high_low_address, str);
+                res = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_high_low_address, str);
+                if (res != MODBUSRESULT.OK)
+                    return res;
                 str = "";
                 // Long names are 40 bytes each, which is 20 registers. The same name strings are
                 // also cut to four characters in the loop blocks above, so a name longer than four
@@ -481,7 +489,9 @@ namespace MelroVo
                         str += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_NAME_address, str);
+                res = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register1_NAME_address, str);
+                if (res != MODBUSRESULT.OK)
+                    return res;
                 str = "";
                 for (int i = 0; i < 4; i++)
                 {
@@ -503,7 +513,9 @@ namespace MelroVo
                         str += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register5_NAME_address, str);
+                res = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register5_NAME_address, str);
+                if (res != MODBUSRESULT.OK)
+                    return res;
                 str = "";
                 for (int i = 0; i < 4; i++)
                 {
@@ -525,7 +537,9 @@ namespace MelroVo
                         str += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register9_NAME_address, str);
+                res = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register9_NAME_address, str);
+                if (res != MODBUSRESULT.OK)
+                    return res;
                 str = "";
                 for (int i = 0; i < 4; i++)
                 {
@@ -547,7 +561,7 @@ namespace MelroVo
                         str += "00";
                     }
                 }
-                // Only this last request's result is returned to the caller.
+                // Earlier requests return at once on failure, so this last result completes the write.
                 return objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Expand_Register13_NAME_address, str);
             }
         }
