@@ -358,9 +358,11 @@ namespace MelroVo
                 UInt16 b = 0x0000;
                 cmd = b.ToString("X4");
 
-                // The result of writing the control register is ignored. Only the result of the
-                // following save-to-flash command (1 written to AddWrite_Save) is returned.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, A_MODBUS_HLD_CTRL, cmd);
+                // A failed control-register write returns its result and sends no save-to-flash
+                // command (1 written to AddWrite_Save); otherwise the save's result is returned.
+                MODBUSRESULT result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, A_MODBUS_HLD_CTRL, cmd);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 b = 0X0001;
                 cmd = b.ToString("X4");
@@ -376,7 +378,9 @@ namespace MelroVo
                 UInt16 b = 0x0001;
                 cmd = b.ToString("X4");
                 //06的方式会重复返回
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, A_MODBUS_HLD_CTRL, cmd);
+                MODBUSRESULT result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, A_MODBUS_HLD_CTRL, cmd);
+                if (result != MODBUSRESULT.OK)
+                    return result;
               
                 b = 0X0001;
                 cmd = b.ToString("X4");
@@ -411,7 +415,9 @@ namespace MelroVo
                 string cmd = "";
                 UInt16 b = 0x0000;
                 cmd = b.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, A_MODBUS_COIL_CTRL, cmd);
+                MODBUSRESULT result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, A_MODBUS_COIL_CTRL, cmd);
+                if (result != MODBUSRESULT.OK)
+                    return result;
               
 
                 b = 0X0001;
@@ -427,7 +433,9 @@ namespace MelroVo
                 string cmd = "";
                  UInt16 b=0x0001;
                  cmd = b.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, A_MODBUS_COIL_CTRL, cmd);
+                MODBUSRESULT result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, A_MODBUS_COIL_CTRL, cmd);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                
 
                 b = 0X0001;
@@ -546,11 +554,10 @@ namespace MelroVo
                 string srcStr = "";
                 Cache cachedata = Cache.Instance("BL100");
                 library lib = library.Instance();
-                byte[] bytebuff = new byte[0x100];
+                byte[] bytebuff = new byte[MaxSlaveListLen * MaxSlaveByteLen];
 
-                // All 48 entries are written into a 0x100-byte buffer, but only 16 entries (256
-                // bytes) fit. Entries past the sixteenth would write outside the buffer, and only
-                // the first 256 bytes are turned into text.
+                // All 48 entries are written into the buffer, and only the first 256 bytes are
+                // turned into text.
                 for (int i = 0; i < MaxSlaveListLen; i++)
                 {
                     SlaveInfo temp = (SlaveInfo)(cachedata.ArrSlave[i]);
@@ -632,6 +639,8 @@ namespace MelroVo
                 cmdStr = LoadCustom(0x8200, (UInt32)A_DevInfo, srcStr.Length / 2);
                 srcStr = srcStr.Insert(0, cmdStr);
                 modbus_result = SendWriteString(srcStr, 0x1200);
+                if (modbus_result != MODBUSRESULT.OK)
+                    return modbus_result;
                 
                 Thread.Sleep(50);
 
@@ -639,13 +648,15 @@ namespace MelroVo
                 cmdStr = LoadCustom(0x8200, (UInt32)(A_DevInfo+0x100), srcStr.Length / 2);
                 srcStr = srcStr.Insert(0, cmdStr);
                 modbus_result = SendWriteString(srcStr, 0x1200);
+                if (modbus_result != MODBUSRESULT.OK)
+                    return modbus_result;
                 srcStr = LoadSlaveList(2);
                 cmdStr = LoadCustom(0x8200, (UInt32)(A_DevInfo + 0x200), srcStr.Length / 2);
                 srcStr = srcStr.Insert(0, cmdStr);
                 modbus_result = SendWriteString(srcStr, 0x1200);
 
-                // Only the third slave block's result is checked. Failures of the first two blocks
-                // are overwritten.
+                // The third slave block's result is checked here; the first two blocks are
+                // checked right after they are sent.
                 if (modbus_result != MODBUSRESULT.OK)
                     return modbus_result;
 
