@@ -47,7 +47,7 @@ namespace MelroVo
                 // The 32 values above go out in one block: status, confirm time, two-interval
                 // time, then counter 1, each group 8 registers in that order. The device address
                 // is sent as two hex digits, so Addr 5 becomes "05".
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN1_Status_address, Data);
+                MODBUSRESULT writeResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN1_Status_address, Data);
                 // 清空 防DIN _Confirm_Alarm_Time过大 ,总 共6个
                 Data = "";
                 // Six zero registers are written at 426 straight after the main block. The
@@ -56,9 +56,9 @@ namespace MelroVo
                 { 
                  Data += "0000";
                 }
-                // The result of this and of every write before the last TEL write is discarded. A
-                // failure here does not stop the method or change its return value.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 426, Data); //清除
+                // A failure here does not stop the method. The first failed write's result is
+                // returned at the end.
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 426, Data)); //清除
 
                 string StartAddress;
                 Byte[] AddressBuffer;
@@ -81,7 +81,7 @@ namespace MelroVo
                 }
                 // Counters 2, 3 and 4 are sent as one contiguous block of 18 registers, 6 per
                 // counter, in that order.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN2_Counter_Starting_valueH_address, Data);
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN2_Counter_Starting_valueH_address, Data));
 
                 Data = "";
                 for (int i = 0; i < 12; i++)
@@ -90,7 +90,7 @@ namespace MelroVo
                 }
                 // Twelve zero registers (48 hex digits) are written at 642 after the counter
                 // block.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 642, Data); //*
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 642, Data)); //*
 
                 Data = "";
                 AddrLen = 0;
@@ -129,7 +129,7 @@ namespace MelroVo
 
                 // Every custom-text write targets register 4608. Only the prefix from LoadCustom
                 // differs between the calls.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data); //*
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data)); //*
 
                 Data = "";
                 AddrLen = 0;
@@ -154,7 +154,7 @@ namespace MelroVo
                 Temp0 += 128;
                 StartAddress = LoadCustom(0x8200, Temp0, 128);
                 Data = Data.Insert(0, StartAddress);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data); //*
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data)); //*
 
                 Data = "";
                 AddrLen = 0;
@@ -178,7 +178,7 @@ namespace MelroVo
                 Temp0 += 128;
                 StartAddress = LoadCustom(0x8200, Temp0, 128);
                 Data = Data.Insert(0, StartAddress);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data); //*
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data)); //*
 
                 Data = "";
                 AddrLen = 0;
@@ -202,7 +202,7 @@ namespace MelroVo
                 Temp0 += 128;
                 StartAddress = LoadCustom(0x8200, Temp0, 128);
                 Data = Data.Insert(0, StartAddress);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data); //*
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data)); //*
 
                 Data = "";
                 AddrLen = 0;
@@ -226,7 +226,7 @@ namespace MelroVo
                 Temp0 += 128;
                 StartAddress = LoadCustom(0x8200, Temp0, 128);
                 Data = Data.Insert(0, StartAddress);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data); //*
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data)); //*
 
                 Data = "";
                 AddrLen = 0;
@@ -250,7 +250,7 @@ namespace MelroVo
                 Temp0 += 128;
                 StartAddress = LoadCustom(0x8200, Temp0, 128);
                 Data = Data.Insert(0, StartAddress);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data); //*
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data)); //*
 
                 Data = "";
                 AddrLen = 0;
@@ -274,7 +274,7 @@ namespace MelroVo
                 Temp0 += 128;
                 StartAddress = LoadCustom(0x8200, Temp0, 128);
                 Data = Data.Insert(0, StartAddress);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data); //*
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data)); //*
 
                 Data = "";
                 AddrLen = 0;
@@ -298,22 +298,22 @@ namespace MelroVo
                 Temp0 += 128;
                 StartAddress = LoadCustom(0x8200, Temp0, 128);
                 Data = Data.Insert(0, StartAddress);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data); //*
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data)); //*
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_DIN2_Debounce);
                 Data += Temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN2_Debounce_address, Data); //2
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN2_Debounce_address, Data)); //2
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_DIN3_Debounce);
                 Data += Temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN3_Debounce_address, Data); //3
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN3_Debounce_address, Data)); //3
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_DIN4_Debounce);
                 Data += Temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN4_Debounce_address, Data); //4
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN4_Debounce_address, Data)); //4
 
                 // Each input k has three 128-byte slots in a row at 0x7800: recovery, alarm, then
                 // change text. For k = 1 that gives 0x7980, 0x7A00 and 0x7A80. For k = 7 the last
@@ -343,7 +343,7 @@ namespace MelroVo
                     Temp0 = (UInt32)(0x7800 + k * 3 * 128);
                     StartAddress = LoadCustom(0x8200, Temp0, 128);
                     Data = Data.Insert(0, StartAddress);
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data); //*
+                    writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data)); //*
 
                     Data = "";
                     AddrLen = 0;
@@ -368,7 +368,7 @@ namespace MelroVo
                     Temp0 = (UInt32)(0x7800 + (k * 3 + 1) * 128);
                     StartAddress = LoadCustom(0x8200, Temp0, 128);
                     Data = Data.Insert(0, StartAddress);
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data); //*
+                    writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data)); //*
 
                     Data = "";
                     AddrLen = 0;
@@ -393,7 +393,7 @@ namespace MelroVo
                     Temp0 = (UInt32)(0x7800 + (k * 3 + 2) * 128);
                     StartAddress = LoadCustom(0x8200, Temp0, 128);
                     Data = Data.Insert(0, StartAddress);
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data); //*
+                    writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data)); //*
                 }
                 Data = "";
                 AddrLen = 0;
@@ -419,7 +419,7 @@ namespace MelroVo
                 Temp0 = 0x42080;
                 StartAddress = LoadCustom(0x8200, Temp0, 128);
                 Data = Data.Insert(0, StartAddress);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data); //*
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data)); //*
 
                 // Each phone entry is two registers, the interval followed by the count, written
                 // at that phone's own address. The eight phones are sent as eight separate writes.
@@ -428,58 +428,66 @@ namespace MelroVo
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[0]);
                 Data += Temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL1_DIN_Interval_send_time_address, Data);
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL1_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[1]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[1]);
                 Data += Temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL2_DIN_Interval_send_time_address, Data);
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL2_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[2]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[2]);
                 Data += Temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL3_DIN_Interval_send_time_address, Data);
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL3_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[3]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[3]);
                 Data += Temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL4_DIN_Interval_send_time_address, Data);
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL4_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[4]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[4]);
                 Data += Temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL5_DIN_Interval_send_time_address, Data);
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL5_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[5]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[5]);
                 Data += Temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL6_DIN_Interval_send_time_address, Data);
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL6_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[6]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[6]);
                 Data += Temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL7_DIN_Interval_send_time_address, Data);
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL7_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[7]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[7]);
                 Data += Temp.ToString("X4");
-                // Only the result of this last write is returned to the caller. Every earlier
-                // write in the method can fail without the caller seeing it.
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL8_DIN_Interval_send_time_address, Data);
+                // The first failed write's result is returned to the caller, or the result of
+                // this last write if every earlier write succeeded.
+                return KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL8_DIN_Interval_send_time_address, Data));
+            }
+
+            /// <summary>
+            /// Keeps the first non-OK result of a series of writes.
+            /// </summary>
+            private static MODBUSRESULT KeepFirstFailure(MODBUSRESULT first, MODBUSRESULT next)
+            {
+                return first != MODBUSRESULT.OK ? first : next;
             }
             #endregion
 
@@ -514,7 +522,7 @@ namespace MelroVo
                     Temp = System.Convert.ToUInt16(_DIN_Counter1[i]);
                     Data += Temp.ToString("X4");
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN1_Status_address, Data);
+                MODBUSRESULT writeResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN1_Status_address, Data);
 
                 Data = "";
                 for (int i = 0; i < 4; i++)
@@ -524,7 +532,7 @@ namespace MelroVo
                     Data += _DIN_NAME_UIMT16[i];
                 }
                 // Names 1 to 4 go to DIN1_NAME_address.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN1_NAME_address, Data);
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN1_NAME_address, Data));
 
                 Data = "";
                 for (int i = 0; i < 4; i++)
@@ -532,64 +540,65 @@ namespace MelroVo
                     Data += _DIN_NAME_UIMT16[i+4];
                 }
                 // Names 5 to 8 go to DIN5_NAME_address, so the array needs at least 8 entries.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN5_NAME_address, Data);
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN5_NAME_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[0]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[0]);
                 Data += Temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL1_DIN_Interval_send_time_address, Data);
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL1_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[1]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[1]);
                 Data += Temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL2_DIN_Interval_send_time_address, Data);
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL2_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[2]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[2]);
                 Data += Temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL3_DIN_Interval_send_time_address, Data);
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL3_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[3]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[3]);
                 Data += Temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL4_DIN_Interval_send_time_address, Data);
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL4_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[4]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[4]);
                 Data += Temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL5_DIN_Interval_send_time_address, Data);
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL5_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[5]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[5]);
                 Data += Temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL6_DIN_Interval_send_time_address, Data);
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL6_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[6]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[6]);
                 Data += Temp.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL7_DIN_Interval_send_time_address, Data);
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL7_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[7]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[7]);
                 Data += Temp.ToString("X4");
-                // As in Write, only this last write's result is returned.
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL8_DIN_Interval_send_time_address, Data);
+                // The first failed write's result is returned, or this last write's result if
+                // every earlier write succeeded.
+                return KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL8_DIN_Interval_send_time_address, Data));
             }
             #endregion 
          
@@ -779,7 +788,7 @@ namespace MelroVo
 
 					// Function 16 writes two registers per phone: the SMS flag, then the dialing
 					// flag. Read takes them from the same pair of offsets.
-					objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL1_DIN_Union_ALARM_SMS_address, Data);
+					MODBUSRESULT writeResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL1_DIN_Union_ALARM_SMS_address, Data);
 
 					Data = "";
 					Temp = System.Convert.ToUInt16(_AlarmSMS[1]);
@@ -787,7 +796,7 @@ namespace MelroVo
 					Temp = System.Convert.ToUInt16(_DINDialing[1]);
 					Data += Temp.ToString("X4");
 
-					objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL2_DIN_Union_ALARM_SMS_address, Data);
+					writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL2_DIN_Union_ALARM_SMS_address, Data));
 
 					Data = "";
 					Temp = System.Convert.ToUInt16(_AlarmSMS[2]);
@@ -795,7 +804,7 @@ namespace MelroVo
 					Temp = System.Convert.ToUInt16(_DINDialing[2]);
 					Data += Temp.ToString("X4");
 
-					objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL3_DIN_Union_ALARM_SMS_address, Data);
+					writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL3_DIN_Union_ALARM_SMS_address, Data));
 
 					Data = "";
 					Temp = System.Convert.ToUInt16(_AlarmSMS[3]);
@@ -803,51 +812,59 @@ namespace MelroVo
 					Temp = System.Convert.ToUInt16(_DINDialing[3]);
 					Data += Temp.ToString("X4");
 
-					objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL4_DIN_Union_ALARM_SMS_address, Data);
+					writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL4_DIN_Union_ALARM_SMS_address, Data));
 
 					Data = "";
 					Temp = System.Convert.ToUInt16(_AlarmSMS[4]);
 					Data += Temp.ToString("X4");
 					Temp = System.Convert.ToUInt16(_DINDialing[4]);
 					Data += Temp.ToString("X4");
-					objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL5_DIN_Union_ALARM_SMS_address, Data);
+					writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL5_DIN_Union_ALARM_SMS_address, Data));
 
 					Data = "";
 					Temp = System.Convert.ToUInt16(_AlarmSMS[5]);
 					Data += Temp.ToString("X4");
 					Temp = System.Convert.ToUInt16(_DINDialing[5]);
 					Data += Temp.ToString("X4");
-					objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL6_DIN_Union_ALARM_SMS_address, Data);
+					writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL6_DIN_Union_ALARM_SMS_address, Data));
 
 					Data = "";
 					Temp = System.Convert.ToUInt16(_AlarmSMS[6]);
 					Data += Temp.ToString("X4");
 					Temp = System.Convert.ToUInt16(_DINDialing[6]);
 					Data += Temp.ToString("X4");
-					objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL7_DIN_Union_ALARM_SMS_address, Data);
+					writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL7_DIN_Union_ALARM_SMS_address, Data));
 
 					Data = "";
 					Temp = System.Convert.ToUInt16(_AlarmSMS[7]);
 					Data += Temp.ToString("X4");
 					Temp = System.Convert.ToUInt16(_DINDialing[7]);
 					Data += Temp.ToString("X4");
-					objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL8_DIN_Union_ALARM_SMS_address, Data);
+					writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL8_DIN_Union_ALARM_SMS_address, Data));
 
 					Data = "";
 					Temp = System.Convert.ToUInt16(_AlarmSMS[8]);
 					Data += Temp.ToString("X4");
 					Temp = System.Convert.ToUInt16(_DINDialing[8]);
 					Data += Temp.ToString("X4");
-					objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL9_DIN_Union_ALARM_SMS_address, Data);
+					writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL9_DIN_Union_ALARM_SMS_address, Data));
 
 					Data = "";
 					Temp = System.Convert.ToUInt16(_AlarmSMS[9]);
 					Data += Temp.ToString("X4");
 					Temp = System.Convert.ToUInt16(_DINDialing[9]);
 					Data += Temp.ToString("X4");
-					// Only the TEL10 write's result is returned. Failures of the earlier nine
-					// writes are not reported.
-					return objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL10_DIN_Union_ALARM_SMS_address, Data);
+					// The first failed write's result is returned, or the TEL10 write's result if
+					// the earlier nine writes all succeeded.
+					return KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL10_DIN_Union_ALARM_SMS_address, Data));
+				}
+
+				/// <summary>
+				/// Keeps the first non-OK result of a series of writes.
+				/// </summary>
+				private static MODBUSRESULT KeepFirstFailure(MODBUSRESULT first, MODBUSRESULT next)
+				{
+					return first != MODBUSRESULT.OK ? first : next;
 				}
 				#endregion
 			}
