@@ -521,9 +521,10 @@ namespace MelroVo
                     tmpData = Convert.ToUInt16(_DOUT_Close_Frequency[i]).ToString("X4");
                     buf += tmpData;
                 }
-                // The result of this write is not checked. Only the last write's result is
-                // returned to the caller.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_Status_address, buf);
+                // A failed write returns its result at once, so later blocks are not sent.
+                MODBUSRESULT PortSR = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_Status_address, buf);
+                if (PortSR != MODBUSRESULT.OK)
+                    return PortSR;
 
 
                 buf = "";
@@ -559,7 +560,9 @@ namespace MelroVo
                         buf += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_Name_address, buf);
+                PortSR = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_Name_address, buf);
+                if (PortSR != MODBUSRESULT.OK)
+                    return PortSR;
 
                 buf = "";
                 // Display strings use 64-byte slots (32 registers). Two strings go in each block,
@@ -585,7 +588,9 @@ namespace MelroVo
                         buf += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_CLOSE_DIS_address, buf);
+                PortSR = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_CLOSE_DIS_address, buf);
+                if (PortSR != MODBUSRESULT.OK)
+                    return PortSR;
 
                 buf = "";
                 // Indices 2 and 3 go to the second close-gate block, mirroring how Read stores
@@ -611,7 +616,9 @@ namespace MelroVo
                         buf += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT3_CLOSE_DIS_address, buf);
+                PortSR = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT3_CLOSE_DIS_address, buf);
+                if (PortSR != MODBUSRESULT.OK)
+                    return PortSR;
 
                 buf = "";
                 // The open-gate strings follow the same 64-byte slot rule as the close-gate ones.
@@ -636,7 +643,9 @@ namespace MelroVo
                         buf += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_OPEN_DIS_address, buf);
+                PortSR = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_OPEN_DIS_address, buf);
+                if (PortSR != MODBUSRESULT.OK)
+                    return PortSR;
 
                 buf = "";
                 for (int i = 0; i < 2; i++)
@@ -660,8 +669,8 @@ namespace MelroVo
                         buf += "00";
                     }
                 }
-                // Only this final write's result is returned. The earlier block writes have
-                // already been sent, whatever their outcome.
+                // The earlier block writes have all succeeded by this point; this final write's
+                // result is returned.
                 return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT3_OPEN_DIS_address, buf);
             }
             /// <summary>
@@ -694,7 +703,9 @@ namespace MelroVo
                     t = Convert.ToUInt16(_DOUT_Close_Frequency[i]);
                     buf += t.ToString("X4");
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_Status_address, buf);
+                MODBUSRESULT result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_Status_address, buf);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
 
                 buf = "";
@@ -705,7 +716,9 @@ namespace MelroVo
                 {
                     buf += _DOUT_NAME_UINT16[i];
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_Name_address, buf);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_Name_address, buf);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 buf = "";
                 // Each display entry must be exactly 128 hex characters (32 registers) to keep its
@@ -714,21 +727,27 @@ namespace MelroVo
                 {
                     buf += _DOUT_CLOSE_DIS_NAME_UINT16[i];
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_CLOSE_DIS_address, buf);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_CLOSE_DIS_address, buf);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 buf = "";
                 for (int i = 0; i < 2; i++)
                 {
                     buf += _DOUT_CLOSE_DIS_NAME_UINT16[i + 2];
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT3_CLOSE_DIS_address, buf);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT3_CLOSE_DIS_address, buf);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 buf = "";
                 for (int i = 0; i < 2; i++)
                 {
                     buf += _DOUT_OPEN_DIS_NAME_UINT16[i];
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_OPEN_DIS_address, buf);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, DOUT1_OPEN_DIS_address, buf);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 buf = "";
                 for (int i = 0; i < 2; i++)
@@ -1029,9 +1048,10 @@ namespace MelroVo
                         buf += "00"; 
                     }
                 }
-                // The result of this write is not checked. Only the settings write's result is
-                // returned.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL_Number1_address, buf);
+                // A failed write returns its result at once, so later blocks are not sent.
+                MODBUSRESULT PortSR = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL_Number1_address, buf);
+                if (PortSR != MODBUSRESULT.OK)
+                    return PortSR;
 
                 buf = "";
                 // Indices 5–9 go to the second block at TEL_Number6_address.
@@ -1056,7 +1076,9 @@ namespace MelroVo
                         buf += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL_Number6_address, buf);
+                PortSR = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL_Number6_address, buf);
+                if (PortSR != MODBUSRESULT.OK)
+                    return PortSR;
 
                 buf = "";
                 
@@ -1082,14 +1104,18 @@ namespace MelroVo
                     // characters to stay aligned with its 21-register slot.
                     buf += _TEL_Number_UIMT16[i];
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL_Number1_address, buf);
+                MODBUSRESULT result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL_Number1_address, buf);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 buf = "";
                 for (int i = 5; i < 10; i++)
                 {
                     buf += _TEL_Number_UIMT16[i];
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL_Number6_address, buf);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TEL_Number6_address, buf);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 buf = "";
 
