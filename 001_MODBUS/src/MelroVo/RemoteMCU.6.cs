@@ -29,7 +29,11 @@ namespace MelroVo
                 // byte address and a byte count is written to 0x1200, and the answer is then read
                 // from 0x1204. Every block below repeats this request-then-read pattern.
                 RegInFormat = LoadCustom(33536, 32768, 10);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                MODBUSRESULT WrResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                if (WrResult != MODBUSRESULT.OK)
+                {
+                    return WrResult;
+                }
 
                 // A fixed 200 ms pause separates each window request from the read of its result.
                 // The read therefore depends on the unit having filled 0x1204 within that time.
@@ -97,7 +101,9 @@ namespace MelroVo
                 // bytes. The parsing below reaches byte offset 125 (64 + 60 + 2 - 1), so the
                 // window must cover at least 126 bytes.
                 RegInFormat = LoadCustom(33536, 32832, MaxAlmInfo);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                if (Result != MODBUSRESULT.OK)
+                    return Result;
 
                 Thread.Sleep(200);
 
@@ -165,7 +171,9 @@ namespace MelroVo
                 // bytes. Their addresses are 64 apart, from 40960 to 41216, and each is read as 32
                 // registers.
                 RegInFormat = LoadCustom(33536, 40960, 64);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                if (Result != MODBUSRESULT.OK)
+                    return Result;
 
                 Thread.Sleep(200);
 
@@ -195,7 +203,9 @@ namespace MelroVo
 
                 str = "";
                 RegInFormat = LoadCustom(33536, 41024, 64);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                if (Result != MODBUSRESULT.OK)
+                    return Result;
 
                 Thread.Sleep(200);
 
@@ -227,7 +237,9 @@ namespace MelroVo
 
                 str = "";
                 RegInFormat = LoadCustom(33536, 41088, 64);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                if (Result != MODBUSRESULT.OK)
+                    return Result;
 
                 Thread.Sleep(200);
 
@@ -258,7 +270,9 @@ namespace MelroVo
 
                 str = "";
                 RegInFormat = LoadCustom(33536, 41152, 64);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                if (Result != MODBUSRESULT.OK)
+                    return Result;
 
                 Thread.Sleep(200);
 
@@ -289,7 +303,9 @@ namespace MelroVo
 
                 str = "";
                 RegInFormat = LoadCustom(33536, 41216, 64);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                if (Result != MODBUSRESULT.OK)
+                    return Result;
 
                 Thread.Sleep(200);
 
@@ -321,7 +337,9 @@ namespace MelroVo
                 // The APN, user and password fields are 60 bytes each, read as 30 registers. Their
                 // text loops stop at MaxGprsContent, so that value must not exceed 60 here.
                 RegInFormat = LoadCustom(33536, 32960, 60);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                if (Result != MODBUSRESULT.OK)
+                    return Result;
 
                 Thread.Sleep(200);
 
@@ -352,7 +370,9 @@ namespace MelroVo
 
                 str = "";
                 RegInFormat = LoadCustom(33536, 33024, 60);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                if (Result != MODBUSRESULT.OK)
+                    return Result;
 
                 Thread.Sleep(200);
 
@@ -383,7 +403,9 @@ namespace MelroVo
 
                 str = "";
                 RegInFormat = LoadCustom(33536, 33088, 60);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                if (Result != MODBUSRESULT.OK)
+                    return Result;
 
                 Thread.Sleep(200);
 
@@ -416,7 +438,9 @@ namespace MelroVo
                 // share one layout. Byte 0 is the type, byte 1 is the length, and the content
                 // starts at byte 2. Their addresses are 64 apart, from 36864 to 37120.
                 RegInFormat = LoadCustom(33536, 36864, 64);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                if (Result != MODBUSRESULT.OK)
+                    return Result;
 
                 Thread.Sleep(200);
 
@@ -473,7 +497,9 @@ namespace MelroVo
 
                 str = "";
                 RegInFormat = LoadCustom(33536, 36928, 64);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                if (Result != MODBUSRESULT.OK)
+                    return Result;
 
                 Thread.Sleep(200);
 
@@ -522,7 +548,9 @@ namespace MelroVo
 
                 str = "";
                 RegInFormat = LoadCustom(33536, 36992, 64);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                if (Result != MODBUSRESULT.OK)
+                    return Result;
 
                 Thread.Sleep(200);
 
@@ -570,7 +598,9 @@ namespace MelroVo
 
                 str = "";
                 RegInFormat = LoadCustom(33536, 37056, 64);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                if (Result != MODBUSRESULT.OK)
+                    return Result;
 
                 Thread.Sleep(200);
 
@@ -618,7 +648,9 @@ namespace MelroVo
 
                 str = "";
                 RegInFormat = LoadCustom(33536, 37120, 64);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, RegInFormat);
+                if (Result != MODBUSRESULT.OK)
+                    return Result;
 
                 Thread.Sleep(200);
 
@@ -702,9 +734,9 @@ namespace MelroVo
             }
 
             /// <summary>
-            /// Uploads the cloud identities and, when asked, the certificate data. Every write
-            /// assigns Result, so the returned status reflects only the last write made. An earlier
-            /// failure does not stop the writes that follow it.
+            /// Uploads the cloud identities and, when asked, the certificate data. The first
+            /// failed write returns its result at once; otherwise the last write's result is
+            /// returned.
             /// </summary>
             public MODBUSRESULT WriteCert()
             {
@@ -718,7 +750,9 @@ namespace MelroVo
                 // mode of 1 gives "0001".
                 UInt16 TmpData = Convert.ToUInt16(_Hw_connect_mode);
                 str += TmpData.ToString("X4");//启用华为设备
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x005F, str);
+                Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x005F, str);
+                if (Result != MODBUSRESULT.OK)
+                    return Result;
 
                 str = "";
                 num = 0;
@@ -787,6 +821,8 @@ namespace MelroVo
                 RegInFormat = LoadCustom(33280, 45056, 60 + 60 + 40);
                 str = str.Insert(0, RegInFormat);
                 Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str);
+                if (Result != MODBUSRESULT.OK)
+                    return Result;
 
                 str = "";
                 num = 0;
@@ -851,6 +887,8 @@ namespace MelroVo
                 RegInFormat = LoadCustom(33280, 45216, 32 + 64 + 64);
                 str = str.Insert(0, RegInFormat);
                 Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str);
+                if (Result != MODBUSRESULT.OK)
+                    return Result;
 
                 // The certificate data at 49152 and above is sent only when connect mode is 1.
                 // Other modes leave whatever the unit already holds.
@@ -861,6 +899,8 @@ namespace MelroVo
                     RegInFormat = LoadCustom(33280, 49152, 2);
                     str = str.Insert(0, RegInFormat);
                     Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str);
+                    if (Result != MODBUSRESULT.OK)
+                        return Result;
 
                     if (_Hw_device_cert_update == 1)
                     {
@@ -884,6 +924,8 @@ namespace MelroVo
                         RegInFormat = LoadCustom(33280, 49154, 2);
                         str = str.Insert(0, RegInFormat);
                         Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str);
+                        if (Result != MODBUSRESULT.OK)
+                            return Result;
                     }
 
                     if (_Hw_device_cert_key_update == 1)
@@ -903,6 +945,8 @@ namespace MelroVo
                         RegInFormat = LoadCustom(33280, 49156, 2);
                         str = str.Insert(0, RegInFormat);
                         Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str);
+                        if (Result != MODBUSRESULT.OK)
+                            return Result;
                     }
 
                     str = "";
@@ -929,6 +973,8 @@ namespace MelroVo
                     RegInFormat = LoadCustom(33280, 49158, 32);
                     str = str.Insert(0, RegInFormat);
                     Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str);
+                    if (Result != MODBUSRESULT.OK)
+                        return Result;
 
                     if (_Hw_device_cert_update == 1 && _Hw_device_cert != null)
                     {
@@ -952,6 +998,8 @@ namespace MelroVo
                             RegInFormat = LoadCustom(33280, (uint)(HW_YUN_CERT_2_address+ i), (int)num);
                             str = str.Insert(0, RegInFormat);
                             Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str);
+                            if (Result != MODBUSRESULT.OK)
+                                return Result;
                             // The loop advances by the chunk just sent, so the last chunk may be
                             // short. An empty array sends nothing.
                             i = i + num;
@@ -978,6 +1026,8 @@ namespace MelroVo
                             RegInFormat = LoadCustom(33280, (uint)(HW_YUN_CERT_3_address + i), (int)num);
                             str = str.Insert(0, RegInFormat);
                             Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str);
+                            if (Result != MODBUSRESULT.OK)
+                                return Result;
                             i = i + num;
                         }
                     }
