@@ -15,8 +15,8 @@ namespace MelroVo
             /// <summary>
             /// Sends the whole configuration as a chain of separate Modbus writes, in a fixed
             /// order. Every block except the last goes to register 0x1200 with a LoadCustom header
-            /// in front. Only the last write's result is returned, so a failure in an earlier block
-            /// is never reported to the caller.
+            /// in front. The first failed write's result is returned and later blocks are not sent;
+            /// otherwise the last write's result is returned.
             /// </summary>
             public MODBUSRESULT Write()
             {               
@@ -49,7 +49,9 @@ namespace MelroVo
                 // though every write goes to 0x1200.
                 sHex1 = LoadCustom(0x8200, 0xA400, _IntLen);
                 sHex = sHex.Insert(0, sHex1);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, sHex);
+                MODBUSRESULT result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, sHex);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 #endregion
                               
                 #region ListenConfig
@@ -133,7 +135,9 @@ namespace MelroVo
                 // changing this value too.
                 sHex1 = LoadCustom(0x8200, 0xbe1c, 0xaa);
                 sHex = sHex.Insert(0, sHex1);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, sHex);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, sHex);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 #endregion
 
 
@@ -161,7 +165,9 @@ namespace MelroVo
                 // port.
                 sHex1 = LoadCustom(0x8200, 0xbe00, 0x1c);
                 sHex = sHex.Insert(0, sHex1);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, sHex);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, sHex);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 #endregion
 
                 #region Mqtt
@@ -211,7 +217,9 @@ namespace MelroVo
                 // where the next block starts.
                 sHex1 = LoadCustom(0x8200, 0xAA00, 0xC0);
                 sHex = sHex.Insert(0, sHex1);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, sHex);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, sHex);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 // Info and publish topic use the same 64-byte cut and zero padding, 128 bytes in
                 // all. The length sent comes from MaxAlmInfo, not from the 128 bytes built here.
@@ -244,7 +252,9 @@ namespace MelroVo
 
                 sHex1 = LoadCustom(0x8200, 0xAAC0, MaxAlmInfo);
                 sHex = sHex.Insert(0, sHex1);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, sHex);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, sHex);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 #endregion
 
                 #region 注册包
@@ -294,7 +304,9 @@ namespace MelroVo
                 // offline, 0xA6C0 heartbeat, 0xA700 heartbeat reply.
                 sHex1 = LoadCustom(0x8200, 0xa600, 0x40);
                 sHex = sHex.Insert(0, sHex1);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, sHex);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, sHex);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 #endregion
 
                 #region 注册应答包
@@ -332,7 +344,9 @@ namespace MelroVo
                 }
                 sHex1 = LoadCustom(0x8200, 0xa640, 0x40);
                 sHex = sHex.Insert(0, sHex1);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, sHex);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, sHex);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 #endregion
 
                 #region 离线包
@@ -369,7 +383,9 @@ namespace MelroVo
                 }
                 sHex1 = LoadCustom(0x8200, 0xa680, 0x40);
                 sHex = sHex.Insert(0, sHex1);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, sHex);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, sHex);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 #endregion
 
                 #region 心跳
@@ -406,7 +422,9 @@ namespace MelroVo
                 }
                 sHex1 = LoadCustom(0x8200, 0xa6c0, 0x40);
                 sHex = sHex.Insert(0, sHex1);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, sHex);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, sHex);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 #endregion
 
                 #region 心跳应答
@@ -443,7 +461,9 @@ namespace MelroVo
                 }
                 sHex1 = LoadCustom(0x8200, 0xa700, 0x40);
                 sHex = sHex.Insert(0, sHex1);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, sHex);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, sHex);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 #endregion
 
                 //重传
