@@ -141,10 +141,10 @@ namespace MelroVo.Tests
         [Fact]
         public void UpDownDataReadDecodesPreloadedTexts()
         {
-            Device.SetValues("input 0x20 " + Regs("UP state", 32) + "\ninput 0x60 " + Regs("DOWN state", 32));
+            Device.SetValues("input 0x20 " + Regs("UP: pump 3 running, level above the high mark", 64) + "\ninput 0x60 " + Regs("DOWN state", 64));
             RemoteMCU.RegUpDownData ud = Device.NewMCU().UpDownData;
             Assert.Equal(OK, ud.Read());
-            Assert.Equal("UP state", Text(ud.UpState));
+            Assert.Equal("UP: pump 3 running, level above the high mark", Text(ud.UpState));
             Assert.Equal("DOWN state", Text(ud.DownState));
         }
 

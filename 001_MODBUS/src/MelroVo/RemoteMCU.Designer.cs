@@ -323,7 +323,8 @@ namespace MelroVo
                     }
 
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), ModbusCmd.CMD_16_MULTI_WRITE_REGISTER, Expand_Register49_start_address, sMessage);
+                MODBUSRESULT eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), ModbusCmd.CMD_16_MULTI_WRITE_REGISTER, Expand_Register49_start_address, sMessage);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //5-8絞
                 sMessage = "";
@@ -375,7 +376,8 @@ namespace MelroVo
                         sMessage += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), ModbusCmd.CMD_16_MULTI_WRITE_REGISTER, Expand_Register55_start_address, sMessage);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), ModbusCmd.CMD_16_MULTI_WRITE_REGISTER, Expand_Register55_start_address, sMessage);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //9-12絞
                 sMessage = "";
@@ -427,7 +429,8 @@ namespace MelroVo
                         sMessage += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), ModbusCmd.CMD_16_MULTI_WRITE_REGISTER, Expand_Register61_start_address, sMessage);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), ModbusCmd.CMD_16_MULTI_WRITE_REGISTER, Expand_Register61_start_address, sMessage);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
 
                 //闲腔暮帘郝硉
@@ -437,7 +440,8 @@ namespace MelroVo
                     Cmd = Convert.ToUInt16(_high_low[array]);
                     sMessage += Cmd.ToString("X4");
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), ModbusCmd.CMD_16_MULTI_WRITE_REGISTER, Expand_Register1_high_low_address, sMessage);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), ModbusCmd.CMD_16_MULTI_WRITE_REGISTER, Expand_Register1_high_low_address, sMessage);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //微絞盔梓
                 sMessage = "";
@@ -460,7 +464,8 @@ namespace MelroVo
                         sMessage += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), ModbusCmd.CMD_16_MULTI_WRITE_REGISTER, Expand_Register1_NAME_address, sMessage);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), ModbusCmd.CMD_16_MULTI_WRITE_REGISTER, Expand_Register1_NAME_address, sMessage);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //5-8絞盔梓
                 sMessage = "";
@@ -483,7 +488,8 @@ namespace MelroVo
                         sMessage += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), ModbusCmd.CMD_16_MULTI_WRITE_REGISTER, Expand_Register5_NAME_address, sMessage);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), ModbusCmd.CMD_16_MULTI_WRITE_REGISTER, Expand_Register5_NAME_address, sMessage);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //9-12絞盔梓
                 sMessage = "";
@@ -506,7 +512,8 @@ namespace MelroVo
                         sMessage += "00";
                     }
                 }
-                objMB.WriteMultiRegister(Addr.ToString("X2"), ModbusCmd.CMD_16_MULTI_WRITE_REGISTER, Expand_Register9_NAME_address, sMessage);
+                eResult = objMB.WriteMultiRegister(Addr.ToString("X2"), ModbusCmd.CMD_16_MULTI_WRITE_REGISTER, Expand_Register9_NAME_address, sMessage);
+                if (eResult != MODBUSRESULT.OK) return eResult;
 
                 //13-16絞盔梓
                 sMessage = "";
@@ -655,7 +662,7 @@ namespace MelroVo
                     try
                     {
                         _UpState = "";
-                        for (int i = 0; i < AddUpState; i++)
+                        for (int i = 0; i < 64; i++)
                         {
                             _UpState += (char)Convert.ToUInt16(Modbus.GetRegValue(sMessage, i, 1), 16);
                         }
@@ -676,7 +683,7 @@ namespace MelroVo
                     try
                     {
                         _DownState = "";
-                        for (int i = 0; i < AddUpState; i++)
+                        for (int i = 0; i < 64; i++)
                         {
                             _DownState += (char)Convert.ToUInt16(Modbus.GetRegValue(sMessage, i, 1), 16);
                         }
