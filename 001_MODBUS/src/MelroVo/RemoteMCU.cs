@@ -644,9 +644,11 @@ namespace MelroVo
                 }
                 value = Convert.ToUInt16(_WriteEn);
                 request += value.ToString("X4");
-                // Any failure result from this clock write is dropped; the method still goes on to
-                // the time-zone write and the toggle, and only the toggle's result is returned.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, RTU_YEAR_address, request);
+                // A failure result from this clock write is returned at once; the time-zone write
+                // and the toggle are not sent.
+                MODBUSRESULT ret = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, RTU_YEAR_address, request);
+                if (ret != MODBUSRESULT.OK)
+                    return ret;
 
 
                 request = "";
@@ -662,9 +664,10 @@ namespace MelroVo
                     request += _TimeZone[i].ToString("X2");
 
                 }
-                // The result of the time-zone write is also dropped, so a caller sees OK whenever
-                // the final toggle write succeeds.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TimeZoneDir_Add, request);
+                // A failure result from the time-zone write is also returned before the toggle.
+                ret = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, TimeZoneDir_Add, request);
+                if (ret != MODBUSRESULT.OK)
+                    return ret;
 
                 //toggle syntime register
                 return objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x004F, "0001");
