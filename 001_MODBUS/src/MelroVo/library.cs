@@ -33,12 +33,12 @@ namespace MelroVo{
             string buffer = "";
             ArrayList alist = new ArrayList();
 
-            for(int i = 0;i < Src.Length;i++){
+            for(int i = 0;i < Src.Length || (i == Src.Length && state > 0);i++){
                 //=========================================================
                 // if str is not array.length * len append 0
                 //=========================================================
-                if(state < len && i == Src.Length){
-                    for(int j = state;j <= len;j++){
+                if(state <= len && i == Src.Length){
+                    for(int j = state;j < len;j++){
                         buffer = buffer + "0";
                     }
                     alist.Add(buffer);
@@ -314,7 +314,7 @@ namespace MelroVo{
             //cmd
             strBuilder.Append(func.ToString("X2"));
             //start address
-            strBuilder.Append(StartAddr.ToString("X2"));
+            strBuilder.Append(StartAddr.ToString("X4"));
 
             // Two data bytes per register: 6 data bytes give count "0003" and byte count "06".
             int regcnt = (data.Length / 2);
@@ -1070,7 +1070,7 @@ namespace MelroVo{
             int ret = 0;
             Cache C = Cache.Instance("BL100");
 
-            if(value >= C.MinBool && value < C.MaxBool)
+            if(value >= C.MinBool && value <= C.MaxBool)
             {
                 ret = C.TypeBool[C.GetArraySuffix(C.DiffBool,value)];
             }
