@@ -254,6 +254,22 @@ namespace MelroVo
                 textBox_Title4_0.Text = textBox_Title1_0.Text;
                 checkBox_title4_0.Checked = true;
                 textBox_Title4_0.Enabled = false;
+
+                textBox_Title5_0.Text = textBox_Title1_0.Text;
+                checkBox_title5_0.Checked = true;
+                textBox_Title5_0.Enabled = false;
+
+                textBox_Title6_0.Text = textBox_Title1_0.Text;
+                checkBox_title6_0.Checked = true;
+                textBox_Title6_0.Enabled = false;
+
+                textBox_Title7_0.Text = textBox_Title1_0.Text;
+                checkBox_title7_0.Checked = true;
+                textBox_Title7_0.Enabled = false;
+
+                textBox_Title8_0.Text = textBox_Title1_0.Text;
+                checkBox_title8_0.Checked = true;
+                textBox_Title8_0.Enabled = false;
             }
             else
             {
