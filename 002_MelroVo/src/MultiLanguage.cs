@@ -81,9 +81,9 @@ namespace MelroVo
                 ToolStripMenuItem menu = item;
                 if (menu.DropDownItems.Count > 0)
                 {
-                    foreach (ToolStripMenuItem t in menu.DropDownItems)
+                    foreach (ToolStripItem t in menu.DropDownItems)
                     {
-                        Loading(t, resources);
+                        Loading(t as ToolStripMenuItem, resources);
                     }
                 }
             }
