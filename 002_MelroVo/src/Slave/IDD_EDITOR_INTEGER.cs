@@ -63,6 +63,15 @@ namespace MelroVo.Slave
             Cache instance = Cache.Instance(frmLogin.name);
             library fun = library.Instance();
             SoftInterface fun2 = SoftInterface.Instance();
+            for (int j = 0; j <= (this.Dg.RowCount - 1); j++)
+            {
+                float limit;
+                if (!float.TryParse(fun.TryString(this.Dg[6, j].Value.ToString()), out limit) || !float.TryParse(fun.TryString(this.Dg[7, j].Value.ToString()), out limit))
+                {
+                    MessageBox.Show("Threshold must be a number.");
+                    return;
+                }
+            }
             for (int i = 0; i <= (this.Dg.RowCount - 1); i++)
             {
                 info = new RegInfo();
@@ -89,9 +98,8 @@ namespace MelroVo.Slave
                     text = "1";
                 }
                 info.ratio = fun.StringToDouble(text);
-                // TryString is applied before float.Parse; if the result still is not a number,
-                // float.Parse throws and the loop stops, leaving earlier rows already written to
-                // the cache and later rows unchanged.
+                // TryString is applied before float.Parse; every threshold is checked as a number
+                // before this loop, so no row is written when any threshold is not a number.
                 info.HighLim = fun.FloatToByteArray(float.Parse(fun.TryString(cell3.Value.ToString())));
                 info.LowLim = fun.FloatToByteArray(float.Parse(fun.TryString(cell4.Value.ToString())));
                 DataGridViewCheckBoxCell cell6 = (DataGridViewCheckBoxCell) this.Dg[11, i];
