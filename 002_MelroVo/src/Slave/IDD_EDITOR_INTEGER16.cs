@@ -157,6 +157,11 @@ namespace MelroVo.Slave
 			for (int i = 0; i <= this.Dg.RowCount - 1; i++)
 			{
 				RegInfo regInfo;
+				// A register whose data type had no list to choose from is left as it is.
+				if (this.Dg[2, i].Value == null)
+				{
+					continue;
+				}
 				// The row's register is found again through its mapped address in column 0 and the
 				// device ID, not through the hidden index in column 1.
 				DataGridViewTextBoxCell dataGridViewTextBoxCell = (DataGridViewTextBoxCell)this.Dg[0, i];
