@@ -1320,6 +1320,8 @@ namespace MelroVo.Slave
             }
             catch
             {
+                timer1.Stop();
+                checkBox1.Checked = false;
                 MessageBox.Show(this, "Data format error, please enter again ！\n", "Notice", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
