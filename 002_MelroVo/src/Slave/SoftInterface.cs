@@ -235,6 +235,7 @@ namespace MelroVo.Slave
             if (flag>=9 && flag<=12) Value = lib.ByteArrayToUInt32(by).ToString();
             if (flag>=13 && flag<=16) Value = lib.ByteArrayToFloat(by).ToString();
             if (flag>=17 && flag<=20) Value = lib.ByteArrayToDouble(by).ToString();
+            if (Value != "" && ratio > 0 && ratio != 1) Value = (double.Parse(Value) * ratio).ToString();
             return Value;
         }
 
