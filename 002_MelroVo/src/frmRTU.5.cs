@@ -956,9 +956,12 @@ namespace MelroVo
                     objMCU.DINTRIGGER.DinTotal4 = Str;
 
                     ret = MODBUSRESULT.UnknownError;
-                    // This write's result is overwritten by the AIN write below and never compared
-                    // with MODBUS_OK.
                     ret = objMCU.DINTRIGGER.Write();
+                    if (ret != MODBUSRESULT.OK)
+                    {
+                        MessageBox.Show(this, "Loading failed!\n", "Notice", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        return;
+                    }
                     //AIN高报警名称
 
                     i++;
