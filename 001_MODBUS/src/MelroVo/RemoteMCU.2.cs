@@ -214,9 +214,10 @@ namespace MelroVo
                 // written at 0x1200, and the text is read back from 0x1204. The messages start at
                 // 0x00042000 and are spaced 0x80 apart (0x42000, 0x42080, … 0x42380).
                 str = LoadCustom(0x8300, 0x00042000, DIN_current_value * 8);
-                // The write result is not checked. A failed write surfaces only through the read
-                // that follows or through stale text.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                // A failed write ends Read with its result before the read that follows.
+                retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                if (retVal != MODBUSRESULT.OK)
+                    return retVal;
                 // The read has to follow the write, and the 30 ms pause gives the unit time to act
                 // on the command before 0x1204 is read. Reordering these steps or dropping the
                 // pause would read whatever the buffer held before.
@@ -270,7 +271,9 @@ namespace MelroVo
 
                 // message 2 : 64 word
                 str = LoadCustom(0x8300, 0x00042080, DIN_current_value * 8);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                if (retVal != MODBUSRESULT.OK)
+                    return retVal;
                 System.Threading.Thread.Sleep(30);
                 retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, DIN_current_value * 4,
                                               out strVal);
@@ -313,7 +316,9 @@ namespace MelroVo
                 strVal = "";
                 // Message 3 at 0x42100, decoded with the same rules as message 1.
                 str = LoadCustom(0x8300, 0x00042100, DIN_current_value * 8);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                if (retVal != MODBUSRESULT.OK)
+                    return retVal;
                 System.Threading.Thread.Sleep(30);
                 retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, DIN_current_value * 4,
                                               out strVal);
@@ -357,7 +362,9 @@ namespace MelroVo
                 strVal = "";
                 // Message 4 at 0x42180.
                 str = LoadCustom(0x8300, 0x00042180, DIN_current_value * 8);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                if (retVal != MODBUSRESULT.OK)
+                    return retVal;
                 System.Threading.Thread.Sleep(30);
                 retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, DIN_current_value * 4,
                                               out strVal);
@@ -400,7 +407,9 @@ namespace MelroVo
                 strVal = "";
                 // Message 5 at 0x42200.
                 str = LoadCustom(0x8300, 0x00042200, DIN_current_value * 8);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                if (retVal != MODBUSRESULT.OK)
+                    return retVal;
                 System.Threading.Thread.Sleep(30);
                 retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, DIN_current_value * 4,
                                               out strVal);
@@ -444,7 +453,9 @@ namespace MelroVo
                 strVal = "";
                 // Message 6 at 0x42280.
                 str = LoadCustom(0x8300, 0x00042280, DIN_current_value * 8);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                if (retVal != MODBUSRESULT.OK)
+                    return retVal;
                 System.Threading.Thread.Sleep(30);
                 retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, DIN_current_value * 4,
                                               out strVal);
@@ -487,7 +498,9 @@ namespace MelroVo
                 strVal = "";
                 // Message 7 at 0x42300.
                 str = LoadCustom(0x8300, 0x00042300, DIN_current_value * 8);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                if (retVal != MODBUSRESULT.OK)
+                    return retVal;
                 System.Threading.Thread.Sleep(30);
                 retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, DIN_current_value * 4,
                                               out strVal);
@@ -530,7 +543,9 @@ namespace MelroVo
                 strVal = "";
                 // Message 8 at 0x42380.
                 str = LoadCustom(0x8300, 0x00042380, DIN_current_value * 8);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                if (retVal != MODBUSRESULT.OK)
+                    return retVal;
                 System.Threading.Thread.Sleep(30);
                 retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, DIN_current_value * 4,
                                               out strVal);
@@ -643,7 +658,9 @@ namespace MelroVo
                     // Recovery text for input i, slot i*3. The cast to ushort is within range,
                     // since the largest slot (i = 7, slot 23) is 0x7800 + 2944 = 0x8380.
                     str = LoadCustom(0x8300, (ushort)(0x7800 + i * 3 * 128), DIN_current_value * 8);
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                    retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                    if (retVal != MODBUSRESULT.OK)
+                        return retVal;
                     // Same write, wait and read sequence as the messages above. All 24 slots run
                     // one after another, so this loop alone waits at least 24 × 30 ms.
                     System.Threading.Thread.Sleep(30);
@@ -687,7 +704,9 @@ namespace MelroVo
                     strVal = "";
                     // Alarm text for input i, slot i*3+1.
                     str = LoadCustom(0x8300, (ushort)(0x7800 + (i * 3 + 1) * 128), DIN_current_value * 8);
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                    retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                    if (retVal != MODBUSRESULT.OK)
+                        return retVal;
                     System.Threading.Thread.Sleep(30);
                     retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, DIN_current_value * 4,
                                                   out strVal);
@@ -727,7 +746,9 @@ namespace MelroVo
                     strVal = "";
                     // Change text for input i, slot i*3+2.
                     str = LoadCustom(0x8300, (ushort)(0x7800 + (i * 3 + 2) * 128), DIN_current_value * 8);
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                    retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                    if (retVal != MODBUSRESULT.OK)
+                        return retVal;
                     System.Threading.Thread.Sleep(30);
                     retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, DIN_current_value * 4,
                                                   out strVal);
