@@ -131,7 +131,9 @@ namespace MelroVo
                     // back from 0x1204. Text slot for channel i, recovery kind: 35840 + (i*3)*128,
                     // so channel 0 is at 35840 and channel 1 at 36224.
                     strcustom = LoadCustom(0x8300, 35840 + (uint)((i *3) * 128), 128);
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strcustom);
+                    result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strcustom);
+                    if (result != MODBUSRESULT.OK)
+                        return result;
                     // The pause gives the unit time to place the requested text in the window at
                     // 0x1204 before it is read; reading too early can return the previous buffer.
                     Thread.Sleep(30);
@@ -182,7 +184,9 @@ namespace MelroVo
                      // Low-alarm text for channel i sits in the next 128-byte slot after its
                      // recovery text: 35840 + (i*3+1)*128.
                      strcustom = LoadCustom(0x8300, 35840 + (uint)((i * 3+1) * 128), 128);
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strcustom);
+                    result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strcustom);
+                    if (result != MODBUSRESULT.OK)
+                        return result;
                     Thread.Sleep(30);
                     result = objMB.ReadMultiRegister(
                         Addr.ToString("X2"), 0x03, 0x1204, 64, out strMsg);
@@ -226,7 +230,9 @@ namespace MelroVo
                     // High-alarm text for channel i is the third slot of its group: 35840 +
                     // (i*3+2)*128.
                     strcustom = LoadCustom(0x8300, 35840 + (uint)((i * 3 + 2) * 128), 128);
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strcustom);
+                    result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strcustom);
+                    if (result != MODBUSRESULT.OK)
+                        return result;
                     Thread.Sleep(30);
                     result = objMB.ReadMultiRegister(
                         Addr.ToString("X2"), 0x03, 0x1204, 64, out strMsg);
@@ -539,8 +545,8 @@ namespace MelroVo
                 return str;
             }
             /// <summary>
-            /// Writes every setting back to the unit. Only the final notification write's result is
-            /// returned; results of earlier writes are dropped.
+            /// Writes every setting back to the unit. A failed write returns its result at once;
+            /// otherwise the final notification write's result is returned.
             /// </summary>
             public MODBUSRESULT Write()
             {
@@ -554,8 +560,10 @@ namespace MelroVo
                 }
 
                 // Each value is sent as four hex digits, so every array entry must fit in 16 bits.
-                objMB.WriteMultiRegister(
+                MODBUSRESULT result = objMB.WriteMultiRegister(
                     Addr.ToString("X2"), 0x10, AIN1_Status_address, strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
 
                 strMsg = "";
@@ -604,8 +612,10 @@ namespace MelroVo
                 }
 
                 // Sends 80 registers in one write, in the same layout as the read block.
-                objMB.WriteMultiRegister(
+                result = objMB.WriteMultiRegister(
                     Addr.ToString("X2"), 0x10, AIN1_Confirm_Alarm_Time_address, strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
 
 
@@ -646,7 +656,9 @@ namespace MelroVo
                      // header goes in front of the text data in a single write to 0x1200.
                      strcustom = LoadCustom(0x8200, 35840 + (uint)((kk *3) * 128), 128);
                     strMsg = strMsg.Insert(0, strcustom);
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strMsg);
+                    result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strMsg);
+                    if (result != MODBUSRESULT.OK)
+                        return result;
 
                     strMsg = "";
                     alarmlen = 0;
@@ -671,7 +683,9 @@ namespace MelroVo
                     }
                     strcustom = LoadCustom(0x8200, 35840 + (uint)((kk * 3+1) * 128), 128);
                     strMsg = strMsg.Insert(0, strcustom);
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strMsg);
+                    result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strMsg);
+                    if (result != MODBUSRESULT.OK)
+                        return result;
 
                     strMsg = "";
                     alarmlen = 0;
@@ -696,7 +710,9 @@ namespace MelroVo
                     }
                     strcustom = LoadCustom(0x8200, 35840 + (uint)((kk * 3 + 2) * 128), 128);
                     strMsg = strMsg.Insert(0, strcustom);
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strMsg);
+                    result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strMsg);
+                    if (result != MODBUSRESULT.OK)
+                        return result;
 
                 }
              
@@ -711,8 +727,10 @@ namespace MelroVo
                 value = Convert.ToUInt16(_Trans_Times[0]);
                 strMsg += value.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"),
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"),
                     0x10, TEL1_AIN_Interval_send_time_address, strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 
                 strMsg = "";
                 value = Convert.ToUInt16(_TransTime[1]);
@@ -721,8 +739,10 @@ namespace MelroVo
                 value = Convert.ToUInt16(_Trans_Times[1]);
                 strMsg += value.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"),
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"),
                     0x10, TEL2_AIN_Interval_send_time_address, strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 
 
@@ -734,8 +754,10 @@ namespace MelroVo
                 value = Convert.ToUInt16(_Trans_Times[2]);
                 strMsg += value.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"),
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"),
                     0x10, TEL3_AIN_Interval_send_time_address, strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 
 
@@ -747,8 +769,10 @@ namespace MelroVo
                 value = Convert.ToUInt16(_Trans_Times[3]);
                 strMsg += value.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"),
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"),
                     0x10, TEL4_AIN_Interval_send_time_address, strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                
                 strMsg = "";
@@ -758,8 +782,10 @@ namespace MelroVo
                 value = Convert.ToUInt16(_Trans_Times[4]);
                 strMsg += value.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"),
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"),
                     0x10, TEL5_AIN_Interval_send_time_address, strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 
 
@@ -771,8 +797,10 @@ namespace MelroVo
                 value = Convert.ToUInt16(_Trans_Times[5]);
                 strMsg += value.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"),
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"),
                     0x10, TEL6_AIN_Interval_send_time_address, strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                
 
@@ -784,8 +812,10 @@ namespace MelroVo
                 value = Convert.ToUInt16(_Trans_Times[6]);
                 strMsg += value.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"),
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"),
                     0x10, TEL7_AIN_Interval_send_time_address, strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 
                 strMsg = "";
@@ -818,8 +848,10 @@ namespace MelroVo
                     strMsg += value.ToString("X4");
                 }
 
-                objMB.WriteMultiRegister(
+                MODBUSRESULT result = objMB.WriteMultiRegister(
                     Addr.ToString("X2"), 0x10, AIN1_Status_address , strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
 
                 strMsg = "";
@@ -865,8 +897,10 @@ namespace MelroVo
 
                 }
 
-                objMB.WriteMultiRegister(
+                result = objMB.WriteMultiRegister(
                     Addr.ToString("X2"), 0x10, AIN1_Confirm_Alarm_Time_address, strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
 
 
@@ -878,8 +912,10 @@ namespace MelroVo
                     strMsg += AIN_NAME_UINT16[i];
                 }
 
-                objMB.WriteMultiRegister(
+                result = objMB.WriteMultiRegister(
                     Addr.ToString("X2"), 0x10, AIN1_NAME_address , strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
 
                 strMsg = "";
@@ -888,8 +924,10 @@ namespace MelroVo
                     strMsg += AIN_NAME_UINT16[i + 4];
                 }
 
-                objMB.WriteMultiRegister(
+                result = objMB.WriteMultiRegister(
                     Addr.ToString("X2"), 0x10, AIN5_NAME_address , strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                
 
@@ -902,8 +940,10 @@ namespace MelroVo
                 value = Convert.ToUInt16(_Trans_Times[0]);
                 strMsg += value.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"),
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"),
                     0x10, TEL1_AIN_Interval_send_time_address, strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 
                 strMsg = "";
                 value = Convert.ToUInt16(_TransTime[1]);
@@ -912,8 +952,10 @@ namespace MelroVo
                 value = Convert.ToUInt16(_Trans_Times[1]);
                 strMsg += value.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"),
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"),
                     0x10, TEL2_AIN_Interval_send_time_address, strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 
 
@@ -925,8 +967,10 @@ namespace MelroVo
                 value = Convert.ToUInt16(_Trans_Times[2]);
                 strMsg += value.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"),
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"),
                     0x10, TEL3_AIN_Interval_send_time_address, strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 
 
@@ -938,8 +982,10 @@ namespace MelroVo
                 value = Convert.ToUInt16(_Trans_Times[3]);
                 strMsg += value.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"),
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"),
                     0x10, TEL4_AIN_Interval_send_time_address, strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                
                 strMsg = "";
@@ -949,8 +995,10 @@ namespace MelroVo
                 value = Convert.ToUInt16(_Trans_Times[4]);
                 strMsg += value.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"),
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"),
                     0x10, TEL5_AIN_Interval_send_time_address, strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 
 
@@ -962,8 +1010,10 @@ namespace MelroVo
                 value = Convert.ToUInt16(_Trans_Times[5]);
                 strMsg += value.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"),
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"),
                     0x10, TEL6_AIN_Interval_send_time_address, strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                
 
@@ -975,8 +1025,10 @@ namespace MelroVo
                 value = Convert.ToUInt16(_Trans_Times[6]);
                 strMsg += value.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"),
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"),
                     0x10, TEL7_AIN_Interval_send_time_address, strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 
                 strMsg = "";
@@ -1143,8 +1195,8 @@ namespace MelroVo
                 
             }
             /// <summary>
-            /// Writes each entry's SMS and dialling pair separately. Only the last write's result
-            /// is returned.
+            /// Writes each entry's SMS and dialling pair separately. A failed write returns its
+            /// result at once; otherwise the last write's result is returned.
             /// </summary>
             public MODBUSRESULT Write()
             {
@@ -1163,8 +1215,10 @@ namespace MelroVo
                 strMsg += value.ToString("X4");
 
               
-                objMB.WriteMultiRegister(Addr.ToString("X2"),
+                MODBUSRESULT result = objMB.WriteMultiRegister(Addr.ToString("X2"),
                     0x10, TEL1_AIN_Union_ALARM_SMS_address, strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 strMsg = "";
                 value = Convert.ToUInt16(_AlarmSMS[1]);
@@ -1174,8 +1228,10 @@ namespace MelroVo
                 strMsg += value.ToString("X4");
 
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"),
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"),
                    0x10, TEL2_AIN_Union_ALARM_SMS_address, strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 strMsg = "";
                 value = Convert.ToUInt16(_AlarmSMS[2]);
@@ -1184,8 +1240,10 @@ namespace MelroVo
                 value = Convert.ToUInt16(_AINDialing[2]);
                 strMsg += value.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"),
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"),
                     0x10, TEL3_AIN_Union_ALARM_SMS_address, strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 strMsg = "";
                 value = Convert.ToUInt16(_AlarmSMS[3]);
@@ -1194,8 +1252,10 @@ namespace MelroVo
                 value = Convert.ToUInt16(_AINDialing[3]);
                 strMsg += value.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"),
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"),
                     0x10, TEL4_AIN_Union_ALARM_SMS_address, strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 strMsg = "";
                 value = Convert.ToUInt16(_AlarmSMS[4]);
@@ -1204,8 +1264,10 @@ namespace MelroVo
                 value = Convert.ToUInt16(_AINDialing[4]);
                 strMsg += value.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"),
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"),
                     0x10, TEL5_AIN_Union_ALARM_SMS_address, strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 strMsg = "";
                 value = Convert.ToUInt16(_AlarmSMS[5]);
@@ -1214,8 +1276,10 @@ namespace MelroVo
                 value = Convert.ToUInt16(_AINDialing[5]);
                 strMsg += value.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"),
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"),
                     0x10, TEL6_AIN_Union_ALARM_SMS_address, strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 strMsg = "";
                 value = Convert.ToUInt16(_AlarmSMS[6]);
@@ -1224,8 +1288,10 @@ namespace MelroVo
                 value = Convert.ToUInt16(_AINDialing[6]);
                 strMsg += value.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"),
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"),
                     0x10, TEL7_AIN_Union_ALARM_SMS_address, strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 strMsg = "";
                 value = Convert.ToUInt16(_AlarmSMS[7]);
@@ -1234,8 +1300,10 @@ namespace MelroVo
                 value = Convert.ToUInt16(_AINDialing[7]);
                 strMsg += value.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"),
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"),
                     0x10, TEL8_AIN_Union_ALARM_SMS_address, strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 strMsg = "";
                 value = Convert.ToUInt16(_AlarmSMS[8]);
@@ -1244,8 +1312,10 @@ namespace MelroVo
                 value = Convert.ToUInt16(_AINDialing[8]);
                 strMsg += value.ToString("X4");
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"),
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"),
                     0x10, TEL9_AIN_Union_ALARM_SMS_address, strMsg);
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 strMsg = "";
                 value = Convert.ToUInt16(_AlarmSMS[9]);
