@@ -46,7 +46,9 @@ namespace MelroVo
                 // Here the count is cnt, which is 10 after the fields above.
                 str2 = LoadCustom(0x8200, 0x8000, cnt);
                 str = str.Insert(0, str2);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200, str);       // 配置GPRS设备
+                MODBUSRESULT result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200, str);       // 配置GPRS设备
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 str = "";
                 cnt = 0;
@@ -112,7 +114,9 @@ namespace MelroVo
                 str2 = LoadCustom(0x8200, 0x8040,  MaxAlmInfo);
                 str = str.Insert(0, str2);
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200, str);       // 配置GPRS设备
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200, str);       // 配置GPRS设备
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
 
                 str = "";
@@ -185,7 +189,9 @@ namespace MelroVo
                 str2 = LoadCustom(0x8200, 0xA000, 192);
                 str = str.Insert(0, str2);
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200, str);       // 配置GPRS设备
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200, str);       // 配置GPRS设备
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 // 获取MQTT Info 0-63
 
@@ -238,7 +244,9 @@ namespace MelroVo
                 str2 = LoadCustom(0x8200, 0xA0C0, MaxAlmInfo);
                 str = str.Insert(0, str2);
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200, str);       // 配置GPRS设备
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200, str);       // 配置GPRS设备
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 // 获取APN 1
                 str = "";
                 cnt = 0;
@@ -311,7 +319,9 @@ namespace MelroVo
                 str2 = LoadCustom(0x8200, 0x80C0, 192);
                 str = str.Insert(0, str2);
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200, str);       // 配置GPRS设备
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200, str);       // 配置GPRS设备
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 str = "";
                 cnt = 0;
@@ -372,7 +382,9 @@ namespace MelroVo
                 str2 = LoadCustom(0x8200, 0x9000, 64);
                 str = str.Insert(0, str2);
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200, str);       // 配置GPRS设备
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200, str);       // 配置GPRS设备
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 str = "";
                 cnt = 0;
@@ -421,7 +433,9 @@ namespace MelroVo
                 str2 = LoadCustom(0x8200, 0x9040, 64);
                 str = str.Insert(0, str2);
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200 , str);       // 配置GPRS设备
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200 , str);       // 配置GPRS设备
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 str = "";
                 cnt = 0;
                 str += _GprsPackDisConn.type.ToString("X2");
@@ -469,7 +483,9 @@ namespace MelroVo
                 str2 = LoadCustom(0x8200, 0x9080, 64);
                 str = str.Insert(0, str2);
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200 , str);       // 配置GPRS设备
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200 , str);       // 配置GPRS设备
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 str = "";
                 cnt = 0;
@@ -518,7 +534,9 @@ namespace MelroVo
                 str2 = LoadCustom(0x8200, 0x90C0, 64);
                 str = str.Insert(0, str2);
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200, str);       // 配置GPRS设备
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200, str);       // 配置GPRS设备
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 str = "";
                 cnt = 0;
@@ -566,7 +584,9 @@ namespace MelroVo
                 str2 = LoadCustom(0x8200, 0x9100, 64);
                 str = str.Insert(0, str2);
 
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200, str);       // 配置GPRS设备
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200, str);       // 配置GPRS设备
+                if (result != MODBUSRESULT.OK)
+                    return result;
 
                 str = "";
                 // Convert.ToUInt16 throws OverflowException if _Retransmit is out of range for a
