@@ -21,14 +21,15 @@ namespace MelroVo
                 // two bytes per register. Every block keeps this ratio: 0x8c bytes gives 70
                 // registers, 0x1E gives 15, 0x0A gives 5, and 0x40 gives 0x20.
                 Value =LoadCustom( 0x8300, 0xBE00, 28);
-                // The result of this write is not checked. A failure only shows up through the
-                // read that follows.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, Value);
+                // A failed write ends Read with its result before the read that follows.
+                MODBUSRESULT result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, Value);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 // This pause gives the unit time to place the requested block at 0x1204 before it
                 // is read.
                 System.Threading.Thread.Sleep(200);
 
-                MODBUSRESULT result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 14, out ReadValue);
+                result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 14, out ReadValue);
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -79,7 +80,9 @@ namespace MelroVo
                 ReadValue = "";
                 Value = "";
                 Value = LoadCustom(0x8300, 0xBE1C, 0x8c);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, Value);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, Value);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 System.Threading.Thread.Sleep(200);
 
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 70, out ReadValue);
@@ -147,7 +150,9 @@ namespace MelroVo
                 WritelValue = LoadCustom(0x8300, 0xBEA8, 0x1E);
                 Value = LoadCustom( 0x8300, 0xBEA8, 0x1E);
                 // The request is built from WritelValue, and the answer is parsed from WriteValue.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, WritelValue);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, WritelValue);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 System.Threading.Thread.Sleep(200);
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 15, out WriteValue);
                 if (result == MODBUSRESULT.OK)
@@ -189,7 +194,9 @@ namespace MelroVo
                 ReadValue = "";
                 Value = "";
                 Value = LoadCustom(0x8300, 0xA400, 0x0A);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, Value);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, Value);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 System.Threading.Thread.Sleep(200);
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 5, out ReadValue);
                 if (result == MODBUSRESULT.OK)
@@ -221,7 +228,9 @@ namespace MelroVo
 
                 ReadValue = "";
                 Value = LoadCustom( 0x8300, 0xAA00, 0x40);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, Value);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, Value);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 System.Threading.Thread.Sleep(200);
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 0x20, out ReadValue);
                 if (result == MODBUSRESULT.OK)
@@ -250,7 +259,9 @@ namespace MelroVo
                 ReadValue = "";
                 Value = "";
                 Value = LoadCustom( 0x8300, 0xAA40, 0x40);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, Value);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, Value);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 System.Threading.Thread.Sleep(200);
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 0x20, out ReadValue);
                 if (result == MODBUSRESULT.OK)
@@ -279,7 +290,9 @@ namespace MelroVo
                 ReadValue = "";
                 Value = "";
                 Value = LoadCustom( 0x8300, 0xAA80, 0x40);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, Value);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, Value);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 System.Threading.Thread.Sleep(200);
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 0x20, out ReadValue);
                 if (result == MODBUSRESULT.OK)
@@ -308,7 +321,9 @@ namespace MelroVo
                 ReadValue = "";
                 Value = "";
                 Value = LoadCustom( 0x8300, 0xAAC0, 0x40);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, Value);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, Value);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 System.Threading.Thread.Sleep(200);
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 0x20, out ReadValue);
                 if (result == MODBUSRESULT.OK)
@@ -337,7 +352,9 @@ namespace MelroVo
                 ReadValue = "";
                 Value = "";
                 Value = LoadCustom( 0x8300, 0xAB00, 0x40);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, Value);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, Value);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 System.Threading.Thread.Sleep(200);
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 0x20, out ReadValue);
                 if (result == MODBUSRESULT.OK)
@@ -366,7 +383,9 @@ namespace MelroVo
                 ReadValue = "";
                 Value = "";
                 Value = LoadCustom(0x8300, 0xA600, 0x40);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, Value);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, Value);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 System.Threading.Thread.Sleep(200);
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 0x20, out ReadValue);
                 if (result == MODBUSRESULT.OK)
@@ -408,7 +427,9 @@ namespace MelroVo
                 ReadValue = "";
                 Value = "";
                 Value = LoadCustom( 0x8300, 0xA640, 0x40);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, Value);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, Value);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 System.Threading.Thread.Sleep(200);
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 0x20, out ReadValue);
                 if (result == MODBUSRESULT.OK)
@@ -448,7 +469,9 @@ namespace MelroVo
                 ReadValue = "";
                 Value = "";
                 Value = LoadCustom( 0x8300, 0xA680, 0x40);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, Value);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, Value);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 System.Threading.Thread.Sleep(200);
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 0x20, out ReadValue);
                 if (result == MODBUSRESULT.OK)
@@ -487,7 +510,9 @@ namespace MelroVo
                 ReadValue = "";
                 Value = "";
                 Value = LoadCustom( 0x8300, 0xA6C0, 0x40);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, Value);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, Value);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 System.Threading.Thread.Sleep(200);
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 0x20, out ReadValue);
                 if (result == MODBUSRESULT.OK)
@@ -526,7 +551,9 @@ namespace MelroVo
                 Value = "";
                 // Unlike the other blocks, this one waits only 50 ms before reading the answer.
                 Value = LoadCustom( 0x8300, 0xA700, 0x40);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, Value);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, Value);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 System.Threading.Thread.Sleep(50);
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 0x20, out ReadValue);
                 // There is no else branch here: a failed read of this block does not return, and
