@@ -640,7 +640,9 @@ namespace MelroVo
                 // unchanged and moves on to the next block.
                 buf = "";
                 wbuf = LoadCustom(0x8300, 0xc006, 32);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, wbuf);
+                ret = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, wbuf);
+                if (ret != MODBUSRESULT.OK)
+                    return ret;
                 // Gives the device 200 ms to place the requested data in the reply window before
                 // it is read.
                 Thread.Sleep(200);
@@ -676,7 +678,9 @@ namespace MelroVo
                 // one after another.
                 buf = "";
                 wbuf = LoadCustom(0x8300, 0xB000, 160);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, wbuf);
+                ret = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, wbuf);
+                if (ret != MODBUSRESULT.OK)
+                    return ret;
 
                 Thread.Sleep(200);
                 // 96 registers make 192 bytes. Only the first 160 are parsed.
@@ -735,7 +739,9 @@ namespace MelroVo
                 // Requests 160 bytes starting at 0xB0A0, which hold the three fields parsed below.
                 buf = "";
                 wbuf = LoadCustom(0x8300, 0xB0A0, 160);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, wbuf);
+                ret = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, wbuf);
+                if (ret != MODBUSRESULT.OK)
+                    return ret;
 
                 Thread.Sleep(200);
                 ret = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 96, out buf);
