@@ -10,7 +10,9 @@ module reports itself started (0x022B = 1), a self-test item (0x0219-0x0221) set
 
 Usage: device.py PORT [--values FILE] [--address N]
 FILE lines: `input|coil|holding ADDRESS VALUE [VALUE ...]` (numbers in decimal or 0x hex); it is
-read again whenever it changes, so live values can be given while the program runs."""
+read again whenever it changes, so live values can be given while the program runs. `refuse ADDRESS 1`
+makes a write that touches that holding register answer exception 2 (illegal address), as a device
+does for a register it does not let be written; `refuse ADDRESS 0` lets it be written again."""
 import os, sys, time
 
 def crc16(data):
@@ -25,6 +27,7 @@ class Device:
     def __init__(self, values=None, address=1):
         self.address = address
         self.holding, self.inputs, self.coils = {0x022B: 0x0001}, {}, {}   # 0x022B: the cellular module has started
+        self.refused = {}
         self.flash = bytearray(0x100000)
         self.values, self.stamp = values, None
 
@@ -35,7 +38,7 @@ class Device:
         if stamp == self.stamp:
             return
         self.stamp = stamp
-        tables = {'input': self.inputs, 'coil': self.coils, 'holding': self.holding}
+        tables = {'input': self.inputs, 'coil': self.coils, 'holding': self.holding, 'refuse': self.refused}
         for line in open(self.values):
             parts = line.split()
             if len(parts) >= 3 and parts[0] in tables:
@@ -78,6 +81,8 @@ class Device:
             start, count = req[2] << 8 | req[3], req[4] << 8 | req[5]
             if req[6] != count * 2:
                 return self.error(fc, 3)
+            if any(self.refused.get(start + i) for i in range(count)):
+                return self.error(fc, 2)
             for i in range(count):
                 self.write_register(start + i, req[7 + 2 * i] << 8 | req[8 + 2 * i])
             if start == 0x1200:

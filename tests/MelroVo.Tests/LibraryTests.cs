@@ -576,6 +576,24 @@ namespace MelroVo.Tests
         }
 
         [Fact]
+        public void RefusedBlockWriteIsReported()
+        {
+            // The device refuses the settings block, then the flash window request; the writes and
+            // reads after them would still succeed.
+            try
+            {
+                Device.SetValues("refuse 0x02 1");
+                Assert.NotEqual(OK, Device.NewMCU().DEVICE_COF.Write());
+                Device.SetValues("refuse 0x02 0\nrefuse 0x1200 1");
+                Assert.NotEqual(OK, Device.NewMCU().GPRS_COF.Read());
+            }
+            finally
+            {
+                Device.SetValues("refuse 0x02 0\nrefuse 0x1200 0");
+            }
+        }
+
+        [Fact]
         public void DeviceWriteThenRead()
         {
             Device.SetValues("holding 0x74C " + Regs("BL100", 5) + "\ninput 5000 0x534E 0x2D30 0x3037 0");
