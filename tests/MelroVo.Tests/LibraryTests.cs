@@ -435,7 +435,7 @@ namespace MelroVo.Tests
 
         /// <summary>
         /// Also the texts' slot lengths: a 64-character first text followed by an empty second
-        /// one must leave the second slot empty (RemoteMCU.4.cs alarmlen).
+        /// one must leave the second slot empty (RemoteMCU.AinTrigger.AinAlarm.cs alarmlen).
         /// </summary>
         [Fact]
         public void AinTriggerWriteThenRead()
@@ -544,7 +544,7 @@ namespace MelroVo.Tests
             Assert.Equal(w.DOUT_Settings, r.DOUT_Settings);
         }
 
-        /// <summary>Also the settings at 0x50 (RemoteMCU.5.cs).</summary>
+        /// <summary>Also the settings at 0x50 (RemoteMCU.Dout.Tel.cs).</summary>
         [Fact]
         public void TelWriteThenRead()
         {
@@ -741,7 +741,7 @@ namespace MelroVo.Tests
             Assert.Equal(new byte[6], Flash(0xC000, 6));
         }
 
-        /// <summary>Also link 2's own mode, protocol and enable (RemoteMCU.9.cs).</summary>
+        /// <summary>Also link 2's own mode, protocol and enable (RemoteMCU.EthernetWrite.NetConfig.cs).</summary>
         [Fact]
         public void EthernetWriteThenRead()
         {
@@ -830,7 +830,7 @@ namespace MelroVo.Tests
             AssertMaster(name);
         }
 
-        /// <summary>MASTER3's name blocks follow MASTER2's without overlap (RemoteMCU.12.cs).</summary>
+        /// <summary>MASTER3's name blocks follow MASTER2's without overlap (RemoteMCU.Master2.cs).</summary>
         [Fact]
         public void MasterNamesOfNeighbouringGroupsStayApart()
         {

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace MelroVo
 {
-    // The tree's pages (frmRTU.2.cs), each a RegPage over its register group.
+    // The tree's pages (frmRTU.Pages.cs), each a RegPage over its register group.
     public class IDD_TREETEST_FORM : RegPage { public IDD_TREETEST_FORM() : base(m => m.DEVICE_COF) { } }
     public class IDD_TEL_COF : RegPage { public IDD_TEL_COF() : base(m => m.TEL_COF) { } }
     public class IDD_DOUT_COF : RegPage { public IDD_DOUT_COF() : base(m => m.DOUT_COF) { } }
