@@ -5,9 +5,9 @@ set -e
 cd "$(dirname "$0")/.."
 PORT=${PORT:-/dev/ttyUSB0}
 gcc -shared -fPIC -o stubs/ptyshim.so stubs/ptyshim.c -ldl
-dotnet build 002_MelroVo/MelroVo.csproj -v q -nologo
+dotnet build MelroVo/MelroVo.csproj -v q -nologo
 socat pty,raw,echo=0,link="$PORT" pty,raw,echo=0,link=/tmp/melrovo-device & SOCAT=$!
 sleep 1
 python3 stubs/device.py /tmp/melrovo-device --values stubs/values.txt & DEVICE=$!
 trap 'kill $DEVICE $SOCAT' EXIT
-LD_PRELOAD=$PWD/stubs/ptyshim.so MONO_IOMAP=all mono 002_MelroVo/bin/Debug/net48/MelroVo.exe
+LD_PRELOAD=$PWD/stubs/ptyshim.so MONO_IOMAP=all mono MelroVo/bin/Debug/net48/MelroVo.exe
