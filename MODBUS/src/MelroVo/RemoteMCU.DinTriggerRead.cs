@@ -27,13 +27,10 @@ namespace MelroVo
                     {
                         for (int i = 0; i < 8; i++)
                         {
-                            // DIN_current_value is used both as the radix for Convert and as a
-                            // register offset or count elsewhere. Convert only accepts radix 2, 8,
-                            // 10 or 16, so changing it affects parsing and addressing together.
-                            _DIN_Status[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i, 1), DIN_current_value);
-                            _DIN_Confirm_Alarm_Time[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i + 8, 1), DIN_current_value);
-                            _DIN_Two_intervals_Alarm_Time[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i + DIN_current_value, 1), DIN_current_value);
-                            _DIN_Counter1[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i + 24, 1), DIN_current_value);
+                            _DIN_Status[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i, 1), 16);
+                            _DIN_Confirm_Alarm_Time[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i + 8, 1), 16);
+                            _DIN_Two_intervals_Alarm_Time[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i + 16, 1), 16);
+                            _DIN_Counter1[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i + 24, 1), 16);
                         }
                     }
                     catch
@@ -60,79 +57,79 @@ namespace MelroVo
 
                     try
                     {
-                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 0, 1), DIN_current_value);
-                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 1, 1), DIN_current_value);
+                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 0, 1), 16);
+                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 1, 1), 16);
                         // The high byte comes first, so bytes 0x12 and 0x34 combine to 0x1234. The
                         // shift is done in int, so the sum never exceeds 0xFFFF before the cast.
                         _DIN_Counter2[0] = (ushort)((setHL[0] << 8) + setHL[1]);
-                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 2, 1), DIN_current_value);
-                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 3, 1), DIN_current_value);
+                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 2, 1), 16);
+                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 3, 1), 16);
                         _DIN_Counter2[1] = (ushort)((setHL[0] << 8) + setHL[1]);
 
-                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 4, 1), DIN_current_value);
-                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 5, 1), DIN_current_value);
+                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 4, 1), 16);
+                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 5, 1), 16);
                         _DIN_Counter2[2] = (ushort)((setHL[0] << 8) + setHL[1]);
 
-                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 6, 1), DIN_current_value);
-                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 7, 1), DIN_current_value);
+                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 6, 1), 16);
+                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 7, 1), 16);
                         _DIN_Counter2[3] = (ushort)((setHL[0] << 8) + setHL[1]);
 
-                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 8, 1), DIN_current_value);
-                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 9, 1), DIN_current_value);
+                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 8, 1), 16);
+                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 9, 1), 16);
                         _DIN_Counter2[4] = (ushort)((setHL[0] << 8) + setHL[1]);
 
-                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 10, 1), DIN_current_value);
-                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 11, 1), DIN_current_value);
+                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 10, 1), 16);
+                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 11, 1), 16);
                         _DIN_Counter2[5] = (ushort)((setHL[0] << 8) + setHL[1]);
 
-                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 12, 1), DIN_current_value);
-                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 13, 1), DIN_current_value);
+                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 12, 1), 16);
+                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 13, 1), 16);
                         // Byte pairs 12 to 23 fill Counter3, and pairs 24 to 35 fill Counter4
                         // below, in the same big-endian order.
                         _DIN_Counter3[0] = (ushort)((setHL[0] << 8) + setHL[1]);
 
-                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 14, 1), DIN_current_value);
-                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 15, 1), DIN_current_value);
+                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 14, 1), 16);
+                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 15, 1), 16);
                         _DIN_Counter3[1] = (ushort)((setHL[0] << 8) + setHL[1]);
 
-                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, DIN_current_value, 1), DIN_current_value);
-                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x11, 1), DIN_current_value);
+                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x10, 1), 16);
+                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x11, 1), 16);
                         _DIN_Counter3[2] = (ushort)((setHL[0] << 8) + setHL[1]);
 
-                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x12, 1), DIN_current_value);
-                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x13, 1), DIN_current_value);
+                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x12, 1), 16);
+                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x13, 1), 16);
                         _DIN_Counter3[3] = (ushort)((setHL[0] << 8) + setHL[1]);
 
-                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x14, 1), DIN_current_value);
-                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x15, 1), DIN_current_value);
+                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x14, 1), 16);
+                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x15, 1), 16);
                         _DIN_Counter3[4] = (ushort)((setHL[0] << 8) + setHL[1]);
 
-                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x16, 1), DIN_current_value);
-                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x17, 1), DIN_current_value);
+                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x16, 1), 16);
+                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x17, 1), 16);
                         _DIN_Counter3[5] = (ushort)((setHL[0] << 8) + setHL[1]);
 
-                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x18, 1), DIN_current_value);
-                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x19, 1), DIN_current_value);
+                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x18, 1), 16);
+                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x19, 1), 16);
                         _DIN_Counter4[0] = (ushort)((setHL[0] << 8) + setHL[1]);
 
-                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x1A, 1), DIN_current_value);
-                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x1B, 1), DIN_current_value);
+                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x1A, 1), 16);
+                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x1B, 1), 16);
                         _DIN_Counter4[1] = (ushort)((setHL[0] << 8) + setHL[1]);
 
-                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x1C, 1), DIN_current_value);
-                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x1D, 1), DIN_current_value);
+                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x1C, 1), 16);
+                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x1D, 1), 16);
                         _DIN_Counter4[2] = (ushort)((setHL[0] << 8) + setHL[1]);
 
-                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x1E, 1), DIN_current_value);
-                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x1F, 1), DIN_current_value);
+                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x1E, 1), 16);
+                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x1F, 1), 16);
                         _DIN_Counter4[3] = (ushort)((setHL[0] << 8) + setHL[1]);
 
-                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x20, 1), DIN_current_value);
-                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x21, 1), DIN_current_value);
+                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x20, 1), 16);
+                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x21, 1), 16);
                         _DIN_Counter4[4] = (ushort)((setHL[0] << 8) + setHL[1]);
 
-                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x22, 1), DIN_current_value);
-                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x23, 1), DIN_current_value);
+                        setHL[0] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x22, 1), 16);
+                        setHL[1] = Convert.ToByte(Modbus.GetByteValue(strVal, 0x23, 1), 16);
                         _DIN_Counter4[5] = (ushort)((setHL[0] << 8) + setHL[1]);
                     }
                     catch
@@ -162,7 +159,7 @@ namespace MelroVo
                             {
                                 // The name is kept as 80 hex characters (20 words × "X4") instead
                                 // of decoded text, so any consumer has to decode it.
-                                TMASCII = TMASCII + Convert.ToUInt16(Modbus.GetRegValue(strVal, i * 20 + j, 1), DIN_current_value).ToString("X4");
+                                TMASCII = TMASCII + Convert.ToUInt16(Modbus.GetRegValue(strVal, i * 20 + j, 1), 16).ToString("X4");
                             }
 
                             _DIN_NAME_UIMT16[i] = TMASCII;
@@ -191,7 +188,7 @@ namespace MelroVo
                             string TMASCII = "";
                             for (int j = 0; j < 20; j++)
                             {
-                                TMASCII = TMASCII + Convert.ToUInt16(Modbus.GetRegValue(strVal, i * 20 + j, 1), DIN_current_value).ToString("X4");
+                                TMASCII = TMASCII + Convert.ToUInt16(Modbus.GetRegValue(strVal, i * 20 + j, 1), 16).ToString("X4");
                             }
 
                             _DIN_NAME_UIMT16[i + 4] = TMASCII;
@@ -213,16 +210,16 @@ namespace MelroVo
                 // Indirect read of a stored message: a command block naming the source address is
                 // written at 0x1200, and the text is read back from 0x1204. The messages start at
                 // 0x00042000 and are spaced 0x80 apart (0x42000, 0x42080, … 0x42380).
-                str = LoadCustom(0x8300, 0x00042000, DIN_current_value * 8);
+                str = LoadCustom(0x8300, 0x00042000, 128);
                 // A failed write ends Read with its result before the read that follows.
-                retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200, str);
                 if (retVal != MODBUSRESULT.OK)
                     return retVal;
                 // The read has to follow the write, and the 30 ms pause gives the unit time to act
                 // on the command before 0x1204 is read. Reordering these steps or dropping the
                 // pause would read whatever the buffer held before.
                 System.Threading.Thread.Sleep(30);
-                retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, DIN_current_value * 4,
+                retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, 64,
                                               out strVal);
                 if (retVal == MODBUSRESULT.OK)
                 {
@@ -233,12 +230,12 @@ namespace MelroVo
                         setHL = new byte[2];
                         // Each register is 4 hex characters, so a character at index i starts at
                         // byte offset 2*i.
-                        for (int i = 0; i < DIN_current_value * 0x4; i++)
+                        for (int i = 0; i < 64; i++)
                         {
                             string STRING1 = Modbus.GetByteValue(strVal, 2 * i, 2);
 
-                            setHL[0] = Convert.ToByte(STRING1.Substring(0, 2), DIN_current_value);
-                            setHL[1] = Convert.ToByte(STRING1.Substring(2, 2), DIN_current_value);
+                            setHL[0] = Convert.ToByte(STRING1.Substring(0, 2), 16);
+                            setHL[1] = Convert.ToByte(STRING1.Substring(2, 2), 16);
                             // Encoding.Unicode is UTF-16 little-endian, so setHL[0] (the first
                             // byte on the wire) becomes the low byte of the character. Bytes 0x41
                             // 0x00 give 'A'.
@@ -270,12 +267,12 @@ namespace MelroVo
                 }
 
                 // message 2 : 64 word
-                str = LoadCustom(0x8300, 0x00042080, DIN_current_value * 8);
-                retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                str = LoadCustom(0x8300, 0x00042080, 128);
+                retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200, str);
                 if (retVal != MODBUSRESULT.OK)
                     return retVal;
                 System.Threading.Thread.Sleep(30);
-                retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, DIN_current_value * 4,
+                retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, 64,
                                               out strVal);
                 if (retVal == MODBUSRESULT.OK)
                 {
@@ -284,12 +281,12 @@ namespace MelroVo
                         // message 2
                         string str1 = "";
                         setHL = new byte[2];
-                        for (int i = 0; i < DIN_current_value * 0x4; i++)
+                        for (int i = 0; i < 64; i++)
                         {
                             string STRING1 = Modbus.GetByteValue(strVal, 2 * i, 2);
 
-                            setHL[0] = Convert.ToByte(STRING1.Substring(0, 2), DIN_current_value);
-                            setHL[1] = Convert.ToByte(STRING1.Substring(2, 2), DIN_current_value);
+                            setHL[0] = Convert.ToByte(STRING1.Substring(0, 2), 16);
+                            setHL[1] = Convert.ToByte(STRING1.Substring(2, 2), 16);
                             str1 = str1 + System.Text.Encoding.Unicode.GetString(setHL);
 
                             if (STRING1 == "0000")
@@ -315,12 +312,12 @@ namespace MelroVo
                 // message 3 : 64 word
                 strVal = "";
                 // Message 3 at 0x42100, decoded with the same rules as message 1.
-                str = LoadCustom(0x8300, 0x00042100, DIN_current_value * 8);
-                retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                str = LoadCustom(0x8300, 0x00042100, 128);
+                retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200, str);
                 if (retVal != MODBUSRESULT.OK)
                     return retVal;
                 System.Threading.Thread.Sleep(30);
-                retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, DIN_current_value * 4,
+                retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, 64,
                                               out strVal);
                 if (retVal == MODBUSRESULT.OK)
                 {
@@ -329,12 +326,12 @@ namespace MelroVo
                         // message 3
                         string str1 = "";
                         setHL = new byte[2];
-                        for (int i = 0; i < DIN_current_value * 0x4; i++)
+                        for (int i = 0; i < 64; i++)
                         {
                             string STRING1 = Modbus.GetByteValue(strVal, 2 * i, 2);
 
-                            setHL[0] = Convert.ToByte(STRING1.Substring(0, 2), DIN_current_value);
-                            setHL[1] = Convert.ToByte(STRING1.Substring(2, 2), DIN_current_value);
+                            setHL[0] = Convert.ToByte(STRING1.Substring(0, 2), 16);
+                            setHL[1] = Convert.ToByte(STRING1.Substring(2, 2), 16);
                             
                             str1 = str1 + System.Text.Encoding.Unicode.GetString(setHL);
 
@@ -361,12 +358,12 @@ namespace MelroVo
                 // message 4 : 64 word
                 strVal = "";
                 // Message 4 at 0x42180.
-                str = LoadCustom(0x8300, 0x00042180, DIN_current_value * 8);
-                retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                str = LoadCustom(0x8300, 0x00042180, 128);
+                retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200, str);
                 if (retVal != MODBUSRESULT.OK)
                     return retVal;
                 System.Threading.Thread.Sleep(30);
-                retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, DIN_current_value * 4,
+                retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, 64,
                                               out strVal);
                 if (retVal == MODBUSRESULT.OK)
                 {
@@ -375,12 +372,12 @@ namespace MelroVo
                         // message 4
                         string str1 = "";
                         setHL = new byte[2];
-                        for (int i = 0; i < DIN_current_value * 0x4; i++)
+                        for (int i = 0; i < 64; i++)
                         {
                             string STRING1 = Modbus.GetByteValue(strVal, 2 * i, 2);
 
-                            setHL[0] = Convert.ToByte(STRING1.Substring(0, 2), DIN_current_value);
-                            setHL[1] = Convert.ToByte(STRING1.Substring(2, 2), DIN_current_value);
+                            setHL[0] = Convert.ToByte(STRING1.Substring(0, 2), 16);
+                            setHL[1] = Convert.ToByte(STRING1.Substring(2, 2), 16);
                             str1 = str1 + System.Text.Encoding.Unicode.GetString(setHL);
 
                             if (STRING1 == "0000")
@@ -406,12 +403,12 @@ namespace MelroVo
                 // message 5 : 64 word
                 strVal = "";
                 // Message 5 at 0x42200.
-                str = LoadCustom(0x8300, 0x00042200, DIN_current_value * 8);
-                retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                str = LoadCustom(0x8300, 0x00042200, 128);
+                retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200, str);
                 if (retVal != MODBUSRESULT.OK)
                     return retVal;
                 System.Threading.Thread.Sleep(30);
-                retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, DIN_current_value * 4,
+                retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, 64,
                                               out strVal);
                 if (retVal == MODBUSRESULT.OK)
                 {
@@ -421,12 +418,12 @@ namespace MelroVo
                         // message 5
                         string str1 = "";
                         setHL = new byte[2];
-                        for (int i = 0; i < DIN_current_value * 0x4; i++)
+                        for (int i = 0; i < 64; i++)
                         {
                             string STRING1 = Modbus.GetByteValue(strVal, 2 * i, 2);
 
-                            setHL[0] = Convert.ToByte(STRING1.Substring(0, 2), DIN_current_value);
-                            setHL[1] = Convert.ToByte(STRING1.Substring(2, 2), DIN_current_value);
+                            setHL[0] = Convert.ToByte(STRING1.Substring(0, 2), 16);
+                            setHL[1] = Convert.ToByte(STRING1.Substring(2, 2), 16);
                             str1 = str1 + System.Text.Encoding.Unicode.GetString(setHL);
 
                             if (STRING1 == "0000")
@@ -452,12 +449,12 @@ namespace MelroVo
                 // message 6 : 64 word
                 strVal = "";
                 // Message 6 at 0x42280.
-                str = LoadCustom(0x8300, 0x00042280, DIN_current_value * 8);
-                retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                str = LoadCustom(0x8300, 0x00042280, 128);
+                retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200, str);
                 if (retVal != MODBUSRESULT.OK)
                     return retVal;
                 System.Threading.Thread.Sleep(30);
-                retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, DIN_current_value * 4,
+                retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, 64,
                                               out strVal);
                 if (retVal == MODBUSRESULT.OK)
                 {
@@ -466,12 +463,12 @@ namespace MelroVo
                         // message 6
                         string str1 = "";
                         setHL = new byte[2];
-                        for (int i = 0; i < DIN_current_value * 0x4; i++)
+                        for (int i = 0; i < 64; i++)
                         {
                             string STRING1 = Modbus.GetByteValue(strVal, 2 * i, 2);
 
-                            setHL[0] = Convert.ToByte(STRING1.Substring(0, 2), DIN_current_value);
-                            setHL[1] = Convert.ToByte(STRING1.Substring(2, 2), DIN_current_value);
+                            setHL[0] = Convert.ToByte(STRING1.Substring(0, 2), 16);
+                            setHL[1] = Convert.ToByte(STRING1.Substring(2, 2), 16);
                             str1 = str1 + System.Text.Encoding.Unicode.GetString(setHL);
 
                             if (STRING1 == "0000")
@@ -497,12 +494,12 @@ namespace MelroVo
                 // message 7 : 64 word
                 strVal = "";
                 // Message 7 at 0x42300.
-                str = LoadCustom(0x8300, 0x00042300, DIN_current_value * 8);
-                retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                str = LoadCustom(0x8300, 0x00042300, 128);
+                retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200, str);
                 if (retVal != MODBUSRESULT.OK)
                     return retVal;
                 System.Threading.Thread.Sleep(30);
-                retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, DIN_current_value * 4,
+                retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, 64,
                                               out strVal);
                 if (retVal == MODBUSRESULT.OK)
                 {
@@ -511,12 +508,12 @@ namespace MelroVo
                         // message 7
                         string str1 = "";
                         setHL = new byte[2];
-                        for (int i = 0; i < DIN_current_value * 0x4; i++)
+                        for (int i = 0; i < 64; i++)
                         {
                             string STRING1 = Modbus.GetByteValue(strVal, 2 * i, 2);
 
-                            setHL[0] = Convert.ToByte(STRING1.Substring(0, 2), DIN_current_value);
-                            setHL[1] = Convert.ToByte(STRING1.Substring(2, 2), DIN_current_value);
+                            setHL[0] = Convert.ToByte(STRING1.Substring(0, 2), 16);
+                            setHL[1] = Convert.ToByte(STRING1.Substring(2, 2), 16);
                             str1 = str1 + System.Text.Encoding.Unicode.GetString(setHL);
 
                             if (STRING1 == "0000")
@@ -542,12 +539,12 @@ namespace MelroVo
                 // message 8 : 64 word
                 strVal = "";
                 // Message 8 at 0x42380.
-                str = LoadCustom(0x8300, 0x00042380, DIN_current_value * 8);
-                retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                str = LoadCustom(0x8300, 0x00042380, 128);
+                retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200, str);
                 if (retVal != MODBUSRESULT.OK)
                     return retVal;
                 System.Threading.Thread.Sleep(30);
-                retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, DIN_current_value * 4,
+                retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, 64,
                                               out strVal);
                 if (retVal == MODBUSRESULT.OK)
                 {
@@ -556,13 +553,13 @@ namespace MelroVo
                         // message 8
                         string str1 = "";
                         setHL = new byte[2];
-                        for (int i = 0; i < DIN_current_value * 0x4; i++)
+                        for (int i = 0; i < 64; i++)
                         {
                             string STRING1 = Modbus.GetByteValue(strVal, 2 * i, 2);
 
 
-                            setHL[0] = Convert.ToByte(STRING1.Substring(0, 2), DIN_current_value);
-                            setHL[1] = Convert.ToByte(STRING1.Substring(2, 2), DIN_current_value);
+                            setHL[0] = Convert.ToByte(STRING1.Substring(0, 2), 16);
+                            setHL[1] = Convert.ToByte(STRING1.Substring(2, 2), 16);
                             str1 = str1 + System.Text.Encoding.Unicode.GetString(setHL);
 
                             if (STRING1 == "0000")
@@ -595,7 +592,7 @@ namespace MelroVo
                 {
                     try
                     {
-                        _DIN2_Debounce = Convert.ToUInt16(Modbus.GetRegValue(strVal, 0, 1), DIN_current_value);
+                        _DIN2_Debounce = Convert.ToUInt16(Modbus.GetRegValue(strVal, 0, 1), 16);
                     }
                     catch
                     {
@@ -615,7 +612,7 @@ namespace MelroVo
                 {
                     try
                     {
-                        _DIN3_Debounce = Convert.ToUInt16(Modbus.GetRegValue(strVal, 0, 1), DIN_current_value);
+                        _DIN3_Debounce = Convert.ToUInt16(Modbus.GetRegValue(strVal, 0, 1), 16);
                     }
                     catch
                     {
@@ -635,7 +632,7 @@ namespace MelroVo
                 {
                     try
                     {
-                        _DIN4_Debounce = Convert.ToUInt16(Modbus.GetRegValue(strVal, 0, 1), DIN_current_value);
+                        _DIN4_Debounce = Convert.ToUInt16(Modbus.GetRegValue(strVal, 0, 1), 16);
                     }
                     catch
                     {
@@ -657,14 +654,14 @@ namespace MelroVo
                     strVal = "";
                     // Recovery text for input i, slot i*3. The cast to ushort is within range,
                     // since the largest slot (i = 7, slot 23) is 0x7800 + 2944 = 0x8380.
-                    str = LoadCustom(0x8300, (ushort)(0x7800 + i * 3 * 128), DIN_current_value * 8);
-                    retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                    str = LoadCustom(0x8300, (ushort)(0x7800 + i * 3 * 128), 128);
+                    retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200, str);
                     if (retVal != MODBUSRESULT.OK)
                         return retVal;
                     // Same write, wait and read sequence as the messages above. All 24 slots run
                     // one after another, so this loop alone waits at least 24 × 30 ms.
                     System.Threading.Thread.Sleep(30);
-                    retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, DIN_current_value * 4,
+                    retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, 64,
                                                   out strVal);
                     if (retVal == MODBUSRESULT.OK)
                     {
@@ -673,12 +670,12 @@ namespace MelroVo
                             // Recovery  1
                             string str1 = "";
                             setHL = new byte[2];
-                            for (int i1 = 0; i1 < DIN_current_value * 0x4; i1++)
+                            for (int i1 = 0; i1 < 64; i1++)
                             {
                                 string STRING1 = Modbus.GetByteValue(strVal, 2 * i1, 2);
 
-                                setHL[0] = Convert.ToByte(STRING1.Substring(0, 2), DIN_current_value);
-                                setHL[1] = Convert.ToByte(STRING1.Substring(2, 2), DIN_current_value);
+                                setHL[0] = Convert.ToByte(STRING1.Substring(0, 2), 16);
+                                setHL[1] = Convert.ToByte(STRING1.Substring(2, 2), 16);
                                 str1 = str1 + System.Text.Encoding.Unicode.GetString(setHL);
 
                                 if (STRING1 == "0000")
@@ -703,12 +700,12 @@ namespace MelroVo
                     }
                     strVal = "";
                     // Alarm text for input i, slot i*3+1.
-                    str = LoadCustom(0x8300, (ushort)(0x7800 + (i * 3 + 1) * 128), DIN_current_value * 8);
-                    retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                    str = LoadCustom(0x8300, (ushort)(0x7800 + (i * 3 + 1) * 128), 128);
+                    retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200, str);
                     if (retVal != MODBUSRESULT.OK)
                         return retVal;
                     System.Threading.Thread.Sleep(30);
-                    retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, DIN_current_value * 4,
+                    retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, 64,
                                                   out strVal);
                     if (retVal == MODBUSRESULT.OK)
                     {
@@ -717,12 +714,12 @@ namespace MelroVo
                             // Alarm  1
                             string str1 = "";
                             setHL = new byte[2];
-                            for (int i1 = 0; i1 < DIN_current_value * 0x4; i1++)
+                            for (int i1 = 0; i1 < 64; i1++)
                             {
                                 string STRING1 = Modbus.GetByteValue(strVal, 2 * i1, 2);
 
-                                setHL[0] = Convert.ToByte(STRING1.Substring(0, 2), DIN_current_value);
-                                setHL[1] = Convert.ToByte(STRING1.Substring(2, 2), DIN_current_value);
+                                setHL[0] = Convert.ToByte(STRING1.Substring(0, 2), 16);
+                                setHL[1] = Convert.ToByte(STRING1.Substring(2, 2), 16);
                                 str1 = str1 + System.Text.Encoding.Unicode.GetString(setHL);
 
                                 if (STRING1 == "0000")
@@ -745,12 +742,12 @@ namespace MelroVo
                     }
                     strVal = "";
                     // Change text for input i, slot i*3+2.
-                    str = LoadCustom(0x8300, (ushort)(0x7800 + (i * 3 + 2) * 128), DIN_current_value * 8);
-                    retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 0x1200, str);
+                    str = LoadCustom(0x8300, (ushort)(0x7800 + (i * 3 + 2) * 128), 128);
+                    retVal = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 0x1200, str);
                     if (retVal != MODBUSRESULT.OK)
                         return retVal;
                     System.Threading.Thread.Sleep(30);
-                    retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, DIN_current_value * 4,
+                    retVal = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, 64,
                                                   out strVal);
                     if (retVal == MODBUSRESULT.OK)
                     {
@@ -759,13 +756,13 @@ namespace MelroVo
                             // Change  1
                             string str1 = "";
                             setHL = new byte[2];
-                            for (int i1 = 0; i1 < DIN_current_value * 0x4; i1++)
+                            for (int i1 = 0; i1 < 64; i1++)
                             {
                                 string STRING1 = Modbus.GetByteValue(strVal, 2 * i1, 2);
 
 
-                                setHL[0] = Convert.ToByte(STRING1.Substring(0, 2), DIN_current_value);
-                                setHL[1] = Convert.ToByte(STRING1.Substring(2, 2), DIN_current_value);
+                                setHL[0] = Convert.ToByte(STRING1.Substring(0, 2), 16);
+                                setHL[1] = Convert.ToByte(STRING1.Substring(2, 2), 16);
                                 str1 = str1 + System.Text.Encoding.Unicode.GetString(setHL);
 
                                 if (STRING1 == "0000")
@@ -799,7 +796,7 @@ namespace MelroVo
                         // read out sts
                         for (int i = 0; i < 8; i++)
                         {
-                            _DIN_current[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i, 1), DIN_current_value);
+                            _DIN_current[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i, 1), 16);
                         }
 
                     }
@@ -825,14 +822,14 @@ namespace MelroVo
                         for (int i = 0; i < 8; i++)
                         {
                             // Word 0 of record i is at offset i*4, so input 3 reads offset 12.
-                            _TransTime[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i * 4, 1), DIN_current_value);
+                            _TransTime[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i * 4, 1), 16);
                         }
 
                         // read out sts
                         for (int i = 0; i < 8; i++)
                         {
                             // Word 1 of record i is at offset i*4+1.
-                            _Trans_Times[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i * 4 + 1, 1), DIN_current_value);
+                            _Trans_Times[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i * 4 + 1, 1), 16);
                         }
 
                         // This is the only path that returns OK, reached only after every group
@@ -868,10 +865,10 @@ namespace MelroVo
                     {
                         for (int i = 0; i < 8; i++)
                         {
-                            _DIN_Status[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i, 1), DIN_current_value);
-                            _DIN_Confirm_Alarm_Time[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i + 8, 1), DIN_current_value);
-                            _DIN_Two_intervals_Alarm_Time[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i + DIN_current_value, 1), DIN_current_value);
-                            _DIN_Counter1[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i + 24, 1), DIN_current_value);
+                            _DIN_Status[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i, 1), 16);
+                            _DIN_Confirm_Alarm_Time[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i + 8, 1), 16);
+                            _DIN_Two_intervals_Alarm_Time[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i + 16, 1), 16);
+                            _DIN_Counter1[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i + 24, 1), 16);
                         }
                     }
                     catch
@@ -898,7 +895,7 @@ namespace MelroVo
                             string TMASCII = "";
                             for (int j = 0; j < 20; j++)
                             {
-                                TMASCII = TMASCII + Convert.ToUInt16(Modbus.GetRegValue(strVal, i * 20 + j, 1), DIN_current_value).ToString("X4");
+                                TMASCII = TMASCII + Convert.ToUInt16(Modbus.GetRegValue(strVal, i * 20 + j, 1), 16).ToString("X4");
                             }
 
                             _DIN_NAME_UIMT16[i] = TMASCII;
@@ -928,7 +925,7 @@ namespace MelroVo
                             string TMASCII = "";
                             for (int j = 0; j < 20; j++)
                             {
-                                TMASCII = TMASCII + Convert.ToUInt16(Modbus.GetRegValue(strVal, i * 20 + j, 1), DIN_current_value).ToString("X4");
+                                TMASCII = TMASCII + Convert.ToUInt16(Modbus.GetRegValue(strVal, i * 20 + j, 1), 16).ToString("X4");
                             }
 
                             _DIN_NAME_UIMT16[i + 4] = TMASCII;
@@ -955,7 +952,7 @@ namespace MelroVo
                         // read out sts
                         for (int i = 0; i < 8; i++)
                         {
-                            _DIN_current[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i, 1), DIN_current_value);
+                            _DIN_current[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i, 1), 16);
                         }
 
                     }
@@ -979,13 +976,13 @@ namespace MelroVo
                         // read out sts
                         for (int i = 0; i < 8; i++)
                         {
-                            _TransTime[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i * 4, 1), DIN_current_value);
+                            _TransTime[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i * 4, 1), 16);
                         }
 
                         // read out sts
                         for (int i = 0; i < 8; i++)
                         {
-                            _Trans_Times[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i * 4 + 1, 1), DIN_current_value);
+                            _Trans_Times[i] = Convert.ToUInt16(Modbus.GetRegValue(strVal, i * 4 + 1, 1), 16);
                         }
 
                         // OK only after all groups of the shorter read have succeeded.

@@ -47,7 +47,7 @@ namespace MelroVo
                 // The 32 values above go out in one block: status, confirm time, two-interval
                 // time, then counter 1, each group 8 registers in that order. The device address
                 // is sent as two hex digits, so Addr 5 becomes "05".
-                MODBUSRESULT writeResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN1_Status_address, Data);
+                MODBUSRESULT writeResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, DIN1_Status_address, Data);
                 // 清空 防DIN _Confirm_Alarm_Time过大 ,总 共6个
                 Data = "";
                 // Six zero registers are written at 426 straight after the main block. The
@@ -58,7 +58,7 @@ namespace MelroVo
                 }
                 // A failure here does not stop the method. The first failed write's result is
                 // returned at the end.
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 426, Data)); //清除
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 426, Data)); //清除
 
                 string StartAddress;
                 Byte[] AddressBuffer;
@@ -81,7 +81,7 @@ namespace MelroVo
                 }
                 // Counters 2, 3 and 4 are sent as one contiguous block of 18 registers, 6 per
                 // counter, in that order.
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN2_Counter_Starting_valueH_address, Data));
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, DIN2_Counter_Starting_valueH_address, Data));
 
                 Data = "";
                 for (int i = 0; i < 12; i++)
@@ -90,7 +90,7 @@ namespace MelroVo
                 }
                 // Twelve zero registers (48 hex digits) are written at 642 after the counter
                 // block.
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 642, Data)); //*
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 642, Data)); //*
 
                 Data = "";
                 AddrLen = 0;
@@ -100,11 +100,11 @@ namespace MelroVo
                     // bytes. "AB" becomes 41 00 42 00, which is sent as "41004200".
                     AddressBuffer = System.Text.Encoding.Unicode.GetBytes(_DinInterval1);
                     AddrLen = AddressBuffer.Length;
-                    // The byte count is capped by this constant before the hex digits are
+                    // The byte count is capped at 256 before the hex digits are
                     // appended.
-                    if (AddrLen > TEL5_DIN_Interval_send_time_address)
+                    if (AddrLen > 0x100)
                     {
-                        AddrLen = TEL5_DIN_Interval_send_time_address;
+                        AddrLen = 0x100;
                     }
                     for (int i = 0; i < AddrLen; i++)
                     {
@@ -129,7 +129,7 @@ namespace MelroVo
 
                 // Every custom-text write targets register 4608. Only the prefix from LoadCustom
                 // differs between the calls.
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data)); //*
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 4608, Data)); //*
 
                 Data = "";
                 AddrLen = 0;
@@ -137,9 +137,9 @@ namespace MelroVo
                 {
                     AddressBuffer = System.Text.Encoding.Unicode.GetBytes(_DinTotal1);
                     AddrLen = AddressBuffer.Length;
-                    if (AddrLen > TEL5_DIN_Interval_send_time_address)
+                    if (AddrLen > 0x100)
                     {
-                        AddrLen = TEL5_DIN_Interval_send_time_address;
+                        AddrLen = 0x100;
                     }
                     for (int i = 0; i < AddrLen; i++)
                     {
@@ -154,7 +154,7 @@ namespace MelroVo
                 Temp0 += 128;
                 StartAddress = LoadCustom(0x8200, Temp0, 128);
                 Data = Data.Insert(0, StartAddress);
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data)); //*
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 4608, Data)); //*
 
                 Data = "";
                 AddrLen = 0;
@@ -162,9 +162,9 @@ namespace MelroVo
                 {
                     AddressBuffer = System.Text.Encoding.Unicode.GetBytes(_DinInterval2);
                     AddrLen = AddressBuffer.Length;
-                    if (AddrLen > TEL5_DIN_Interval_send_time_address)
+                    if (AddrLen > 0x100)
                     {
-                        AddrLen = TEL5_DIN_Interval_send_time_address;
+                        AddrLen = 0x100;
                     }
                     for (int i = 0; i < AddrLen; i++)
                     {
@@ -178,7 +178,7 @@ namespace MelroVo
                 Temp0 += 128;
                 StartAddress = LoadCustom(0x8200, Temp0, 128);
                 Data = Data.Insert(0, StartAddress);
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data)); //*
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 4608, Data)); //*
 
                 Data = "";
                 AddrLen = 0;
@@ -186,9 +186,9 @@ namespace MelroVo
                 {
                     AddressBuffer = System.Text.Encoding.Unicode.GetBytes(_DinTotal2);
                     AddrLen = AddressBuffer.Length;
-                    if (AddrLen > TEL5_DIN_Interval_send_time_address)
+                    if (AddrLen > 0x100)
                     {
-                        AddrLen = TEL5_DIN_Interval_send_time_address;
+                        AddrLen = 0x100;
                     }
                     for (int i = 0; i < AddrLen; i++)
                     {
@@ -202,7 +202,7 @@ namespace MelroVo
                 Temp0 += 128;
                 StartAddress = LoadCustom(0x8200, Temp0, 128);
                 Data = Data.Insert(0, StartAddress);
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data)); //*
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 4608, Data)); //*
 
                 Data = "";
                 AddrLen = 0;
@@ -210,9 +210,9 @@ namespace MelroVo
                 {
                     AddressBuffer = System.Text.Encoding.Unicode.GetBytes(_DinInterval3);
                     AddrLen = AddressBuffer.Length;
-                    if (AddrLen > TEL5_DIN_Interval_send_time_address)
+                    if (AddrLen > 0x100)
                     {
-                        AddrLen = TEL5_DIN_Interval_send_time_address;
+                        AddrLen = 0x100;
                     }
                     for (int i = 0; i < AddrLen; i++)
                     {
@@ -226,7 +226,7 @@ namespace MelroVo
                 Temp0 += 128;
                 StartAddress = LoadCustom(0x8200, Temp0, 128);
                 Data = Data.Insert(0, StartAddress);
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data)); //*
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 4608, Data)); //*
 
                 Data = "";
                 AddrLen = 0;
@@ -234,9 +234,9 @@ namespace MelroVo
                 {
                     AddressBuffer = System.Text.Encoding.Unicode.GetBytes(_DinTotal3);
                     AddrLen = AddressBuffer.Length;
-                    if (AddrLen > TEL5_DIN_Interval_send_time_address)
+                    if (AddrLen > 0x100)
                     {
-                        AddrLen = TEL5_DIN_Interval_send_time_address;
+                        AddrLen = 0x100;
                     }
                     for (int i = 0; i < AddrLen; i++)
                     {
@@ -250,7 +250,7 @@ namespace MelroVo
                 Temp0 += 128;
                 StartAddress = LoadCustom(0x8200, Temp0, 128);
                 Data = Data.Insert(0, StartAddress);
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data)); //*
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 4608, Data)); //*
 
                 Data = "";
                 AddrLen = 0;
@@ -258,9 +258,9 @@ namespace MelroVo
                 {
                     AddressBuffer = System.Text.Encoding.Unicode.GetBytes(_DinInterval4);
                     AddrLen = AddressBuffer.Length;
-                    if (AddrLen > TEL5_DIN_Interval_send_time_address)
+                    if (AddrLen > 0x100)
                     {
-                        AddrLen = TEL5_DIN_Interval_send_time_address;
+                        AddrLen = 0x100;
                     }
                     for (int i = 0; i < AddrLen; i++)
                     {
@@ -274,7 +274,7 @@ namespace MelroVo
                 Temp0 += 128;
                 StartAddress = LoadCustom(0x8200, Temp0, 128);
                 Data = Data.Insert(0, StartAddress);
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data)); //*
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 4608, Data)); //*
 
                 Data = "";
                 AddrLen = 0;
@@ -282,9 +282,9 @@ namespace MelroVo
                 {
                     AddressBuffer = System.Text.Encoding.Unicode.GetBytes(_DinTotal4);
                     AddrLen = AddressBuffer.Length;
-                    if (AddrLen > TEL5_DIN_Interval_send_time_address)
+                    if (AddrLen > 0x100)
                     {
-                        AddrLen = TEL5_DIN_Interval_send_time_address;
+                        AddrLen = 0x100;
                     }
                     for (int i = 0; i < AddrLen; i++)
                     {
@@ -298,22 +298,22 @@ namespace MelroVo
                 Temp0 += 128;
                 StartAddress = LoadCustom(0x8200, Temp0, 128);
                 Data = Data.Insert(0, StartAddress);
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data)); //*
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 4608, Data)); //*
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_DIN2_Debounce);
                 Data += Temp.ToString("X4");
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN2_Debounce_address, Data)); //2
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, DIN2_Debounce_address, Data)); //2
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_DIN3_Debounce);
                 Data += Temp.ToString("X4");
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN3_Debounce_address, Data)); //3
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, DIN3_Debounce_address, Data)); //3
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_DIN4_Debounce);
                 Data += Temp.ToString("X4");
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN4_Debounce_address, Data)); //4
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, DIN4_Debounce_address, Data)); //4
 
                 // Each input k has three 128-byte slots in a row at 0x7800: recovery, alarm, then
                 // change text. For k = 1 that gives 0x7980, 0x7A00 and 0x7A80. For k = 7 the last
@@ -326,9 +326,9 @@ namespace MelroVo
                     {
                         AddressBuffer = System.Text.Encoding.Unicode.GetBytes(_DinRecovery[k]);
                         AddrLen = AddressBuffer.Length;
-                        if (AddrLen > TEL5_DIN_Interval_send_time_address)
+                        if (AddrLen > 0x100)
                         {
-                            AddrLen = TEL5_DIN_Interval_send_time_address;
+                            AddrLen = 0x100;
                         }
                         for (int i = 0; i < AddrLen; i++)
                         {
@@ -343,7 +343,7 @@ namespace MelroVo
                     Temp0 = (UInt32)(0x7800 + k * 3 * 128);
                     StartAddress = LoadCustom(0x8200, Temp0, 128);
                     Data = Data.Insert(0, StartAddress);
-                    writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data)); //*
+                    writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 4608, Data)); //*
 
                     Data = "";
                     AddrLen = 0;
@@ -351,9 +351,9 @@ namespace MelroVo
                     {
                         AddressBuffer = System.Text.Encoding.Unicode.GetBytes(_DinAlarm[k]);
                         AddrLen = AddressBuffer.Length;
-                        if (AddrLen > TEL5_DIN_Interval_send_time_address)
+                        if (AddrLen > 0x100)
                         {
-                            AddrLen = TEL5_DIN_Interval_send_time_address;
+                            AddrLen = 0x100;
                         }
                         for (int i = 0; i < AddrLen; i++)
                         {
@@ -368,7 +368,7 @@ namespace MelroVo
                     Temp0 = (UInt32)(0x7800 + (k * 3 + 1) * 128);
                     StartAddress = LoadCustom(0x8200, Temp0, 128);
                     Data = Data.Insert(0, StartAddress);
-                    writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data)); //*
+                    writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 4608, Data)); //*
 
                     Data = "";
                     AddrLen = 0;
@@ -376,9 +376,9 @@ namespace MelroVo
                     {
                         AddressBuffer = System.Text.Encoding.Unicode.GetBytes(_DinChange[k]);
                         AddrLen = AddressBuffer.Length;
-                        if (AddrLen > TEL5_DIN_Interval_send_time_address)
+                        if (AddrLen > 0x100)
                         {
-                            AddrLen = TEL5_DIN_Interval_send_time_address;
+                            AddrLen = 0x100;
                         }
                         for (int i = 0; i < AddrLen; i++)
                         {
@@ -393,7 +393,7 @@ namespace MelroVo
                     Temp0 = (UInt32)(0x7800 + (k * 3 + 2) * 128);
                     StartAddress = LoadCustom(0x8200, Temp0, 128);
                     Data = Data.Insert(0, StartAddress);
-                    writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data)); //*
+                    writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 4608, Data)); //*
                 }
                 Data = "";
                 AddrLen = 0;
@@ -401,9 +401,9 @@ namespace MelroVo
                 {
                     AddressBuffer = System.Text.Encoding.Unicode.GetBytes(_DinTotal1);
                     AddrLen = AddressBuffer.Length;
-                    if (AddrLen > TEL5_DIN_Interval_send_time_address)
+                    if (AddrLen > 0x100)
                     {
-                        AddrLen = TEL5_DIN_Interval_send_time_address;
+                        AddrLen = 0x100;
                     }
                     for (int i = 0; i < AddrLen; i++)
                     {
@@ -419,7 +419,7 @@ namespace MelroVo
                 Temp0 = 0x42080;
                 StartAddress = LoadCustom(0x8200, Temp0, 128);
                 Data = Data.Insert(0, StartAddress);
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, 4608, Data)); //*
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, 4608, Data)); //*
 
                 // Each phone entry is two registers, the interval followed by the count, written
                 // at that phone's own address. The eight phones are sent as eight separate writes.
@@ -428,49 +428,49 @@ namespace MelroVo
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[0]);
                 Data += Temp.ToString("X4");
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL1_DIN_Interval_send_time_address, Data));
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL1_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[1]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[1]);
                 Data += Temp.ToString("X4");
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL2_DIN_Interval_send_time_address, Data));
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL2_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[2]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[2]);
                 Data += Temp.ToString("X4");
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL3_DIN_Interval_send_time_address, Data));
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL3_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[3]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[3]);
                 Data += Temp.ToString("X4");
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL4_DIN_Interval_send_time_address, Data));
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL4_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[4]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[4]);
                 Data += Temp.ToString("X4");
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL5_DIN_Interval_send_time_address, Data));
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL5_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[5]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[5]);
                 Data += Temp.ToString("X4");
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL6_DIN_Interval_send_time_address, Data));
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL6_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[6]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[6]);
                 Data += Temp.ToString("X4");
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL7_DIN_Interval_send_time_address, Data));
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL7_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[7]);
@@ -479,7 +479,7 @@ namespace MelroVo
                 Data += Temp.ToString("X4");
                 // The first failed write's result is returned to the caller, or the result of
                 // this last write if every earlier write succeeded.
-                return KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL8_DIN_Interval_send_time_address, Data));
+                return KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL8_DIN_Interval_send_time_address, Data));
             }
 
             /// <summary>
@@ -522,7 +522,7 @@ namespace MelroVo
                     Temp = System.Convert.ToUInt16(_DIN_Counter1[i]);
                     Data += Temp.ToString("X4");
                 }
-                MODBUSRESULT writeResult = objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN1_Status_address, Data);
+                MODBUSRESULT writeResult = objMB.WriteMultiRegister(Addr.ToString("X2"), 16, DIN1_Status_address, Data);
 
                 Data = "";
                 for (int i = 0; i < 4; i++)
@@ -532,7 +532,7 @@ namespace MelroVo
                     Data += _DIN_NAME_UIMT16[i];
                 }
                 // Names 1 to 4 go to DIN1_NAME_address.
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN1_NAME_address, Data));
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, DIN1_NAME_address, Data));
 
                 Data = "";
                 for (int i = 0; i < 4; i++)
@@ -540,56 +540,56 @@ namespace MelroVo
                     Data += _DIN_NAME_UIMT16[i+4];
                 }
                 // Names 5 to 8 go to DIN5_NAME_address, so the array needs at least 8 entries.
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN5_NAME_address, Data));
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, DIN5_NAME_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[0]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[0]);
                 Data += Temp.ToString("X4");
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL1_DIN_Interval_send_time_address, Data));
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL1_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[1]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[1]);
                 Data += Temp.ToString("X4");
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL2_DIN_Interval_send_time_address, Data));
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL2_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[2]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[2]);
                 Data += Temp.ToString("X4");
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL3_DIN_Interval_send_time_address, Data));
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL3_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[3]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[3]);
                 Data += Temp.ToString("X4");
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL4_DIN_Interval_send_time_address, Data));
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL4_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[4]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[4]);
                 Data += Temp.ToString("X4");
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL5_DIN_Interval_send_time_address, Data));
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL5_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[5]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[5]);
                 Data += Temp.ToString("X4");
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL6_DIN_Interval_send_time_address, Data));
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL6_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[6]);
                 Data += Temp.ToString("X4");
                 Temp = System.Convert.ToUInt16(_Trans_Times[6]);
                 Data += Temp.ToString("X4");
-                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL7_DIN_Interval_send_time_address, Data));
+                writeResult = KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL7_DIN_Interval_send_time_address, Data));
 
                 Data = "";
                 Temp = System.Convert.ToUInt16(_TransTime[7]);
@@ -598,7 +598,7 @@ namespace MelroVo
                 Data += Temp.ToString("X4");
                 // The first failed write's result is returned, or this last write's result if
                 // every earlier write succeeded.
-                return KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, TEL8_DIN_Interval_send_time_address, Data));
+                return KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL8_DIN_Interval_send_time_address, Data));
             }
             #endregion 
          
