@@ -6,7 +6,7 @@ namespace MelroVo
     {
         /// <summary>
         /// LED 显示屏控制卡 (the LED sign driven by the RTU), used by Form_LED.
-        /// The first commit names no register map for the sign, so the map is laid out here,
+        /// No register map for the sign is given elsewhere, so the map is laid out here,
         /// one value a register:
         /// 0x3000-0x300B sign settings (gBrightMode ... gLanguageType, order as below),
         /// 0x3010-0x3016 title window, 0x3018-0x301F time window, 0x3020-0x3027 program window,
