@@ -4,6 +4,15 @@ namespace MelroVo
 {
 		public partial class RemoteMCU
 		{
+			/// <summary>
+			/// Keeps the first non-OK result of a series of writes; the DIN trigger and DIN alarm
+			/// writes use it.
+			/// </summary>
+			private static MODBUSRESULT KeepFirstFailure(MODBUSRESULT first, MODBUSRESULT next)
+			{
+				return first != MODBUSRESULT.OK ? first : next;
+			}
+
 			#region DINTRIGGER消息接口类
 			/// <summary>
 			/// DINTRIGGER消息接口类
@@ -482,13 +491,6 @@ namespace MelroVo
                 return KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL8_DIN_Interval_send_time_address, Data));
             }
 
-            /// <summary>
-            /// Keeps the first non-OK result of a series of writes.
-            /// </summary>
-            private static MODBUSRESULT KeepFirstFailure(MODBUSRESULT first, MODBUSRESULT next)
-            {
-                return first != MODBUSRESULT.OK ? first : next;
-            }
             #endregion
 
             #region 导入DIN触发器信息
@@ -857,14 +859,6 @@ namespace MelroVo
 					// The first failed write's result is returned, or the TEL10 write's result if
 					// the earlier nine writes all succeeded.
 					return KeepFirstFailure(writeResult, objMB.WriteMultiRegister(Addr.ToString("X2"), 16, TEL10_DIN_Union_ALARM_SMS_address, Data));
-				}
-
-				/// <summary>
-				/// Keeps the first non-OK result of a series of writes.
-				/// </summary>
-				private static MODBUSRESULT KeepFirstFailure(MODBUSRESULT first, MODBUSRESULT next)
-				{
-					return first != MODBUSRESULT.OK ? first : next;
 				}
 				#endregion
 			}
