@@ -106,6 +106,23 @@ namespace MelroVo.Tests
             Assert.Equal("Volt", grid.Rows[1].Cells[2].Value);
             Assert.Equal("230", grid.Rows[1].Cells[3].Value);
             Assert.Equal(1, Cache.Instance().ReadFlag[193]);
+
+            // The periodic refresh: an interval that is no number runs every 2 s; a tick fills the
+            // rows there are
+            Field<TextBox>(page, "textBox1").Text = "x";
+            Field<CheckBox>(page, "checkBox1").Checked = true;
+            Assert.Equal("2", Field<TextBox>(page, "textBox1").Text);
+            Assert.True(Field<Timer>(page, "timer1").Enabled);
+            Field<CheckBox>(page, "checkBox1").Checked = false;
+            Device.SetValues("holding 20128 0 2000 0 2400\n");
+            Call(page, "timer1_Tick");
+            Assert.Equal("240", grid.Rows[1].Cells[3].Value);
+            // CT: a fractional one stays; a text that is no number becomes 1
+            TextBox ct = Field<TextBox>(page, "txt_CTvalue");
+            ct.Text = "1.5";
+            Assert.Equal("1.5", ct.Text);
+            ct.Text = "x";
+            Assert.Equal("1", ct.Text);
         }
 
         [Fact]

@@ -2919,9 +2919,10 @@ namespace MelroVo.Slave
                 {
                     textBox1.Text = "2";
                 }
-                // ToInt16 throws on non-numeric text or values above 32767. The 60 shown on the
-                // label is not enforced.
-                int i = System.Convert.ToInt16(textBox1.Text);//类型转换,解决氮隐式转换中的不兼容错误
+                // A text that is no number up to 32767 gives 0, and so 2 below. The 60 shown on
+                // the label is not enforced.
+                short i;
+                short.TryParse(textBox1.Text, out i);//类型转换,解决氮隐式转换中的不兼容错误
                 if (i < 2)
                 {
                     i = 2;
@@ -3024,9 +3025,9 @@ namespace MelroVo.Slave
 
                 }
             }
-            // Needs at least 32 rows and 32 values. If the first block read fails, CurrentValue
-            // stays empty and the indexing throws.
-            for (int i = 0; i < 32; i++)
+            // Fills at most the first 32 rows, and no more rows than there are values: if the
+            // first block read fails, CurrentValue stays empty and no row is changed.
+            for (int i = 0; i < 32 && i < Dg_Voltage.Rows.Count && i < CurrentValue.Count; i++)
             {
                 Dg_Voltage.Rows[i].Cells[3].Value = CurrentValue[i];
             }
@@ -3578,9 +3579,14 @@ namespace MelroVo.Slave
             }
             else
             {
-                // Non-numeric text throws here, because ToInt32 is used without a guard.
-                int ct = Convert.ToInt32(txt_CTvalue.Text.ToString());
-                if (ct>9999)
+                // A CT may be fractional (it is recovered from a coefficient); a text that is
+                // no number is taken as 1.
+                double ct;
+                if (!double.TryParse(txt_CTvalue.Text.ToString(), out ct))
+                {
+                    txt_CTvalue.Text = "1";
+                }
+                else if (ct>9999)
                 {
                     txt_CTvalue.Text = "9999";
                 }
