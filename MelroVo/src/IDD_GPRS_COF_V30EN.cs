@@ -1142,13 +1142,16 @@ namespace MelroVo
             }
         }
 
-        public void ClearCert()
+        /// <summary>Clears the device's certificates once the user confirms; says whether the user did.</summary>
+        public bool ClearCert()
         {
             bool bo = false;
+            bool confirmed = false;
             try
             {
                 if (MessageBox.Show(this, "Are you sure to clear?", fsD.s("ds_hint"), MessageBoxButtons.OKCancel, MessageBoxIcon.Warning) == DialogResult.OK)
                 {
+                    confirmed = true;
                     // ClearCert is sent to the device on its own, with no Write_Save afterwards.
                     _ret = objMCU.GPRS_COF.ClearCert();
 
@@ -1164,19 +1167,20 @@ namespace MelroVo
             {
                 MessageBox.Show(this, fsD.s("ds_Dataformaterror"), fsD.s("ds_hint"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
+            return confirmed;
         }
 
         private void button8_Click(object sender, EventArgs e)
         {
-            // The model's certificates are nulled and both update flags ticked before ClearCert
-            // asks for confirmation, so cancelling still leaves them in that state.
+            // The model's certificates are nulled and both update flags ticked only once the
+            // clear is confirmed; cancelling leaves them as they were.
+            if (!ClearCert()) return;
             textBox34.Text = "";
             textBox33.Text = "";
             _objMCU.GPRS_COF.Hw_device_cert = null;
             _objMCU.GPRS_COF.Hw_device_cert_key = null;
             checkBox5.Checked = true;
             checkBox4.Checked = true;
-            ClearCert();
         }
 
         private void textBox24_TextChanged_1(object sender, EventArgs e)

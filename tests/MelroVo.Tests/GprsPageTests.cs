@@ -23,14 +23,14 @@ namespace MelroVo.Tests
             return page.Controls.Find(name, true)[0];
         }
 
-        /// <summary>Answers the page's message boxes (write confirmation, error) with OK.</summary>
-        internal static Timer AnswerOk()
+        /// <summary>Answers the page's message boxes (write confirmation, error) with OK, or with the answer given.</summary>
+        internal static Timer AnswerOk(DialogResult answer = DialogResult.OK)
         {
             Timer t = new Timer { Interval = 100 };
             t.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
-                    f.DialogResult = DialogResult.OK;
+                    f.DialogResult = answer;
             };
             t.Start();
             return t;
@@ -99,6 +99,12 @@ namespace MelroVo.Tests
             mb.WriteMultiRegister("01", 16, 0x1200, page.objMCU.GPRS_COF.LoadCustom(0x8300, 49152, 6));
             mb.ReadMultiRegister("01", 3, 0x1204, 3, out data);
             Assert.NotEqual("000000000000", Modbus.GetRegValue(data, 0, 3));
+
+            // Clear certificates, cancelled: the certificate to send stays
+            using (AnswerOk(DialogResult.Cancel))
+                typeof(IDD_GPRS_COF_V30EN).GetMethod("button8_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(page, new object[] { null, System.EventArgs.Empty });
+            Assert.Equal(new byte[] { 1, 2, 3 }, page.objMCU.GPRS_COF.Hw_device_cert);
 
             using (AnswerOk())
                 page.ClearCert();
