@@ -59,13 +59,14 @@ namespace MODBUS
                 // window. It has to come before the read, or the window holds whatever was
                 // requested last.
                 str1 = LoadCustom(33536, 0x0003F806, 0x0020);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 // The pause gives the terminal time to fill the window before the read.
                 Thread.Sleep(200);
                 // 0x0010 registers are 32 bytes, which covers the 32-byte password loop below.
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 0x0010, out str);
-                // If this read fails, the password is left unchanged and the method goes on to the
-                // next group. Only the result of the last group reaches the caller.
+                // If this read fails, the method ends with its result.
                 if (result == MODBUSRESULT.OK)
                 {
                     try
@@ -91,11 +92,15 @@ namespace MODBUS
                     }
 
                 }
+                else
+                    return result;
 
                 //读取产品信息
                 str = "";
                 str1 = LoadCustom(33536, 0x0003F000, 0x00A0);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 Thread.Sleep(200);
                 // 0x0060 registers give 192 bytes of reply. The three fields below read only
                 // offsets below 0xA0.
@@ -142,13 +147,17 @@ namespace MODBUS
                     }
 
                 }
+                else
+                    return result;
 
             
 
                 //读取阿里云证书
                 str = "";
                 str1 = LoadCustom(33536, 0x0003F0A0, 0x00A0);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 Thread.Sleep(200);
                 // If this read fails, no DataFormatError is raised. Its non-OK result is what the
                 // method returns.
@@ -196,8 +205,6 @@ namespace MODBUS
                 
 
                 #endregion
-                // This holds the result of the last read only. Earlier failed groups are not
-                // reported through it.
                 return result;
             }
             /// <summary>
@@ -281,7 +288,9 @@ namespace MODBUS
                 // The request size is MaxAlmInfo bytes. The read below takes 0x40 registers, which
                 // is 128 bytes, enough to cover offsets up to 0x7D.
                 str1 =LoadCustom(33536, 0x0003D840, MaxAlmInfo);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 Thread.Sleep(200);
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 0x0040, out str);
                 if (result != MODBUSRESULT.OK)
@@ -339,7 +348,9 @@ namespace MODBUS
                 // Each MQTT string is a separate 0x40-byte block, read as 0x20 registers. The
                 // blocks sit 0x40 apart, starting at 0x3E800.
                 str1 = LoadCustom(33536, 0x0003E800, 0x0040);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 Thread.Sleep(200);
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 0x0020, out str);
                 if (result != MODBUSRESULT.OK)
@@ -370,7 +381,9 @@ namespace MODBUS
 
                 str = "";
                 str1 = LoadCustom(33536, 0x0003E840, 0x0040);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 Thread.Sleep(200);
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 0x0020, out str);
                 if (result != MODBUSRESULT.OK)
@@ -400,7 +413,9 @@ namespace MODBUS
 
                 str = "";
                 str1 = LoadCustom(33536, 0x0003E880, 0x0040);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 Thread.Sleep(200);
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 0x0020, out str);
                 if (result != MODBUSRESULT.OK)
@@ -430,7 +445,9 @@ namespace MODBUS
 
                 str = "";
                 str1 = LoadCustom(33536, 0x0003E8C0, 0x0040);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 Thread.Sleep(200);
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 0x0020, out str);
                 if (result != MODBUSRESULT.OK)
@@ -460,7 +477,9 @@ namespace MODBUS
                
                 str = "";
                 str1 = LoadCustom(33536, 0x0003E900, 0x0040);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 Thread.Sleep(200);
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 0x0020, out str);
                 if (result != MODBUSRESULT.OK)
@@ -495,7 +514,9 @@ namespace MODBUS
                 // 0x1E registers, which is 60 bytes. The loop reads bytes only up to
                 // MaxGprsContent.
                 str1 = LoadCustom(33536, 0x0003D8C0, MaxGprsContent);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 Thread.Sleep(200);
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 0x001E, out str);
                 if (result != MODBUSRESULT.OK)
@@ -525,7 +546,9 @@ namespace MODBUS
 
                 str = "";
                 str1 = LoadCustom(33536, 0x0003D900, MaxGprsContent);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 Thread.Sleep(200);
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 0x001E, out str);
                 if (result != MODBUSRESULT.OK)
@@ -555,7 +578,9 @@ namespace MODBUS
 
                 str = "";
                 str1 = LoadCustom(33536, 0x0003D940, MaxGprsContent);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 Thread.Sleep(200);
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 0x001E, out str);
                 if (result != MODBUSRESULT.OK)
@@ -590,7 +615,9 @@ namespace MODBUS
                 // Each packet block has this layout: byte 0 is the type, byte 1 is the length, and
                 // the content starts at byte 2.
                 str1 = LoadCustom(33536, 0x0003E000, 0x0040);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 Thread.Sleep(200);
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 0x0020, out str);
                 if (result != MODBUSRESULT.OK)
@@ -633,7 +660,9 @@ namespace MODBUS
                 str = "";
                 // The register-reply block uses the same layout as the register packet.
                 str1 = LoadCustom(33536, 0x0003E040, 0x0040);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 Thread.Sleep(200);
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 0x0020, out str);
                 if (result != MODBUSRESULT.OK)
@@ -670,7 +699,9 @@ namespace MODBUS
                 str = "";
                 // The disconnect packet block uses the same type, length and content layout.
                 str1 = LoadCustom(33536, 0x0003E080, 0x0040);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 Thread.Sleep(200);
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 0x0020, out str);
                 if (result != MODBUSRESULT.OK)
@@ -707,7 +738,9 @@ namespace MODBUS
                 str = "";
                 // The heartbeat packet block uses the same layout.
                 str1 = LoadCustom(33536, 0x0003E0C0, 0x0040);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 Thread.Sleep(200);
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 0x0020, out str);
                 if (result != MODBUSRESULT.OK)
@@ -743,7 +776,9 @@ namespace MODBUS
                 str = "";
                 // The heartbeat reply block uses the same layout.
                 str1 = LoadCustom(33536, 0x0003E100, 0x0040);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, str1);
+                if (result != MODBUSRESULT.OK)
+                    return result;
                 Thread.Sleep(200);
                 result = objMB.ReadMultiRegister(Addr.ToString("X2"), 0x03, 0x1204, 0x0020, out str);
                 if (result != MODBUSRESULT.OK)

@@ -636,8 +636,8 @@ namespace MelroVo
                 {
                     return ret;
                 }
-                // From here on, a non-OK read does not return early. It leaves the related fields
-                // unchanged and moves on to the next block.
+                // Each block below is requested at 0x1200 and read back from 0x1204; a failed
+                // request or read ends the call with its result.
                 buf = "";
                 wbuf = LoadCustom(0x8300, 0xc006, 32);
                 ret = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, wbuf);
@@ -673,6 +673,10 @@ namespace MelroVo
                     {
                         return MODBUSRESULT.DataFormatError;
                     }
+                }
+                else
+                {
+                    return ret;
                 }
                 // Requests 160 bytes starting at 0xB000. The reply holds three fixed-width fields
                 // one after another.
@@ -735,6 +739,10 @@ namespace MelroVo
                         return MODBUSRESULT.DataFormatError;
                     }
                 }
+                else
+                {
+                    return ret;
+                }
 
                 // Requests 160 bytes starting at 0xB0A0, which hold the three fields parsed below.
                 buf = "";
@@ -794,8 +802,6 @@ namespace MelroVo
                         return MODBUSRESULT.DataFormatError;
                     }
                 }
-                // Reflects only the last block read. An earlier failed read that was skipped does
-                // not show up here.
                 return ret;
             }
 
