@@ -146,9 +146,10 @@ namespace MODBUS
                 // of MaxAlmInfo size at the given offset, that request is written to register
                 // 0x1200, and the text is then read back from 0x1204.
                 strSPIWrite = Modbus.LoadCustom(0x8300, 0x3B800, MaxAlmInfo);
-                // The result of this write is not checked. A failed write shows up only through
-                // the read that follows.
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strSPIWrite);
+                // A failed request ends the call with its result, as a failed read does.
+                Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strSPIWrite);
+                if (Result != MODBUSRESULT.OK)
+                    return Result;
                 // The 30 ms pause comes before the read-back at 0x1204. If it is removed, the read
                 // can run straight after the request is written.
                 System.Threading.Thread.Sleep(30);
@@ -205,7 +206,9 @@ namespace MODBUS
                 // This offset is 0x40 above the previous one. Interval and total texts for the
                 // same input alternate in that order.
                 strSPIWrite = Modbus.LoadCustom(0x8300, 0x3B840, MaxAlmInfo);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strSPIWrite);
+                Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strSPIWrite);
+                if (Result != MODBUSRESULT.OK)
+                    return Result;
                 System.Threading.Thread.Sleep(30);
                 Result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, 64, out ResultString); //64是每次RS485讀取暫存器的最大範圍
                 if (Result == MODBUSRESULT.OK)
@@ -248,7 +251,9 @@ namespace MODBUS
                 // 0x3B900, 0x3BA00 and 0x3BB00. Within a pair, the total text follows the interval
                 // text after 0x40, 0x80 or 0x80.
                 strSPIWrite = Modbus.LoadCustom(0x8300, 0x3B900, MaxAlmInfo);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strSPIWrite);
+                Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strSPIWrite);
+                if (Result != MODBUSRESULT.OK)
+                    return Result;
                 System.Threading.Thread.Sleep(30);
                 Result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, 64, out ResultString);
                 if (Result == MODBUSRESULT.OK)
@@ -289,7 +294,9 @@ namespace MODBUS
                 // The offset from the interval field here is 0x80, unlike the first pair, where it
                 // is 0x40.
                 strSPIWrite = Modbus.LoadCustom(0x8300, 0x3B980, MaxAlmInfo);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strSPIWrite);
+                Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strSPIWrite);
+                if (Result != MODBUSRESULT.OK)
+                    return Result;
                 System.Threading.Thread.Sleep(30);
                 Result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, 64, out ResultString);
                 if (Result == MODBUSRESULT.OK)
@@ -329,7 +336,9 @@ namespace MODBUS
 
 
                 strSPIWrite = Modbus.LoadCustom(0x8300, 0x3BA00, MaxAlmInfo);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strSPIWrite);
+                Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strSPIWrite);
+                if (Result != MODBUSRESULT.OK)
+                    return Result;
                 System.Threading.Thread.Sleep(30);
                 Result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, 64, out ResultString);
                 if (Result == MODBUSRESULT.OK)
@@ -368,7 +377,9 @@ namespace MODBUS
 
 
                 strSPIWrite = Modbus.LoadCustom(0x8300, 0x3BA80, MaxAlmInfo);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strSPIWrite);
+                Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strSPIWrite);
+                if (Result != MODBUSRESULT.OK)
+                    return Result;
                 System.Threading.Thread.Sleep(30);
                 Result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, 64, out ResultString);
                 if (Result == MODBUSRESULT.OK)
@@ -407,7 +418,9 @@ namespace MODBUS
 
 
                 strSPIWrite = Modbus.LoadCustom(0x8300, 0x3BB00, MaxAlmInfo);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strSPIWrite);
+                Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strSPIWrite);
+                if (Result != MODBUSRESULT.OK)
+                    return Result;
                 System.Threading.Thread.Sleep(30);
                 Result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, 64, out ResultString);
                 if (Result == MODBUSRESULT.OK)
@@ -446,7 +459,9 @@ namespace MODBUS
 
 
                 strSPIWrite = Modbus.LoadCustom(0x8300, 0x3BB80, MaxAlmInfo);
-                objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strSPIWrite);
+                Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strSPIWrite);
+                if (Result != MODBUSRESULT.OK)
+                    return Result;
                 System.Threading.Thread.Sleep(30);
                 Result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, 64, out ResultString);
                 if (Result == MODBUSRESULT.OK)
@@ -487,7 +502,7 @@ namespace MODBUS
                 ResultString = "";
                 // A single register is read for each debounce setting. Each field comes from its
                 // own read, so a failure on one leaves the others from earlier steps in place.
-                Result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, RegDIN_TRIGGER_V30.DIN1_Debounce_address, 1, out ResultString);
+                Result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, RegDIN_TRIGGER_V30.DIN2_Debounce_address, 1, out ResultString);
                 if (Result == MODBUSRESULT.OK)
                 {
                     try
@@ -504,7 +519,7 @@ namespace MODBUS
                     return Result;
 
                 ResultString = "";
-                Result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, RegDIN_TRIGGER_V30.DIN2_Debounce_address, 1, out ResultString);
+                Result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, RegDIN_TRIGGER_V30.DIN3_Debounce_address, 1, out ResultString);
                 if (Result == MODBUSRESULT.OK)
                 {
                     try
@@ -520,7 +535,7 @@ namespace MODBUS
                     return Result;
 
                 ResultString = "";
-                Result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, RegDIN_TRIGGER_V30.DIN3_Debounce_address, 1, out ResultString);
+                Result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, RegDIN_TRIGGER_V30.DIN4_Debounce_address, 1, out ResultString);
                 if (Result == MODBUSRESULT.OK)
                 {
                     try
@@ -545,7 +560,9 @@ namespace MODBUS
                     strSPIWrite = Modbus.LoadCustom(0x8300, (uint)(DinAlmContent_address + count * 3 * MaxAlmInfo), MaxAlmInfo);
                     // The same write, wait and read-back sequence is used as for the interval and
                     // total texts.
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strSPIWrite);
+                    Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strSPIWrite);
+                    if (Result != MODBUSRESULT.OK)
+                        return Result;
                     System.Threading.Thread.Sleep(30);
                     Result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, 64, out ResultString);
                     if (Result == MODBUSRESULT.OK)
@@ -590,7 +607,9 @@ namespace MODBUS
                     ResultString = "";
                     // This is the middle slot of the input's three.
                     strSPIWrite = Modbus.LoadCustom(0x8300, (uint)(DinAlmContent_address + (count * 3 + 1) * MaxAlmInfo), MaxAlmInfo);
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strSPIWrite);
+                    Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strSPIWrite);
+                    if (Result != MODBUSRESULT.OK)
+                        return Result;
                     System.Threading.Thread.Sleep(30);
                     Result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, 64, out ResultString);
                     if (Result == MODBUSRESULT.OK)
@@ -632,7 +651,9 @@ namespace MODBUS
                     // This is the last slot of the input's three. The next input's recovery slot
                     // follows directly after it.
                     strSPIWrite = Modbus.LoadCustom(0x8300, (uint)(DinAlmContent_address + (count * 3 + 2) * MaxAlmInfo), MaxAlmInfo);
-                    objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strSPIWrite);
+                    Result = objMB.WriteMultiRegister(Addr.ToString("X2"), 0x10, 0x1200, strSPIWrite);
+                    if (Result != MODBUSRESULT.OK)
+                        return Result;
                     System.Threading.Thread.Sleep(30);
                     Result = objMB.ReadMultiRegister(Addr.ToString("X2"), 3, 0x1204, 64, out ResultString);
                     if (Result == MODBUSRESULT.OK)

@@ -12,8 +12,8 @@ namespace MODBUS
         public partial class RegDIN_TRIGGER_V30
         {
             /// <summary>
-            /// The property names are offset by one from the registers they land in: DIN2_Debounce
-            /// is written to DIN1_Debounce_address, DIN3 to DIN2 and DIN4 to DIN3.
+            /// Each debounce value lands in the register of its own name: DIN2_Debounce in
+            /// DIN2_Debounce_address, and so on.
             /// </summary>
             public ushort DIN2_Debounce { get; set; }
             public ushort DIN3_Debounce { get; set; }
@@ -330,17 +330,17 @@ namespace MODBUS
                 s = "";
                 k = Convert.ToUInt16(DIN2_Debounce);
                 s += k.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN1_Debounce_address, s);
+                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN2_Debounce_address, s);
 
                 s = "";
                 k = Convert.ToUInt16(DIN3_Debounce);
                 s += k.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN2_Debounce_address, s);
+                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN3_Debounce_address, s);
 
                 s = "";
                 k = Convert.ToUInt16(DIN4_Debounce);
                 s += k.ToString("X4");
-                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN3_Debounce_address, s);
+                objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN4_Debounce_address, s);
 
                 // Each telemetry target holds a pair of registers: send interval first, then send
                 // count. The pair bases are 4 registers apart (400, 404, 408, 412), which matches
@@ -575,12 +575,12 @@ namespace MODBUS
                 /*保存Debounce*/
                 s = "";
                 // The three debounce registers go out in a single three-register write from
-                // DIN1_Debounce_address, unlike Write, which sends three separate writes to three
+                // DIN2_Debounce_address, unlike Write, which sends three separate writes to three
                 // named addresses.
                 s += DIN2_Debounce.ToString("X4");
                 s += DIN3_Debounce.ToString("X4");
                 s += DIN4_Debounce.ToString("X4");
-                return objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN1_Debounce_address, s);
+                return objMB.WriteMultiRegister(Addr.ToString("X2"), DIN_current_value, DIN2_Debounce_address, s);
             }
         }
         public partial class RegDINTRIGGER
