@@ -207,7 +207,7 @@ namespace MelroVo
                 else//非单行文本  
                 {
 
-                    if (Regex.Matches(str, "TC").Count == 1)//是否有时间
+                    if (Regex.Matches(str, "/TC").Count == 1)//是否有时间
                     {
                         checkBox_Time1.Checked = true;
                         // Display address 1 marks the second program of the group as the one
@@ -270,7 +270,7 @@ namespace MelroVo
                 else//非单行文本  
                 {
 
-                    if (Regex.Matches(str, "TC").Count == 1)//是否有时间
+                    if (Regex.Matches(str, "/TC").Count == 1)//是否有时间
                     {
                         checkBox_Time1.Checked = true;
                         // Display address 2 marks the third program of the group as the time
@@ -331,7 +331,7 @@ namespace MelroVo
                 else//非单行文本  
                 {
 
-                    if (Regex.Matches(str, "TC").Count == 1)//是否有时间
+                    if (Regex.Matches(str, "/TC").Count == 1)//是否有时间
                     {
                         checkBox_Time1.Checked = true;
                         // Display address 3 marks the fourth program of the group as the time
@@ -396,7 +396,7 @@ namespace MelroVo
                 else//非单行文本  
                 {
 
-                    if (Regex.Matches(str, "TC").Count == 1)//是否有时间
+                    if (Regex.Matches(str, "/TC").Count == 1)//是否有时间
                     {
                         checkBox_Time2.Checked = true;
                         for (int k = 0; k < str.Length; k++)
@@ -454,7 +454,7 @@ namespace MelroVo
                 else//非单行文本  
                 {
 
-                    if (Regex.Matches(str, "TC").Count == 1)//是否有时间
+                    if (Regex.Matches(str, "/TC").Count == 1)//是否有时间
                     {
                         checkBox_Time2.Checked = true;
                         for (int k = 0; k < str.Length; k++)
@@ -512,7 +512,7 @@ namespace MelroVo
                 else//非单行文本  
                 {
 
-                    if (Regex.Matches(str, "TC").Count == 1)//是否有时间
+                    if (Regex.Matches(str, "/TC").Count == 1)//是否有时间
                     {
                         checkBox_Time2.Checked = true;
                         for (int k = 0; k < str.Length; k++)
@@ -632,7 +632,7 @@ namespace MelroVo
                 else//非单行文本  
                 {
 
-                    if (Regex.Matches(str, "TC").Count == 1)//是否有时间
+                    if (Regex.Matches(str, "/TC").Count == 1)//是否有时间
                     {
                         checkBox_Time3.Checked = true;
                         // Title, time format and display address 0 for the first program of group
@@ -692,7 +692,7 @@ namespace MelroVo
                 else//非单行文本  
                 {
 
-                    if (Regex.Matches(str, "TC").Count == 1)//是否有时间
+                    if (Regex.Matches(str, "/TC").Count == 1)//是否有时间
                     {
                         checkBox_Time3.Checked = true;
                         for (int k = 0; k < str.Length; k++)

@@ -40,12 +40,13 @@ namespace MelroVo.Tests
             C<CheckBox>(a, "checkBox_gChangeData").Checked = true;
             C<NumericUpDown>(a, "numericUpDown_gSignWidth").Value = 6;
             C<NumericUpDown>(a, "numericUpDown_gSignHeight").Value = 3;
-            // page 1: a title on row 1, two values (a named point and a mapping register) on row 3
+            // page 1: a title on row 1, two values (a named point and a mapping register) on row 3;
+            // the first is a thermocouple, "TC1", which is no clock
             C<CheckBox>(a, "checkBox_title1_0").Checked = true;
             C<TextBox>(a, "textBox_Title1_0").Text = "Hello";
             C<ComboBox>(a, "comboBox_Title1_0").SelectedIndex = 2;
             C<CheckBox>(a, "checkBox_element1_0").Checked = true;
-            C<TextBox>(a, "textBox_content1_0").Text = "Temp";
+            C<TextBox>(a, "textBox_content1_0").Text = "TC1";
             C<TextBox>(a, "textBox_Unit1_0").Text = "C";
             C<ComboBox>(a, "comboBox_ElementAddress1_0").SelectedIndex = 3;
             C<ComboBox>(a, "comboBox_DisplayAddress1_0").SelectedIndex = 2;
@@ -67,7 +68,8 @@ namespace MelroVo.Tests
 
             Form_LED b = new Form_LED();
             b.objMCU = Device.NewMCU();
-            b.ReadData();
+            using (GprsPageTests.AnswerOk())
+                b.ReadData();
             Assert.Equal(MODBUSRESULT.OK, b.ret);
             Assert.Equal(2, C<ComboBox>(b, "comboBox_gLedSignColor").SelectedIndex);
             Assert.Equal(5, C<ComboBox>(b, "comboBox_gBright").SelectedIndex);
@@ -85,7 +87,7 @@ namespace MelroVo.Tests
             Assert.Equal("Hello", C<TextBox>(b, "textBox_Title1_0").Text);
             Assert.Equal(2, C<ComboBox>(b, "comboBox_Title1_0").SelectedIndex);
             Assert.True(C<CheckBox>(b, "checkBox_element1_1").Checked);
-            Assert.Equal("Temp", C<TextBox>(b, "textBox_content1_0").Text);
+            Assert.Equal("TC1", C<TextBox>(b, "textBox_content1_0").Text);
             Assert.Equal("C", C<TextBox>(b, "textBox_Unit1_0").Text);
             Assert.Equal(3, C<ComboBox>(b, "comboBox_ElementAddress1_0").SelectedIndex);
             Assert.Equal(2, C<ComboBox>(b, "comboBox_DisplayAddress1_0").SelectedIndex);
