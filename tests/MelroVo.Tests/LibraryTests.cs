@@ -586,6 +586,7 @@ namespace MelroVo.Tests
                 Assert.NotEqual(OK, Device.NewMCU().DEVICE_COF.Write());
                 Device.SetValues("refuse 0x02 0\nrefuse 0x1200 1");
                 Assert.NotEqual(OK, Device.NewMCU().GPRS_COF.Read());
+                Assert.NotEqual(OK, Device.NewMCU().GPRS_COF.Write());
             }
             finally
             {

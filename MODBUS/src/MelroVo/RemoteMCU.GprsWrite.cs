@@ -595,9 +595,8 @@ namespace MelroVo
                 UInt16 mm = Convert.ToUInt16(_Retransmit);
                 str += mm.ToString("X4");
 
-                // Only this last write's result is returned; the results of every earlier
-                // WriteMultiRegister call in this method are dropped, so a failure partway through
-                // is not reported to the caller.
+                // Every earlier block write has ended the call on failure, so this last write's
+                // result is the call's result.
                 return objMB.WriteMultiRegister(Addr.ToString("X2"), 16, Retransmit_Add, str);
             }
         }
