@@ -102,8 +102,7 @@ namespace MelroVo.Tests
 
             // Clear certificates, cancelled: the certificate to send stays
             using (AnswerOk(DialogResult.Cancel))
-                typeof(IDD_GPRS_COF_V30EN).GetMethod("button8_Click", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                    .Invoke(page, new object[] { null, System.EventArgs.Empty });
+                MainWindowTests.Click(page, "button8_Click");
             Assert.Equal(new byte[] { 1, 2, 3 }, page.objMCU.GPRS_COF.Hw_device_cert);
 
             using (AnswerOk())

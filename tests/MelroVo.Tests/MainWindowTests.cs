@@ -18,7 +18,7 @@ namespace MelroVo.Tests
             return o.GetType().GetField(name, Any).GetValue(o);
         }
 
-        static void Click(object o, string handler)
+        internal static void Click(object o, string handler)
         {
             o.GetType().GetMethod(handler, Any).Invoke(o, new object[] { null, EventArgs.Empty });
         }
